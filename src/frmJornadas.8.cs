@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace Duty
+{
+    public partial class frmJornadas : Form
+    {
+    }
+}
