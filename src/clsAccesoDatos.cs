@@ -82,13 +82,16 @@ namespace Duty
 			}
 		}
 
-		public void EjecutarSQL(string pstrSQL)
+		public void EjecutarSQL(string pstrSQL, params object[] pobjParametros)
 		{
 			try
 			{
 				OleDbCommand cmdComando;
 
 				cmdComando = new OleDbCommand(pstrSQL, _objConexion);
+				// Valores de los parámetros '?' de la sentencia, en su orden.
+				foreach (object objParametro in pobjParametros)
+					cmdComando.Parameters.AddWithValue("?", objParametro);
 
 				// The prefix check is case-sensitive and has no trimming, so "insert ..." or "
 				// UPDATE ..." takes the reader path.

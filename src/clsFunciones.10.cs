@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
 using System.IO;
 using System.IO.Compression;
 using System.Data;
@@ -116,6 +119,121 @@ namespace Duty
                 // throws from inside the catch.
                 objAccesoDatos.Conexion.Close();
 
+            }
+        }
+        #endregion
+
+        #region Calendario laboral: días laborables de la semana y horas de cada tipo de jornada
+        // Los días de la semana van de 1 (lunes) a 7 (domingo); 0 también es domingo, como en DayOfWeek.
+
+        // Crea los días de la semana que le falten al usuario activo en Calendario: de lunes a viernes
+        // laborables, sábado y domingo no.
+        public static void CrearEntradaSemana()
+        {
+            CrearFilasUsuario("Calendario", "DiaSemana", "Laborable", new object[] { -1, -1, -1, -1, -1, 0, 0 });
+        }
+
+        // Crea los tipos de jornada (1 a 4) que le falten al usuario activo en TiposJornada: el 1 de
+        // 8 horas y los demás sin horas.
+        public static void CrearTiposJornada()
+        {
+            CrearFilasUsuario("TiposJornada", "TipoJornada", "Horas", new object[] { "08:00", "00:00", "00:00", "00:00" });
+        }
+
+        // Indica si el día de la semana es laborable para el usuario; no lo es si no tiene el día.
+        public static bool ObtenerDiaSemanaLaborable(int pintDia, int pintUsuario)
+        {
+            List<object[]> lstDias = ConsultarFilas("SELECT Laborable FROM Calendario WHERE IdUsuario=? AND DiaSemana=?", pintUsuario, pintDia == 0 ? 7 : pintDia);
+            return lstDias != null && lstDias.Count > 0 && !(lstDias[0][0] is DBNull) && Convert.ToBoolean(lstDias[0][0]);
+        }
+
+        // Marca el día de la semana del usuario activo como laborable (true) o no.
+        public static void ModificarDiaSemanaFestivo(int pintDia, bool pbolLaborable)
+        {
+            SustituirFilaUsuario("Calendario", "DiaSemana", pintDia == 0 ? 7 : pintDia, "Laborable", pbolLaborable ? -1 : 0);
+        }
+
+        // Horas ("HH:mm") del tipo de jornada del usuario; exactamente "00:00" si no tiene.
+        public static string ObtenerHorasTipoJornada(int pintTipo, int pintUsuario)
+        {
+            return Texto(Minutos(ConsultarTexto("SELECT Horas FROM TiposJornada WHERE IdUsuario=? AND TipoJornada=?", pintUsuario, pintTipo)) ?? 0);
+        }
+
+        // Graba las horas del tipo de jornada del usuario activo, como "HH:mm" (la máscara vacía es "00:00").
+        public static void ModificarTipoJornada(int pintTipo, string pstrHoras)
+        {
+            SustituirFilaUsuario("TiposJornada", "TipoJornada", pintTipo, "Horas", Texto(Minutos(pstrHoras) ?? 0));
+        }
+
+        // Graba el tipo de día (L, V, F, N) y de jornada de una fecha del calendario del usuario activo,
+        // sustituyendo el que tuviera.
+        public static void AltaModificacionJornada(typJornada ptypJornada)
+        {
+            string strDia = ptypJornada.datFecha.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
+            if (EjecutarCambio("DELETE FROM Jornada WHERE IdUsuario=? AND Format(Dia,'dd/MM/yyyy')=?", gtypUsuarioActivo.gintIdUsuario, strDia))
+                EjecutarCambio("INSERT INTO Jornada (Dia, TipoDia, TipoJornada, IdUsuario) VALUES (Format(?,'dd/MM/yyyy'), ?, ?, ?)", strDia, ptypJornada.strTipo, (int)ptypJornada.intTipoJornada, gtypUsuarioActivo.gintIdUsuario);
+        }
+
+        // Inserta las filas 1..n (columna strClave) que le falten al usuario activo en strTabla, cada
+        // una con su valor inicial en strColumnaValor.
+        private static void CrearFilasUsuario(string strTabla, string strClave, string strColumnaValor, object[] objValoresIniciales)
+        {
+            List<object[]> lstFilas = ConsultarFilas("SELECT " + strClave + " FROM " + strTabla + " WHERE IdUsuario=?", gtypUsuarioActivo.gintIdUsuario);
+            if (lstFilas == null)
+                return;
+            for (int intClave = 1; intClave <= objValoresIniciales.Length; intClave++)
+            {
+                if (!lstFilas.Exists(objFila => Convert.ToInt32(objFila[0]) == intClave))
+                    EjecutarCambio("INSERT INTO " + strTabla + " (IdUsuario, " + strClave + ", " + strColumnaValor + ") VALUES (?, ?, ?)", gtypUsuarioActivo.gintIdUsuario, intClave, objValoresIniciales[intClave - 1]);
+            }
+        }
+
+        // Sustituye la fila (usuario activo, clave) de strTabla por otra con el valor dado.
+        private static void SustituirFilaUsuario(string strTabla, string strClave, int pintClave, string strColumnaValor, object objValor)
+        {
+            if (EjecutarCambio("DELETE FROM " + strTabla + " WHERE IdUsuario=? AND " + strClave + "=?", gtypUsuarioActivo.gintIdUsuario, pintClave))
+                EjecutarCambio("INSERT INTO " + strTabla + " (IdUsuario, " + strClave + ", " + strColumnaValor + ") VALUES (?, ?, ?)", gtypUsuarioActivo.gintIdUsuario, pintClave, objValor);
+        }
+        #endregion
+
+        #region Calificación de una jornada
+        // Calificación del día, de 0 a 100: la media de la presencia sobre la jornada, del tiempo
+        // imputado sobre la presencia, del tiempo productivo sobre el imputado y, si hay tareas, de
+        // cuánto se ajusta lo consumido por cada una (imputado más improductivo, en todas las fechas)
+        // a su estimación (análisis más programación); más 5 puntos por recurso, hasta 10. Un día sin
+        // presencia ni tiempo imputado vale 0. Nunca lanza excepciones.
+        public static int EjecutarAnalisis(typDatosAnalisis ptypDatos)
+        {
+            try
+            {
+                int intJornada = ConvertirAMinutos(ptypDatos.DuracionJornada), intPresencia = ConvertirAMinutos(ptypDatos.PresenciaReal);
+                int intImputado = ConvertirAMinutos(ptypDatos.TiempoImputado), intImproductivo = Math.Max(0, ConvertirAMinutos(ptypDatos.TiempoImproductivo));
+                if (intPresencia <= 0 && intImputado <= 0)
+                    return 0;
+
+                List<double> lstCriterios = new List<double>();
+                lstCriterios.Add(intJornada > 0 ? Math.Min(100, intPresencia * 100.0 / intJornada) : 100);
+                lstCriterios.Add(intPresencia > 0 ? Math.Min(100, intImputado * 100.0 / intPresencia) : 0);
+                lstCriterios.Add(intImputado > 0 ? 100 - Math.Min(100, intImproductivo * 100.0 / intImputado) : 0);
+                if (ptypDatos.Tareas != null && ptypDatos.Tareas.Rows.Count > 0)
+                {
+                    double dblAjuste = 0;
+                    foreach (DataRow dtrTarea in ptypDatos.Tareas.Rows)
+                    {
+                        string strIdTarea = dtrTarea["IdTarea"].ToString();
+                        int intEstimado = ConvertirAMinutos(dtrTarea["HorasAnalisis"].ToString()) + ConvertirAMinutos(dtrTarea["HorasProgramacion"].ToString());
+                        int intConsumido = ConvertirAMinutos(SumarTiempo(CalcularTiempoImputadoTarea(strIdTarea), CalcularTiempoImproductividadTarea(strIdTarea)));
+                        dblAjuste += intEstimado <= 0 || intConsumido <= intEstimado ? 100 : Math.Max(0, 100 - (intConsumido - intEstimado) * 100.0 / intEstimado);
+                    }
+                    lstCriterios.Add(dblAjuste / ptypDatos.Tareas.Rows.Count);
+                }
+
+                double dblCalificacion = Math.Round(lstCriterios.Average(), MidpointRounding.AwayFromZero) + 5 * Math.Min(2, Math.Max(0, ptypDatos.TotalRecursos));
+                return (int)Math.Max(0, Math.Min(100, dblCalificacion));
+            }
+            catch (Exception)
+            {
+                return 0;
             }
         }
         #endregion

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 using System.Data;
 using System.Windows.Forms;
@@ -37,6 +38,27 @@ namespace Duty
                 MessageBox.Show(ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 objAccesoDatos.Conexion.Close();
             }
+        }
+
+        /// <summary>
+        /// Función que indica si el usuario activo tiene ya su fila de configuración (Id 1). Si la
+        /// consulta falla responde que sí, para que no se intente crear otra vez.
+        /// </summary>
+        public static bool ExisteConfiguracion()
+        {
+            List<object[]> lstConfiguracion = ConsultarFilas("SELECT Id FROM Configuracion WHERE Id=1 AND IdUsuario=?", gtypUsuarioActivo.gintIdUsuario);
+            return lstConfiguracion == null || lstConfiguracion.Count > 0;
+        }
+
+        /// <summary>
+        /// Función que carga la configuración del usuario activo: su idioma pasa a ser el idioma
+        /// activo. Si no tiene idioma, se mantiene el actual.
+        /// </summary>
+        public static void CargarConfiguracion()
+        {
+            string strIdioma = ConsultarTexto("SELECT Idioma FROM Configuracion WHERE Id=1 AND IdUsuario=?", gtypUsuarioActivo.gintIdUsuario).Trim();
+            if (strIdioma != "")
+                gstrIdiomaActivo = strIdioma;
         }
 
         /// <summary>
@@ -946,6 +968,37 @@ namespace Duty
                 objAccesoDatos.Conexion.Close();
                 return "00:00";
             }
+        }
+
+        // Función para obtener el tiempo imputado a tareas (Detalle) por un usuario en un día concreto
+        public static string CalcularTiempoImputado(string strFecha, int pintUsuario)
+        {
+            return SumarTiemposConsulta("SELECT Tiempo FROM Detalle WHERE IdUsuario=? AND Format(Fecha,'dd/MM/yyyy')=Format(?,'dd/MM/yyyy')", pintUsuario, strFecha);
+        }
+
+        // Función para obtener el tiempo imputado a una tarea, en todas las fechas y por todos los usuarios
+        public static string CalcularTiempoImputadoTarea(string strIdTarea)
+        {
+            return SumarTiemposConsulta("SELECT Tiempo FROM Detalle WHERE IdTarea=?", strIdTarea);
+        }
+
+        // Función para obtener el tiempo improductivo de una tarea, en todas las fechas y por todos los usuarios
+        public static string CalcularTiempoImproductividadTarea(string strIdTarea)
+        {
+            return SumarTiemposConsulta("SELECT Tiempo FROM ImprodTarea WHERE IdTarea=?", strIdTarea);
+        }
+
+        // Suma los tiempos "HH:mm" de la primera columna de una consulta (vacío o ":" valen 0); "00:00"
+        // si no hay filas y "#####" si la consulta falla.
+        private static string SumarTiemposConsulta(string strSQL, params object[] objParametros)
+        {
+            List<object[]> lstTiempos = ConsultarFilas(strSQL, objParametros);
+            if (lstTiempos == null)
+                return "#####";
+            string strTotal = "00:00";
+            foreach (object[] objTiempo in lstTiempos)
+                strTotal = SumarTiempo(strTotal, Convert.ToString(objTiempo[0]));
+            return strTotal;
         }
 
  

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
 using System.Data;
 using System.Windows.Forms;
 
@@ -340,6 +342,16 @@ namespace Duty
             }
         }
 
+        /// <summary>
+        /// Función que obtiene el texto de la entrada fija del usuario activo asignada a una tecla
+        /// ("F2", "Ctrl+F3", "Alt+F5"...)
+        /// </summary>
+        /// <returns>Devuelve el texto, o "" si la tecla no tiene entrada</returns>
+        public static string ObtenerTextoEntradaFija(string strIdTecla)
+        {
+            return ConsultarTexto("SELECT DescEntrada FROM EntradasFijas WHERE IdTecla=? AND IdUsuario=?", strIdTecla, gtypUsuarioActivo.gintIdUsuario);
+        }
+
         #endregion
 
         #region Comprobar datos
@@ -525,6 +537,17 @@ namespace Duty
         }
 
         /// <summary>
+        /// Función que comprueba si otra entrada fija del usuario activo (no la strIdEntrada) tiene ya
+        /// la tecla. Como las demás comprobaciones, si la consulta falla responde que sí.
+        /// </summary>
+        /// <returns>Devuelve un boolean con el resultado de la comprobación</returns>
+        public static bool ComprobarSiExisteTecla(string strIdTecla, string strIdEntrada)
+        {
+            List<object[]> lstEntradas = ConsultarFilas("SELECT IdEntrada FROM EntradasFijas WHERE IdTecla=? AND IdUsuario=? AND IdEntrada<>?", strIdTecla, gtypUsuarioActivo.gintIdUsuario, (strIdEntrada ?? "").Trim());
+            return lstEntradas == null || lstEntradas.Count > 0;
+        }
+
+        /// <summary>
         /// Función que comprueba si existe un idTarea
         /// </summary>
         /// <returns>Devuelve un boolean con el resultado de la comprobación</returns>
@@ -558,6 +581,25 @@ namespace Duty
                 AccesoDatos.Conexion.Close();
                 return true;
             }
+        }
+
+        /// <summary>
+        /// Función que obtiene el identificador de una tarea nueva: el número siguiente al mayor
+        /// identificador numérico de todas las tareas (los no numéricos no cuentan)
+        /// </summary>
+        /// <returns>Devuelve el identificador, "1" si no hay tareas numeradas o "" si falla la consulta</returns>
+        public static string ObtenerIDTarea()
+        {
+            List<object[]> lstTareas = ConsultarFilas("SELECT IdTarea FROM Tareas");
+            if (lstTareas == null)
+                return "";
+            long lngMayor = 0, lngIdTarea;
+            foreach (object[] objTarea in lstTareas)
+            {
+                if (long.TryParse(Convert.ToString(objTarea[0]).Trim(), NumberStyles.None, CultureInfo.InvariantCulture, out lngIdTarea) && lngIdTarea > lngMayor)
+                    lngMayor = lngIdTarea;
+            }
+            return (lngMayor + 1).ToString();
         }
 
         #endregion

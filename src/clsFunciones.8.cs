@@ -416,6 +416,34 @@ namespace Duty
         }
 
         /// <summary>
+        /// Devuelve el IdUsuario (en texto) del dueño de la tarea, o "" si no existe o hay un error.
+        /// </summary>
+        public static string ObtenerIDUsuarioDeTarea(string pstrIdTarea)
+        {
+            return ConsultarTexto("SELECT IdUsuario FROM Tareas WHERE IdTarea=?", pstrIdTarea);
+        }
+
+        /// <summary>
+        /// Devuelve el IdUsuario (en texto) del dueño de la aplicación, o "" si no existe o hay un error.
+        /// </summary>
+        public static string ObtenerIDUsuarioDeAplicacion(string pstrIdAplicacion)
+        {
+            return ConsultarTexto("SELECT IdUsuario FROM Aplicacion WHERE IdAplicacion=?", pstrIdAplicacion);
+        }
+
+        /// <summary>
+        /// Devuelve el IdUsuario (en texto) del dueño del recurso, o "" si el id no es numérico, el
+        /// recurso no existe o hay un error.
+        /// </summary>
+        public static string ObtenerIDUsuarioDeRecurso(string pstrIdInformacion)
+        {
+            long lngIdInformacion;
+            if (!long.TryParse((pstrIdInformacion ?? "").Trim(), out lngIdInformacion))
+                return "";
+            return ConsultarTexto("SELECT IdUsuario FROM Recursos WHERE IdInformacion=?", lngIdInformacion);
+        }
+
+        /// <summary>
         /// Returns the clock records of the active user for one day as HoraFich and Descripcion.
         /// The rows are not sorted. It returns an empty table when there are none and null on
         /// error.

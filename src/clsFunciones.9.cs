@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.OleDb;
@@ -173,6 +175,56 @@ namespace Duty
             }
         }
         //--------------------------------------------------------------------------------------------------------------
+
+        //Obtiene la hora ("HH:mm") del último fichaje del usuario activo en la fecha, o "#####" si no hay
+        public static string ObtenerUltimaHoraFichaje(string strFecha)
+        {
+            return ObtenerHoraUltimoFichaje(strFecha);
+        }
+        //--------------------------------------------------------------------------------------------------------------
+
+        //Tiempo de presencia del usuario en la fecha: la suma de sus pares entrada-salida y, si la fecha es
+        //hoy, lo que va desde la última entrada sin salida hasta ahora
+        public static string CalcularTiempoTotalFichajes(string strFecha, int pintUsuario)
+        {
+            return SumarParesFichajes(strFecha, pintUsuario, (strFecha ?? "").Trim() == DateTime.Today.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture));
+        }
+        //--------------------------------------------------------------------------------------------------------------
+
+        //Tiempo de presencia del usuario activo en la fecha, sin contar nunca la última entrada sin salida
+        public static string CalcularTiempoTotalFichajesExceptoUltimaEntrada(string strFecha)
+        {
+            return SumarParesFichajes(strFecha, gtypUsuarioActivo.gintIdUsuario, false);
+        }
+        //--------------------------------------------------------------------------------------------------------------
+
+        //Suma, en "HH:mm", las salidas menos sus entradas de los fichajes del día en su orden; con
+        //pbolHastaAhora, una entrada final sin salida cuenta hasta la hora actual. "00:00" si no hay
+        //fichajes y "#####" si hay una salida sin su entrada o falla la consulta.
+        private static string SumarParesFichajes(string strFecha, int pintUsuario, bool pbolHastaAhora)
+        {
+            List<object[]> lstFichajes = ConsultarFilas("SELECT TipoFichaje, Format(Hora,'HH:mm') AS HoraFich FROM Horas WHERE IdUsuario=? AND Format(Fecha,'dd/MM/yyyy')=Format(?,'dd/MM/yyyy') ORDER BY Orden", pintUsuario, strFecha);
+            if (lstFichajes == null)
+                return "#####";
+            int intTotal = 0;
+            int? intEntrada = null;
+            foreach (object[] objFichaje in lstFichajes)
+            {
+                int intHora = Minutos(Convert.ToString(objFichaje[1])) ?? 0;
+                if (Convert.ToString(objFichaje[0]).Trim().ToUpper() == "E")
+                    intEntrada = intHora;
+                else if (intEntrada == null)
+                    return "#####";
+                else
+                {
+                    intTotal += intHora - intEntrada.Value;
+                    intEntrada = null;
+                }
+            }
+            if (intEntrada != null && pbolHastaAhora)
+                intTotal += Math.Max(0, (int)DateTime.Now.TimeOfDay.TotalMinutes - intEntrada.Value);
+            return Texto(intTotal);
+        }
 		
 		//Función que obtiene el logo principal
 		public static string ObtenerLogoPrincipal()
@@ -875,6 +927,25 @@ namespace Duty
                 objCmn.Conexion.Close();
                 return 0;
             }
+        }
+        //--------------------------------------------------------------------------------------------------------------
+
+        //Función que obtiene el número de tareas del usuario cuyo último estado no es Cancelada (5) ni
+        //Cerrada (6); una tarea sin histórico cuenta como abierta. 0 si falla la consulta.
+        public static int ObtenerTareasAbiertas(int pintUsuario)
+        {
+            List<object[]> lstTareas = ConsultarFilas("SELECT IdTarea FROM Tareas WHERE IdUsuario=?", pintUsuario);
+            int intAbiertas = 0;
+            if (lstTareas != null)
+            {
+                foreach (object[] objTarea in lstTareas)
+                {
+                    string strIdEstado = ObtenerIdEstadoActual(Convert.ToString(objTarea[0]));
+                    if (strIdEstado != "5" && strIdEstado != "6")
+                        intAbiertas = intAbiertas + 1;
+                }
+            }
+            return intAbiertas;
         }
         //--------------------------------------------------------------------------------------------------------------
     }

@@ -1,6 +1,9 @@
 using JRO;
 using System;
+using System.Collections.Generic;
 using System.Data.OleDb;
+using System.Globalization;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 
@@ -10,8 +13,236 @@ namespace Duty
 	/// Static helper that holds application-wide routines. The only one shown rebuilds the contents
 	/// of the Ayuda help table.
 	/// </summary>
-	internal static class clsFunciones
+	internal static partial class clsFunciones
 	{
+		// Datos globales de la aplicación: acceso a la base de datos, usuario activo,
+		// datos del programa, idioma activo y si el acceso del usuario fue correcto.
+		public static typAccesoDatos gtypAccesoDatos;
+		public static typUsuarioActivo gtypUsuarioActivo;
+		public static typDatosAplicacion gtypDatosAplicacion;
+		public static string gstrIdiomaActivo = "es";
+		public static bool gbolEstadoMenus;
+
+		public static void EstablecerDatosAplicacion()
+		{
+			gtypDatosAplicacion.gstrNombre = "Duty";
+			gtypDatosAplicacion.gstrVersion = "3.0";
+			gtypDatosAplicacion.gdatFecha = new DateTime(2011, 1, 1);
+			gtypDatosAplicacion.gstrEmail = "info@author-site.example";
+
+			gtypAccesoDatos.gstrProveedor = "Microsoft.Jet.OLEDB.4.0";
+			gtypAccesoDatos.gstrBaseDatos = "Duty.bld";
+			gtypAccesoDatos.gstrOrigenBD = Application.StartupPath + "\\BD\\";
+			gtypAccesoDatos.gstrSistemaBD = "Access";
+			gtypAccesoDatos.gstrUsuario = "admin";
+			gtypAccesoDatos.gstrContrasena = "DB_PASSWORD";
+
+			gstrIdiomaActivo = "es";
+		}
+
+		// Crea o actualiza las tablas, campos y datos fijos de la base de datos al arrancar.
+		public static void ComprobacionesIniciales()
+		{
+			CrearTablaJornada();
+			CrearTablaEstados();
+			CrearEstados();
+			CrearTablas();
+			CrearCampoHorasAnalisis();
+			CrearCampos();
+			CrearCampoIdiomaAyudas();
+			CrearAyudas();
+			CrearIdiomas();
+		}
+
+		// Minutos de un tiempo "HH:mm" (horas de más de dos cifras, "-" delante si es negativo,
+		// ":ss" final ignorado); vacío, ":" o "#####" valen 0 y null si el texto no es un tiempo.
+		private static int? Minutos(string pstrTiempo)
+		{
+			string strTiempo = (pstrTiempo ?? "").Replace(" ", "");
+			if (strTiempo == "" || strTiempo == ":" || strTiempo == "#####")
+				return 0;
+			bool bolNegativo = strTiempo.StartsWith("-");
+			string[] strPartes = strTiempo.TrimStart('-').Split(':');
+			int intHoras, intMinutos;
+			if (strPartes.Length < 2 || !int.TryParse(strPartes[0] == "" ? "0" : strPartes[0], out intHoras) || !int.TryParse(strPartes[1] == "" ? "0" : strPartes[1], out intMinutos) || intHoras < 0 || intMinutos < 0 || intMinutos > 59)
+				return null;
+			return (bolNegativo ? -1 : 1) * (intHoras * 60 + intMinutos);
+		}
+
+		// Texto "HH:mm" de unos minutos, con "-" delante si son negativos.
+		private static string Texto(int pintMinutos)
+		{
+			return (pintMinutos < 0 ? "-" : "") + (Math.Abs(pintMinutos) / 60).ToString("00") + ":" + (Math.Abs(pintMinutos) % 60).ToString("00");
+		}
+
+		public static string SumarTiempo(string strTiempo1, string strTiempo2)
+		{
+			return Texto((Minutos(strTiempo1) ?? 0) + (Minutos(strTiempo2) ?? 0));
+		}
+
+		// Minutos de un tiempo que se puede calcular: null si es "#####" o no es un tiempo.
+		private static int? MinutosCalculables(string pstrTiempo)
+		{
+			return (pstrTiempo ?? "").Trim() == "#####" ? null : Minutos(pstrTiempo);
+		}
+
+		// Diferencia entre dos tiempos ("-" delante si es negativa); "#####" si alguno no se puede calcular.
+		public static string RestarDosTiempos(string strTiempo1, string strTiempo2)
+		{
+			int? intMinutos1 = MinutosCalculables(strTiempo1), intMinutos2 = MinutosCalculables(strTiempo2);
+			return intMinutos1 == null || intMinutos2 == null ? "#####" : Texto(intMinutos1.Value - intMinutos2.Value);
+		}
+
+		// Hora del día a la que se completa la jornada: la hora dada más las horas de la jornada menos el
+		// tiempo ya trabajado; "#####" si algún dato no se puede calcular.
+		public static string SumarHorasATiempo(string strHora, string strHorasJornada, string strTiempoTrabajado)
+		{
+			int? intHora = MinutosCalculables(strHora), intJornada = MinutosCalculables(strHorasJornada), intTrabajado = MinutosCalculables(strTiempoTrabajado);
+			if (intHora == null || intJornada == null || intTrabajado == null)
+				return "#####";
+			return ConvertirAHora(intHora.Value + intJornada.Value - intTrabajado.Value, false);
+		}
+
+		// Minutos de un tiempo "HH:mm" (o "HH:mm:ss"); 0 si está vacío, es "#####" o no es un tiempo.
+		public static int ConvertirAMinutos(string strTiempo)
+		{
+			return Minutos(strTiempo) ?? 0;
+		}
+
+		// Texto "HH:mm" de unos minutos: como duración (horas de más de 24, "-" si es negativa) o como
+		// hora del día (dando la vuelta a las 24 horas).
+		public static string ConvertirAHora(int intMinutos, bool bolDuracion)
+		{
+			return Texto(bolDuracion ? intMinutos : (intMinutos % 1440 + 1440) % 1440);
+		}
+
+		// Porcentaje, con dos decimales, que supone la parte sobre el total; 0 si el total no es positivo.
+		public static double PorcentajeEntreHoras(string strParte, string strTotal)
+		{
+			int intTotal = ConvertirAMinutos(strTotal);
+			return intTotal <= 0 ? 0 : Math.Round(ConvertirAMinutos(strParte) * 100.0 / intTotal, 2);
+		}
+
+		// Hora "H:mm" o "HH:mm" entre 00:00 y 23:59. La máscara vacía ("" o ":") también vale: que el
+		// dato sea obligatorio lo comprueba quien llama.
+		public static bool ValidarHora(string strHora)
+		{
+			string strTexto = (strHora ?? "").Trim();
+			Match objHora = Regex.Match(strTexto, "^([0-9]{1,2}):([0-9]{2})$");
+			return strTexto == "" || strTexto == ":" || (objHora.Success && int.Parse(objHora.Groups[1].Value) < 24 && int.Parse(objHora.Groups[2].Value) < 60);
+		}
+
+		// La hora nueva no es anterior a la última; si no hay última hora válida, cualquiera vale.
+		public static bool ValidarHoraSiguiente(string strUltimaHora, string strHoraNueva)
+		{
+			int? intUltima = MinutosCalculables(strUltimaHora), intNueva = MinutosCalculables(strHoraNueva);
+			return intUltima == null || (intNueva != null && intNueva.Value >= intUltima.Value);
+		}
+
+		// Fecha "dd/MM/yyyy" que existe en el calendario.
+		public static bool ValidarFecha(string strFecha)
+		{
+			DateTime datFecha;
+			return DateTime.TryParseExact((strFecha ?? "").Trim(), "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out datFecha);
+		}
+
+		// Filas (los valores de sus columnas) de una consulta cuyos valores van en parámetros '?' (un
+		// null se pasa como texto vacío); null si falla, tras avisar del error.
+		private static List<object[]> ConsultarFilas(string strSQL, params object[] objParametros)
+		{
+			clsAccesoDatos objAccesoDatos = null;
+			try
+			{
+				objAccesoDatos = new clsAccesoDatos(gtypAccesoDatos.gstrProveedor, gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", gtypAccesoDatos.gstrSistemaBD, gtypAccesoDatos.gstrUsuario, gtypAccesoDatos.gstrContrasena);
+				objAccesoDatos.EjecutarSQL(strSQL, Array.ConvertAll(objParametros, objValor => objValor ?? ""));
+				List<object[]> lstFilas = new List<object[]>();
+				while (objAccesoDatos.DatosRetorno.Read())
+				{
+					object[] objFila = new object[objAccesoDatos.DatosRetorno.FieldCount];
+					objAccesoDatos.DatosRetorno.GetValues(objFila);
+					lstFilas.Add(objFila);
+				}
+				objAccesoDatos.DatosRetorno.Close();
+				objAccesoDatos.Conexion.Close();
+				return lstFilas;
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+				objAccesoDatos?.Conexion.Close();
+				return null;
+			}
+		}
+
+		// Primer valor de una consulta, en texto; "" si no hay filas, es nulo o la consulta falla.
+		private static string ConsultarTexto(string strSQL, params object[] objParametros)
+		{
+			List<object[]> lstFilas = ConsultarFilas(strSQL, objParametros);
+			return lstFilas == null || lstFilas.Count == 0 ? "" : Convert.ToString(lstFilas[0][0]);
+		}
+
+		// Ejecuta un INSERT, UPDATE o DELETE cuyos valores van en parámetros '?' (un null se pasa como
+		// texto vacío); false si falla, tras avisar del error.
+		private static bool EjecutarCambio(string strSQL, params object[] objParametros)
+		{
+			clsAccesoDatos objAccesoDatos = null;
+			try
+			{
+				objAccesoDatos = new clsAccesoDatos(gtypAccesoDatos.gstrProveedor, gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", gtypAccesoDatos.gstrSistemaBD, gtypAccesoDatos.gstrUsuario, gtypAccesoDatos.gstrContrasena);
+				objAccesoDatos.EjecutarSQL(strSQL, Array.ConvertAll(objParametros, objValor => objValor ?? ""));
+				objAccesoDatos.Conexion.Close();
+				return true;
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+				objAccesoDatos?.Conexion.Close();
+				return false;
+			}
+		}
+
+		// Número de fichajes del usuario activo en el día.
+		public static int ObtenerTotalFichajesDia(string strFecha)
+		{
+			clsAccesoDatos objAccesoDatos = null;
+			try
+			{
+				objAccesoDatos = new clsAccesoDatos(gtypAccesoDatos.gstrProveedor, gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", gtypAccesoDatos.gstrSistemaBD, gtypAccesoDatos.gstrUsuario, gtypAccesoDatos.gstrContrasena);
+				objAccesoDatos.EjecutarSQL("SELECT COUNT(*) AS Total FROM Horas WHERE IdUsuario=? AND Format(Fecha,'dd/MM/yyyy')=Format(?,'dd/MM/yyyy')", gtypUsuarioActivo.gintIdUsuario, strFecha);
+				objAccesoDatos.DatosRetorno.Read();
+				int intTotal = Convert.ToInt32(objAccesoDatos.DatosRetorno["Total"]);
+				objAccesoDatos.Conexion.Close();
+				return intTotal;
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+				objAccesoDatos?.Conexion.Close();
+				return 0;
+			}
+		}
+
+		// Número de cambios de estado de la tarea en el día.
+		public static int ObtenerEstadosTareaPorDia(string strIdTarea, string strFecha)
+		{
+			clsAccesoDatos objAccesoDatos = null;
+			try
+			{
+				objAccesoDatos = new clsAccesoDatos(gtypAccesoDatos.gstrProveedor, gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", gtypAccesoDatos.gstrSistemaBD, gtypAccesoDatos.gstrUsuario, gtypAccesoDatos.gstrContrasena);
+				objAccesoDatos.EjecutarSQL("SELECT COUNT(*) AS Total FROM HistTareas WHERE IdTarea=? AND Format(Fecha,'dd/MM/yyyy')=Format(?,'dd/MM/yyyy')", strIdTarea, strFecha);
+				objAccesoDatos.DatosRetorno.Read();
+				int intTotal = Convert.ToInt32(objAccesoDatos.DatosRetorno["Total"]);
+				objAccesoDatos.Conexion.Close();
+				return intTotal;
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+				objAccesoDatos?.Conexion.Close();
+				return 0;
+			}
+		}
+
 		/// <summary>
 		/// Replaces every row of Ayuda with a fixed set of help texts. Each screen gets two rows,
 		/// one Spanish ('es') and one English ('en'). Both rows share the same IdPantalla and
