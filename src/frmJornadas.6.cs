@@ -7,20 +7,6 @@ namespace Duty
 {
 	public partial class frmJornadas : System.Windows.Forms.Form
 	{
-		public static bool mbolCambios = false;
-		public System.Windows.Forms.Button cmdGrabar;
-		private MonthCalendar.Calendar calMarzo;
-		private MonthCalendar.Calendar calJunio;
-		private MonthCalendar.Calendar calMayo;
-		private MonthCalendar.Calendar calAbril;
-		private MonthCalendar.Calendar calAgosto;
-		private MonthCalendar.Calendar calJulio;
-		private MonthCalendar.Calendar calDiciembre;
-		private MonthCalendar.Calendar calNoviembre;
-		private MonthCalendar.Calendar calOctubre;
-		private MonthCalendar.Calendar calSeptiembre;
-		private MonthCalendar.Calendar calFebrero;
-		private MonthCalendar.Calendar calEnero;
 
 		/// <summary>
 		/// Marks every selected day in all twelve month views as a public holiday. Each day is
