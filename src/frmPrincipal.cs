@@ -34,6 +34,10 @@ namespace Duty
 
         public static string gstrUsuarioDefecto;
 
+        // Estados de tarea del cierre automático (frmCierre): ids de la tabla Estados.
+        // Desarrollada = Abierta, Implantada = Reanudada, Finalizada = Cerrada.
+        public enum gestEstadosTarea { Desarrollada = 2, Implantada = 4, Finalizada = 6 }
+
         #endregion
 
         #region "Entrada y salida del programa"

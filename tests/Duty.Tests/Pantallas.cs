@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace Duty.Tests
+{
+    // Drives the program's windows in the tests: all of them on one UI thread, each window that
+    // opens handed to the test's script for its type, and the message boxes answered, their texts
+    // kept in Mensajes.
+    static class Pantallas
+    {
+        static readonly BlockingCollection<Action> mcolTrabajos = new BlockingCollection<Action>();
+        static readonly List<Exception> mlstErrores = new List<Exception>();
+        public static readonly List<string> Mensajes = new List<string>();
+
+        static Pantallas()
+        {
+            var objHilo = new Thread(() =>
+            {
+                Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+                Application.ThreadException += (s, e) => mlstErrores.Add(e.Exception);
+                foreach (Action objTrabajo in mcolTrabajos.GetConsumingEnumerable()) objTrabajo();
+            });
+            objHilo.SetApartmentState(ApartmentState.STA);
+            objHilo.IsBackground = true;
+            objHilo.Start();
+        }
+
+        // Runs pAccion on the UI thread. Meanwhile every message box is answered with pRespuesta,
+        // and each window whose type is named in pGuiones is handed to its script once it shows,
+        // then closed if the script left it open. An error in the program's handlers fails the test.
+        public static void Ejecutar(Action pAccion, DialogResult pRespuesta = DialogResult.Yes, params (string Tipo, Action<Form> Guion)[] pGuiones)
+        {
+            Exception excError = null;
+            var objHecho = new ManualResetEventSlim();
+            mcolTrabajos.Add(() =>
+            {
+                var objVistos = new HashSet<Form>();
+                var objReloj = new System.Windows.Forms.Timer { Interval = 50 };
+                objReloj.Tick += (s, e) =>
+                {
+                    foreach (Form frmVentana in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (!frmVentana.Visible || !objVistos.Add(frmVentana)) continue;
+                        if (frmVentana.GetType().Name == "MessageBoxForm")
+                        {
+                            var objCampo = frmVentana.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                            Mensajes.Add(objCampo?.GetValue(frmVentana) as string ?? frmVentana.Text);
+                            frmVentana.DialogResult = pRespuesta;
+                            continue;
+                        }
+                        foreach (var objGuion in pGuiones.Where(g => g.Tipo == frmVentana.GetType().Name))
+                        {
+                            objGuion.Guion(frmVentana);
+                            if (!frmVentana.IsDisposed && frmVentana.Visible && frmVentana.Modal) frmVentana.Close();
+                        }
+                    }
+                };
+                objReloj.Start();
+                try { pAccion(); }
+                catch (Exception exc) { excError = exc; }
+                finally { objReloj.Stop(); objReloj.Dispose(); }
+                if (excError == null && mlstErrores.Count > 0) excError = mlstErrores[0];
+                mlstErrores.Clear();
+                objHecho.Set();
+            });
+            objHecho.Wait();
+            if (excError != null) throw new Exception("Error en la pantalla: " + excError.Message, excError);
+        }
+
+        // The control named pstrNombre of the window.
+        public static T Control<T>(Form pfrmVentana, string pstrNombre) where T : Control
+        {
+            return (T)pfrmVentana.Controls.Find(pstrNombre, true).Single();
+        }
+
+        // The main window, started as Program.Main does, after the login as admin.
+        public static frmPrincipal Arrancar()
+        {
+            BaseDatos.Preparar();
+            frmPrincipal frmPrincipal = null;
+            Ejecutar(() => { frmPrincipal = new frmPrincipal(); frmPrincipal.Show(); }, DialogResult.OK, ("frmAcceso", Entrar("admin", "")));
+            return frmPrincipal;
+        }
+
+        // The login script: types the user and password and accepts.
+        public static Action<Form> Entrar(string pstrUsuario, string pstrClave)
+        {
+            return frmAcceso =>
+            {
+                Control<TextBox>(frmAcceso, "txtUsuario").Text = pstrUsuario;
+                Control<TextBox>(frmAcceso, "txtClave").Text = pstrClave;
+                Control<Button>(frmAcceso, "cmdAceptar").PerformClick();
+            };
+        }
+    }
+}
