@@ -11,7 +11,7 @@ namespace Duty
     /// </summary>
     public partial class frmAcceso : Form
     {
-        // Evita que el cierre provocado por Dispose vuelva a pasar por Salir.
+        // Evita que el cierre provocado por Cerrar vuelva a pasar por Salir.
         private bool mbolCerrando;
 
         public frmAcceso()
@@ -66,8 +66,7 @@ namespace Duty
         private void Cerrar()
         {
             mbolCerrando = true;
-            frmPrincipal.gobjAcceso?.Dispose();
-            Dispose();
+            Close();
         }
 
         private void frmAcceso_FormClosing(object sender, FormClosingEventArgs e)

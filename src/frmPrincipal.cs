@@ -44,6 +44,9 @@ namespace Duty
         public frmPrincipal()
         {
             InitializeComponent();
+            // Mono leaves this window disabled when a screen disposes itself while shown (as their
+            // Salir does); enable it again once no other window is open.
+            Application.Idle += (s, e) => { if (!IsDisposed && !Enabled && Application.OpenForms.Count == 1) Enabled = true; };
         }
 
         private void salirToolStripMenuItem_Click(object sender, EventArgs e)

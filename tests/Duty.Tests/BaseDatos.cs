@@ -23,10 +23,11 @@ namespace Duty.Tests
             mbolPreparada = true;
         }
 
-        // Logs in as the given user, as frmAcceso does.
+        // Logs in as the given user, as frmAcceso does, with the Spanish texts.
         public static void Entrar(int pintIdUsuario, bool pbolAdmin)
         {
             Preparar();
+            clsFunciones.gstrIdiomaActivo = "es";
             clsFunciones.gtypUsuarioActivo = new clsFunciones.typUsuarioActivo { gintIdUsuario = pintIdUsuario, gbolAdmin = pbolAdmin, gstrUsuario = "", gstrNombre = "", gstrApellidos = "", gstrClave = "" };
         }
     }

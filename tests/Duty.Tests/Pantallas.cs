@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -13,21 +12,29 @@ namespace Duty.Tests
     // kept in Mensajes.
     static class Pantallas
     {
-        static readonly BlockingCollection<Action> mcolTrabajos = new BlockingCollection<Action>();
+        static Control mobjAncla;
         static readonly List<Exception> mlstErrores = new List<Exception>();
         public static readonly List<string> Mensajes = new List<string>();
 
-        static Pantallas()
+        // The UI thread runs a message loop, as the program's does, and takes the tests' work from it.
+        static Control Ancla()
         {
+            if (mobjAncla != null) return mobjAncla;
+            var objListo = new ManualResetEventSlim();
             var objHilo = new Thread(() =>
             {
                 Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
                 Application.ThreadException += (s, e) => mlstErrores.Add(e.Exception);
-                foreach (Action objTrabajo in mcolTrabajos.GetConsumingEnumerable()) objTrabajo();
+                mobjAncla = new Control();
+                IntPtr objVentana = mobjAncla.Handle;
+                objListo.Set();
+                Application.Run();
             });
             objHilo.SetApartmentState(ApartmentState.STA);
             objHilo.IsBackground = true;
             objHilo.Start();
+            objListo.Wait();
+            return mobjAncla;
         }
 
         // Runs pAccion on the UI thread. Meanwhile every message box is answered with pRespuesta,
@@ -37,7 +44,7 @@ namespace Duty.Tests
         {
             Exception excError = null;
             var objHecho = new ManualResetEventSlim();
-            mcolTrabajos.Add(() =>
+            Ancla().BeginInvoke(new Action(() =>
             {
                 var objVistos = new HashSet<Form>();
                 var objReloj = new System.Windows.Forms.Timer { Interval = 50 };
@@ -45,7 +52,9 @@ namespace Duty.Tests
                 {
                     foreach (Form frmVentana in Application.OpenForms.Cast<Form>().ToList())
                     {
-                        if (!frmVentana.Visible || !objVistos.Add(frmVentana)) continue;
+                        if (!frmVentana.Visible || objVistos.Contains(frmVentana)) continue;
+                        if (frmVentana.GetType().Name != "MessageBoxForm" && HayMensaje()) continue;
+                        objVistos.Add(frmVentana);
                         if (frmVentana.GetType().Name == "MessageBoxForm")
                         {
                             var objCampo = frmVentana.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -53,11 +62,16 @@ namespace Duty.Tests
                             frmVentana.DialogResult = pRespuesta;
                             continue;
                         }
+                        // Run after the tick: Mono doesn't fire a timer again while its Tick runs,
+                        // and a script may open a message box that the timer has to answer.
                         foreach (var objGuion in pGuiones.Where(g => g.Tipo == frmVentana.GetType().Name))
-                        {
-                            objGuion.Guion(frmVentana);
-                            if (!frmVentana.IsDisposed && frmVentana.Visible && frmVentana.Modal) frmVentana.Close();
-                        }
+                            frmVentana.BeginInvoke(new Action(() =>
+                            {
+                                // A message box of the window's Load still open: the script waits for the next tick.
+                                if (HayMensaje()) { objVistos.Remove(frmVentana); return; }
+                                objGuion.Guion(frmVentana);
+                                if (!frmVentana.IsDisposed && frmVentana.Visible && frmVentana.Modal) frmVentana.Close();
+                            }));
                     }
                 };
                 objReloj.Start();
@@ -67,9 +81,14 @@ namespace Duty.Tests
                 if (excError == null && mlstErrores.Count > 0) excError = mlstErrores[0];
                 mlstErrores.Clear();
                 objHecho.Set();
-            });
+            }));
             objHecho.Wait();
-            if (excError != null) throw new Exception("Error en la pantalla: " + excError.Message, excError);
+            if (excError != null) throw new Exception("Error en la pantalla: " + excError.Message + " (mensajes: " + string.Join(" | ", Mensajes) + ")", excError);
+        }
+
+        static bool HayMensaje()
+        {
+            return Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
         }
 
         // The control named pstrNombre of the window.

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Duty;
 using Xunit;
@@ -58,8 +59,13 @@ namespace Duty.Tests
             foreach (var objMenu in dicMenus)
             {
                 string strAbierta = null;
-                Pantallas.Ejecutar(() => Menu(frmPrincipal, objMenu.Key).PerformClick(), DialogResult.No, (objMenu.Value, f => strAbierta = f.GetType().Name));
+                Pantallas.Ejecutar(() => Menu(frmPrincipal, objMenu.Key).PerformClick(), DialogResult.No, (objMenu.Value, f =>
+                {
+                    strAbierta = f.GetType().Name;
+                    f.Controls.Find("cmdSalir", true).OfType<Button>().FirstOrDefault()?.PerformClick();
+                }));
                 Assert.Equal(objMenu.Value, strAbierta);
+                Assert.True(SpinWait.SpinUntil(() => frmPrincipal.Enabled, 2000), objMenu.Value);
             }
             Pantallas.Ejecutar(() => frmPrincipal.Dispose());
         }
