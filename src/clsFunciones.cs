@@ -204,43 +204,15 @@ namespace Duty
 		// Número de fichajes del usuario activo en el día.
 		public static int ObtenerTotalFichajesDia(string strFecha)
 		{
-			clsAccesoDatos objAccesoDatos = null;
-			try
-			{
-				objAccesoDatos = new clsAccesoDatos(gtypAccesoDatos.gstrProveedor, gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", gtypAccesoDatos.gstrSistemaBD, gtypAccesoDatos.gstrUsuario, gtypAccesoDatos.gstrContrasena);
-				objAccesoDatos.EjecutarSQL("SELECT COUNT(*) AS Total FROM Horas WHERE IdUsuario=? AND Format(Fecha,'dd/MM/yyyy')=Format(?,'dd/MM/yyyy')", gtypUsuarioActivo.gintIdUsuario, strFecha);
-				objAccesoDatos.DatosRetorno.Read();
-				int intTotal = Convert.ToInt32(objAccesoDatos.DatosRetorno["Total"]);
-				objAccesoDatos.Conexion.Close();
-				return intTotal;
-			}
-			catch (Exception ex)
-			{
-				MessageBox.Show(ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-				objAccesoDatos?.Conexion.Close();
-				return 0;
-			}
+			string strTotal = ConsultarTexto("SELECT COUNT(*) AS Total FROM Horas WHERE IdUsuario=? AND Format(Fecha,'dd/MM/yyyy')=Format(?,'dd/MM/yyyy')", gtypUsuarioActivo.gintIdUsuario, strFecha);
+			return strTotal == "" ? 0 : Convert.ToInt32(strTotal);
 		}
 
 		// Número de cambios de estado de la tarea en el día.
 		public static int ObtenerEstadosTareaPorDia(string strIdTarea, string strFecha)
 		{
-			clsAccesoDatos objAccesoDatos = null;
-			try
-			{
-				objAccesoDatos = new clsAccesoDatos(gtypAccesoDatos.gstrProveedor, gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", gtypAccesoDatos.gstrSistemaBD, gtypAccesoDatos.gstrUsuario, gtypAccesoDatos.gstrContrasena);
-				objAccesoDatos.EjecutarSQL("SELECT COUNT(*) AS Total FROM HistTareas WHERE IdTarea=? AND Format(Fecha,'dd/MM/yyyy')=Format(?,'dd/MM/yyyy')", strIdTarea, strFecha);
-				objAccesoDatos.DatosRetorno.Read();
-				int intTotal = Convert.ToInt32(objAccesoDatos.DatosRetorno["Total"]);
-				objAccesoDatos.Conexion.Close();
-				return intTotal;
-			}
-			catch (Exception ex)
-			{
-				MessageBox.Show(ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-				objAccesoDatos?.Conexion.Close();
-				return 0;
-			}
+			string strTotal = ConsultarTexto("SELECT COUNT(*) AS Total FROM HistTareas WHERE IdTarea=? AND Format(Fecha,'dd/MM/yyyy')=Format(?,'dd/MM/yyyy')", strIdTarea, strFecha);
+			return strTotal == "" ? 0 : Convert.ToInt32(strTotal);
 		}
 
 		/// <summary>
