@@ -550,10 +550,18 @@ namespace Duty
             this.mobjAnalisis.DiasLaborables = 0;
             this.mobjAnalisis.DiasVacaciones = 0;
             this.mobjAnalisis.DiasNoLaborables = 0;
+
+            // ---- Usuarios analizados: el elegido, o todos los del combo si se elige "A" (todos)
+            System.Collections.Generic.List<clsCodigoItem> lstUsuarios = new System.Collections.Generic.List<clsCodigoItem>();
+            foreach (clsCodigoItem objUsuario in this.cmbUsuario.Items)
+                if (objUsuario.Codigo != "A" && (objUsuario == this.cmbUsuario.SelectedItem || ((clsCodigoItem)this.cmbUsuario.SelectedItem).Codigo == "A"))
+                    lstUsuarios.Add(objUsuario);
+            int intUsuario = 0;
                                 
             //---- Bucle a lo largo del rango de fechas establecido
             while (datFecha <= datFechaFinal)
             {
+                short intIdUsuario = Convert.ToInt16(lstUsuarios[intUsuario].Codigo);
                 // Day type and its id are reset each day, so a value from the previous day never
                 // leaks in when the lookup finds nothing.
                 string strTipoJornada = "";
@@ -564,7 +572,7 @@ namespace Duty
                 bolPrimeraVez = true;
 
                 //---- Averiguamos si la fecha del bucle corresponde a un día laborable
-                clsFunciones.ObtenerTipoJornadaDia(datFecha.ToString("dd/MM/yyyy"), Convert.ToInt16(((clsCodigoItem)this.cmbUsuario.SelectedItem).Codigo), ref strTipoJornada, ref strIdTipoJornada);
+                clsFunciones.ObtenerTipoJornadaDia(datFecha.ToString("dd/MM/yyyy"), intIdUsuario, ref strTipoJornada, ref strIdTipoJornada);
 
                 if(strTipoJornada == "L")   // ---- Día Laborable
                 {
@@ -572,7 +580,7 @@ namespace Duty
                     // For a working day the returned id is used as the workday type. It selects
                     // the expected hours here, in the short-hours check and in the scoring.
                     intDuracionJornada = Convert.ToInt16(strIdTipoJornada);
-                    this.mobjAnalisis.HorasLaborables = clsFunciones.SumarTiempo(this.mobjAnalisis.HorasLaborables, clsFunciones.ObtenerHorasTipoJornada(intDuracionJornada, Convert.ToInt16(((clsCodigoItem)this.cmbUsuario.SelectedItem).Codigo)));
+                    this.mobjAnalisis.HorasLaborables = clsFunciones.SumarTiempo(this.mobjAnalisis.HorasLaborables, clsFunciones.ObtenerHorasTipoJornada(intDuracionJornada, intIdUsuario));
                
                     bolEsJornadaLaboral = true;
                 }
@@ -583,7 +591,7 @@ namespace Duty
                         this.mobjAnalisis.DiasVacaciones += 1;
                         // Vacation hours are always counted with workday type 1, whatever the
                         // day's own id was.
-                        this.mobjAnalisis.HorasVacaciones = clsFunciones.SumarTiempo(this.mobjAnalisis.HorasVacaciones, clsFunciones.ObtenerHorasTipoJornada(1, Convert.ToInt16(((clsCodigoItem)this.cmbUsuario.SelectedItem).Codigo)));
+                        this.mobjAnalisis.HorasVacaciones = clsFunciones.SumarTiempo(this.mobjAnalisis.HorasVacaciones, clsFunciones.ObtenerHorasTipoJornada(1, intIdUsuario));
                             
                         bolEsJornadaLaboral = false;
                     }
@@ -599,11 +607,11 @@ namespace Duty
                         {
                             // A day with no calendar entry counts as working only if its weekday
                             // is a working day for this user. In that case it uses workday type 1.
-                            if (clsFunciones.ObtenerDiaSemanaLaborable((short)datFecha.DayOfWeek, Convert.ToInt16(((clsCodigoItem)this.cmbUsuario.SelectedItem).Codigo)) == true)
+                            if (clsFunciones.ObtenerDiaSemanaLaborable((short)datFecha.DayOfWeek, intIdUsuario) == true)
                             {
                                 this.mobjAnalisis.DiasLaborables += 1;
                                 intDuracionJornada = 1;
-                                this.mobjAnalisis.HorasLaborables = clsFunciones.SumarTiempo(this.mobjAnalisis.HorasLaborables, clsFunciones.ObtenerHorasTipoJornada(intDuracionJornada, Convert.ToInt16(((clsCodigoItem)this.cmbUsuario.SelectedItem).Codigo)));
+                                this.mobjAnalisis.HorasLaborables = clsFunciones.SumarTiempo(this.mobjAnalisis.HorasLaborables, clsFunciones.ObtenerHorasTipoJornada(intDuracionJornada, intIdUsuario));
                     
                                 bolEsJornadaLaboral = true;
                             }
@@ -621,11 +629,11 @@ namespace Duty
                 {
                     // Any working day without recorded information is listed as an anomaly, and
                     // none of the presence or task checks below are made for it.
-                    if (clsFunciones.ExisteInformacionDia(datFecha.ToString("dd/MM/yyyy"), Convert.ToInt16(((clsCodigoItem)this.cmbUsuario.SelectedItem).Codigo)) == false)
+                    if (clsFunciones.ExisteInformacionDia(datFecha.ToString("dd/MM/yyyy"), intIdUsuario) == false)
                         this.mobjAnalisis.ListaErrores += datFecha.ToString("dd/MM/yyyy") + " --- " + clsFunciones.ObtenerTraduccion(299) + "\n\n";
                     else
                     {
-                        objFichajesDia = clsFunciones.ObtenerPresenciaDeUnDia(datFecha.ToString("dd/MM/yyyy"), Convert.ToInt16(((clsCodigoItem)this.cmbUsuario.SelectedItem).Codigo));
+                        objFichajesDia = clsFunciones.ObtenerPresenciaDeUnDia(datFecha.ToString("dd/MM/yyyy"), intIdUsuario);
 
                         int valRet = objFichajesDia.Rows.Count;
 
@@ -639,7 +647,7 @@ namespace Duty
                                 this.mobjAnalisis.ListaErrores += datFecha.ToString("dd/MM/yyyy") + " --- " + clsFunciones.ObtenerTraduccion(302) + "\n\n";
                         }
                         
-                        objTareasDia = clsFunciones.ObtenerTareasDeUnDia(datFecha.ToString("dd/MM/yyyy"), Convert.ToInt16(((clsCodigoItem)this.cmbUsuario.SelectedItem).Codigo));
+                        objTareasDia = clsFunciones.ObtenerTareasDeUnDia(datFecha.ToString("dd/MM/yyyy"), intIdUsuario);
                         if (objTareasDia != null)
                         {
                             foreach (DataRow Row in objTareasDia.Rows)
@@ -662,7 +670,7 @@ namespace Duty
 
                                     strHorasEstimadas = clsFunciones.SumarTiempo(strHorasAnalisis, strHorasProgramacion);
                                     strTiempoImputadoTarea = clsFunciones.CalcularTiempoImputadoTarea(Row["IdTarea"].ToString());
-                                    strFechaEstimadaTarea = clsFunciones.ObtenerFechaEstadoActual(Row["IdTarea"].ToString(), Convert.ToInt16(((clsCodigoItem)this.cmbUsuario.SelectedItem).Codigo)).ToString("dd/MM/yyyy");
+                                    strFechaEstimadaTarea = clsFunciones.ObtenerFechaEstadoActual(Row["IdTarea"].ToString(), intIdUsuario).ToString("dd/MM/yyyy");
                                     intMinutosRealTarea = clsFunciones.ConvertirAMinutos(strTiempoImputadoTarea);
                                     intMinutosEstimadosTarea = clsFunciones.ConvertirAMinutos(strHorasEstimadas);
 
@@ -679,35 +687,35 @@ namespace Duty
                 }
 
                 //---- Nos traemos el bloque de información principal
-                this.mobjAnalisis.TiempoRealPresencia = clsFunciones.SumarTiempo(this.mobjAnalisis.TiempoRealPresencia, clsFunciones.CalcularTiempoTotalFichajes(datFecha.ToString("dd/MM/yyyy"), Convert.ToInt16(((clsCodigoItem)this.cmbUsuario.SelectedItem).Codigo)));
+                this.mobjAnalisis.TiempoRealPresencia = clsFunciones.SumarTiempo(this.mobjAnalisis.TiempoRealPresencia, clsFunciones.CalcularTiempoTotalFichajes(datFecha.ToString("dd/MM/yyyy"), intIdUsuario));
 
                 // A working day whose clocked time is below the expected hours for its workday
                 // type is flagged as short.
-                if(bolEsJornadaLaboral && clsFunciones.ConvertirAMinutos(clsFunciones.CalcularTiempoTotalFichajes(datFecha.ToString("dd/MM/yyyy"), Convert.ToInt16(((clsCodigoItem)this.cmbUsuario.SelectedItem).Codigo))) < clsFunciones.ConvertirAMinutos(clsFunciones.ObtenerHorasTipoJornada(intDuracionJornada, Convert.ToInt16(((clsCodigoItem)this.cmbUsuario.SelectedItem).Codigo))))
+                if(bolEsJornadaLaboral && clsFunciones.ConvertirAMinutos(clsFunciones.CalcularTiempoTotalFichajes(datFecha.ToString("dd/MM/yyyy"), intIdUsuario)) < clsFunciones.ConvertirAMinutos(clsFunciones.ObtenerHorasTipoJornada(intDuracionJornada, intIdUsuario)))
                     this.mobjAnalisis.ListaErrores += datFecha.ToString("dd/MM/yyyy") + " --- " + clsFunciones.ObtenerTraduccion(311) + "\n\n";
 
                 // A day's logged time is task time plus general unproductive time plus
                 // unproductive time on tasks. The unproductive total keeps only the last two.
-                strTiempoDiaImputado = clsFunciones.CalcularTiempoImputado(datFecha.ToString("dd/MM/yyyy"), Convert.ToInt16(((clsCodigoItem)this.cmbUsuario.SelectedItem).Codigo));
-                strTiempoImproductivo = clsFunciones.ObtenerTiempoImproductividad(datFecha.ToString("dd/MM/yyyy"), Convert.ToInt16(((clsCodigoItem)this.cmbUsuario.SelectedItem).Codigo));
+                strTiempoDiaImputado = clsFunciones.CalcularTiempoImputado(datFecha.ToString("dd/MM/yyyy"), intIdUsuario);
+                strTiempoImproductivo = clsFunciones.ObtenerTiempoImproductividad(datFecha.ToString("dd/MM/yyyy"), intIdUsuario);
                 strTiempoDiaImputado = clsFunciones.SumarTiempo(strTiempoDiaImputado, strTiempoImproductivo);
-                strTiempoImproductivoTareas = clsFunciones.ObtenerTiempoImproductividadTareas(datFecha.ToString("dd/MM/yyyy"), Convert.ToInt16(((clsCodigoItem)this.cmbUsuario.SelectedItem).Codigo));
+                strTiempoImproductivoTareas = clsFunciones.ObtenerTiempoImproductividadTareas(datFecha.ToString("dd/MM/yyyy"), intIdUsuario);
                 strTiempoDiaImputado = clsFunciones.SumarTiempo(strTiempoDiaImputado, strTiempoImproductivoTareas);
 
                 this.mobjAnalisis.TiempoRealImputado = clsFunciones.SumarTiempo(this.mobjAnalisis.TiempoRealImputado, strTiempoDiaImputado);
                 this.mobjAnalisis.TiempoTotalImprod = clsFunciones.SumarTiempo(this.mobjAnalisis.TiempoTotalImprod, clsFunciones.SumarTiempo(strTiempoImproductivo, strTiempoImproductivoTareas));
                                          
                 //---- Nos traemos el bloque de análisis
-                if (bolEsJornadaLaboral && clsFunciones.ExisteInformacionDia(datFecha.ToString("dd/MM/yyyy"), Convert.ToInt16(((clsCodigoItem)this.cmbUsuario.SelectedItem).Codigo)))
+                if (bolEsJornadaLaboral && clsFunciones.ExisteInformacionDia(datFecha.ToString("dd/MM/yyyy"), intIdUsuario))
                 {
-                    objDatosAnalisis.PresenciaReal = clsFunciones.CalcularTiempoTotalFichajes(datFecha.ToString("dd/MM/yyyy"), Convert.ToInt16(((clsCodigoItem)this.cmbUsuario.SelectedItem).Codigo));
+                    objDatosAnalisis.PresenciaReal = clsFunciones.CalcularTiempoTotalFichajes(datFecha.ToString("dd/MM/yyyy"), intIdUsuario);
                     // Expected hours are padded to two characters and given ":00" as minutes, so a
                     // value of 8 becomes "08:00".
-                    objDatosAnalisis.DuracionJornada = clsFunciones.ObtenerHorasTipoJornada(intDuracionJornada, Convert.ToInt16(((clsCodigoItem)this.cmbUsuario.SelectedItem).Codigo)).ToString().PadLeft(2, '0') + ":00";
+                    objDatosAnalisis.DuracionJornada = clsFunciones.ObtenerHorasTipoJornada(intDuracionJornada, intIdUsuario).ToString().PadLeft(2, '0') + ":00";
                     objDatosAnalisis.TiempoImputado = strTiempoDiaImputado;
-                    objDatosAnalisis.Tareas = clsFunciones.ObtenerTareasDeUnDia(datFecha.ToString("dd/MM/yyyy"), Convert.ToInt16(((clsCodigoItem)this.cmbUsuario.SelectedItem).Codigo));
+                    objDatosAnalisis.Tareas = clsFunciones.ObtenerTareasDeUnDia(datFecha.ToString("dd/MM/yyyy"), intIdUsuario);
                     objDatosAnalisis.TiempoImproductivo = clsFunciones.SumarTiempo(strTiempoImproductivo, strTiempoImproductivoTareas);
-                    objDatosAnalisis.TotalRecursos = clsFunciones.ObtenerTotalRecursosDia(datFecha.ToString("dd/MM/yyyy"), Convert.ToInt16(((clsCodigoItem)this.cmbUsuario.SelectedItem).Codigo));
+                    objDatosAnalisis.TotalRecursos = clsFunciones.ObtenerTotalRecursosDia(datFecha.ToString("dd/MM/yyyy"), intIdUsuario);
 
                     intMediaCalificacion = clsFunciones.EjecutarAnalisis(objDatosAnalisis);
                     if (intMediaCalificacion > this.mobjAnalisis.CalificacionMasAlta)
@@ -723,6 +731,13 @@ namespace Duty
                 
                 //---- Se actualiza la fecha
                 datFecha = datFecha.AddDays(1);
+
+                //---- Con todos los usuarios, acabado el rango de uno se vuelve a empezar con el siguiente
+                if (datFecha > datFechaFinal && intUsuario < lstUsuarios.Count - 1)
+                {
+                    intUsuario += 1;
+                    datFecha = Convert.ToDateTime(this.mskFechaInicial.Text);
+                }
             }
 
             // ---- Cálculo de valores
