@@ -1040,6 +1040,6 @@ namespace Duty
 		/// Holds the pending day entries. Slots holding the default date are unused, and all used
 		/// slots come before the first unused one.
 		/// </summary>
-		private clsFunciones.typJornada[] mtypJornada;
+		private clsFunciones.typJornada[] mtypJornada = new clsFunciones.typJornada[366];
 	}
 }
