@@ -42,6 +42,7 @@ namespace Duty.Tests
             // Days of the current year (the screen shows only that year) that no other test uses.
             int intAno = DateTime.Now.Year;
             DateTime datFestivo = new DateTime(intAno, 3, 17), datEspecial = new DateTime(intAno, 10, 20);
+            DateTime datSabado = new DateTime(intAno, 5, 16).AddDays(DayOfWeek.Saturday - new DateTime(intAno, 5, 16).DayOfWeek);
             frmPrincipal frmPrincipal = Pantallas.Arrancar();
 
             Pantallas.Mensajes.Clear();
@@ -51,6 +52,7 @@ namespace Duty.Tests
                 Pantallas.Control<MaskedTextBox>(f, "txtJornada3").Text = "05:30";
                 Pantallas.Control<Button>(f, "cmdGrabar").PerformClick();
                 Pantallas.Control<Button>(f, "cmdCargar").PerformClick();
+                Pantallas.Control<CheckBox>(f, "chkSabado").Checked = true;
                 Mes(f, datFestivo).Selected.Add(datFestivo);
                 Pantallas.Control<Button>(f, "btnFestivo").PerformClick();
                 Mes(f, datEspecial).Selected.Add(datEspecial);
@@ -61,17 +63,9 @@ namespace Duty.Tests
             })));
             Assert.Equal(new[] { clsFunciones.ObtenerTraduccion(68), clsFunciones.ObtenerTraduccion(68) }, Pantallas.Mensajes);
 
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuCalendarioLaboral").PerformClick(), DialogResult.Yes, ("frmJornadas", Guion(f =>
-            {
-                Assert.Equal("05:30", Pantallas.Control<MaskedTextBox>(f, "txtJornada3").Text);
-                Pantallas.Control<Button>(f, "cmdCargar").PerformClick();
-                Assert.Equal(new[] { Color.Red, Color.LightBlue }, new[] { Pintado(f, datFestivo), Pintado(f, datEspecial) });
-                Pantallas.Control<Button>(f, "cmdSalir").PerformClick();
-            })));
-
-            // The daily log: the holiday is not a working day, the type-3 day lasts 05:30.
+            // The daily log: the holiday is not a working day, the type-3 day lasts 05:30, Saturday now works.
             var dicDias = new Dictionary<DateTime, (string Tipo, string Horas, bool Presencia)>();
-            foreach (DateTime datDia in new[] { datFestivo, datEspecial })
+            foreach (DateTime datDia in new[] { datFestivo, datEspecial, datSabado })
                 Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuDiarioLaboral").PerformClick(), DialogResult.OK, ("frmIntroducirDatos", Guion(f =>
                 {
                     Pantallas.Control<Button>(f, "cmdNuevo").PerformClick();
@@ -85,6 +79,24 @@ namespace Duty.Tests
                 }));
             Assert.Equal((clsFunciones.ObtenerTraduccion(49), "00:00", false), dicDias[datFestivo]);
             Assert.Equal((clsFunciones.ObtenerTraduccion(46), "05:30", true), dicDias[datEspecial]);
+            Assert.Equal((clsFunciones.ObtenerTraduccion(44), clsFunciones.ObtenerHorasTipoJornada(1, 1), true), dicDias[datSabado]);
+
+            // Reopened: the same colours and values; leaving with a change unsaved and answering No stays.
+            Pantallas.Mensajes.Clear();
+            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuCalendarioLaboral").PerformClick(), DialogResult.No, ("frmJornadas", Guion(f =>
+            {
+                Assert.Equal(("05:30", true), (Pantallas.Control<MaskedTextBox>(f, "txtJornada3").Text, Pantallas.Control<CheckBox>(f, "chkSabado").Checked));
+                Pantallas.Control<Button>(f, "cmdCargar").PerformClick();
+                Assert.Equal(new[] { Color.Red, Color.LightBlue }, new[] { Pintado(f, datFestivo), Pintado(f, datEspecial) });
+                Pantallas.Control<CheckBox>(f, "chkSabado").Checked = false;
+                Pantallas.Control<Button>(f, "cmdSalir").PerformClick();
+                Assert.False(f.IsDisposed);
+                Pantallas.Control<Button>(f, "cmdGrabar").PerformClick();
+                Pantallas.Control<Button>(f, "cmdSalir").PerformClick();
+                Assert.True(f.IsDisposed);
+            })));
+            Assert.Equal(new[] { clsFunciones.ObtenerTraduccion(67), clsFunciones.ObtenerTraduccion(68) }, Pantallas.Mensajes);
+            Assert.False(clsFunciones.ObtenerDiaSemanaLaborable(6, 1));
             Pantallas.Ejecutar(() => frmPrincipal.Dispose());
         }
     }
