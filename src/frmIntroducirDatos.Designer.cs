@@ -532,6 +532,7 @@ namespace Duty
             this.mskHoraFichaje.TabIndex = 12;
             this.mskHoraFichaje.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.mskHoraFichaje.ValidatingType = typeof(System.DateTime);
+            this.mskHoraFichaje.Leave += new System.EventHandler(this.mskHoraFichaje_Leave);
             // 
             // grdFichajes
             // 
