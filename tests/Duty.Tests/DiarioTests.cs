@@ -264,7 +264,8 @@ namespace Duty.Tests
             {
                 Clic(f, "cmdNuevo");
                 Clic(f, "cmdCerrarTarea");
-                // The window that opened frmCierre is usable again once the program is idle.
+                // The window that opened frmCierre is usable again once the program is idle (if not,
+                // it is enabled here after 2 s so that it can close and the test fail instead of hang).
                 var objReloj = new Timer { Interval = 50 };
                 int intVueltas = 0;
                 objReloj.Tick += (s, e) =>
