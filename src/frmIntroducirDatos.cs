@@ -107,9 +107,6 @@ namespace Duty
         public frmIntroducirDatos()
         {
             InitializeComponent();
-            // Mono leaves this window disabled when a screen it opens disposes itself while shown
-            // (as their Salir does); enable it again once it is the last window open.
-            Application.Idle += (s, e) => { if (!IsDisposed && !Enabled && Application.OpenForms[Application.OpenForms.Count - 1] == this) Enabled = true; };
         }
 
         public System.Windows.Forms.DialogResult LoadForm()

@@ -44,9 +44,9 @@ namespace Duty
         public frmPrincipal()
         {
             InitializeComponent();
-            // Mono leaves this window disabled when a screen disposes itself while shown (as their
-            // Salir does); enable it again once no other window is open.
-            Application.Idle += (s, e) => { if (!IsDisposed && !Enabled && Application.OpenForms.Count == 1) Enabled = true; };
+            // Mono leaves the windows below a screen disabled when the screen disposes itself while
+            // shown (as their Salir does); enable the topmost window left open again.
+            Application.Idle += (s, e) => { if (Application.OpenForms.Count > 0 && !Application.OpenForms[Application.OpenForms.Count - 1].Enabled) Application.OpenForms[Application.OpenForms.Count - 1].Enabled = true; };
         }
 
         private void salirToolStripMenuItem_Click(object sender, EventArgs e)
