@@ -49,6 +49,7 @@ namespace Duty
             if (e.CloseReason == CloseReason.UserClosing)
             {
                 cmdSalir_Click(null, null);
+                e.Cancel = mbolCambios;
             }
         }
         /// <summary>

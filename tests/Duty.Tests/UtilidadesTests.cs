@@ -231,5 +231,25 @@ namespace Duty.Tests
             Assert.True(clsFunciones.ObtenerEstadoActAutomaticas());
             Pantallas.Ejecutar(() => frmPrincipal.Dispose());
         }
+
+        [Fact]
+        public void CerrarLaConfiguracionConCambiosSinGrabarAvisaYNoCierra()
+        {
+            frmPrincipal frmPrincipal = Pantallas.Arrancar();
+            bool bolAbierta = false;
+            Pantallas.Mensajes.Clear();
+            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuConfiguracionDuty").PerformClick(), DialogResult.OK, ("frmConfiguracion", f =>
+            {
+                var chkActAutomaticas = Pantallas.Control<CheckBox>(f, "chkActAutomaticas");
+                chkActAutomaticas.Checked = !chkActAutomaticas.Checked;
+                f.Close();
+                bolAbierta = !f.IsDisposed && f.Visible;
+                Pantallas.Control<Button>(f, "cmdCancelar").PerformClick();
+            }));
+            Assert.Equal(new[] { clsFunciones.ObtenerTraduccion(72) }, Pantallas.Mensajes);
+            Assert.True(bolAbierta);
+            Assert.True(clsFunciones.ObtenerEstadoActAutomaticas());
+            Pantallas.Ejecutar(() => frmPrincipal.Dispose());
+        }
     }
 }
