@@ -94,7 +94,7 @@ namespace Duty
                 // is added to that table in memory instead of reloading the list from the source.
                 tlbUsuarios = (DataTable)grdUsuarios.DataSource;
 
-                // The ID column of this new row is left unset.
+                // The ID column of this new row is left unset: the grid is reloaded below to get it.
                 DataRow dr = tlbUsuarios.NewRow();
                 // The account name is shown lowercased in the grid. The value passed to
                 // AltaUsuario above keeps its original case.
@@ -118,6 +118,7 @@ namespace Duty
                 cmdAgregar.Enabled = false;
 
                 grdUsuarios.Refresh();
+                CargarGrid();
             }
         }
 

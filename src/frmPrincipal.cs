@@ -44,9 +44,10 @@ namespace Duty
         public frmPrincipal()
         {
             InitializeComponent();
-            // Mono leaves this window disabled when a screen disposes itself while shown (as their
-            // Salir does); enable it again once no other window is open.
-            Application.Idle += (s, e) => { if (!IsDisposed && !Enabled && Application.OpenForms.Count == 1) Enabled = true; };
+            // Mono leaves the window below disabled when a screen disposes itself while shown (as their
+            // Salir does); enable again the window opened last, this one or the screen under a help,
+            // password or calendar window.
+            Application.Idle += (s, e) => { Form frmUltima = Application.OpenForms.Count > 0 ? Application.OpenForms[Application.OpenForms.Count - 1] : null; if (frmUltima != null && !frmUltima.IsDisposed && !frmUltima.Enabled) frmUltima.Enabled = true; };
         }
 
         private void salirToolStripMenuItem_Click(object sender, EventArgs e)

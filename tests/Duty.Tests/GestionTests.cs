@@ -1,0 +1,99 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Duty;
+using Xunit;
+
+namespace Duty.Tests
+{
+    // The management screens, each opened from the main window's menu and driven on typed-in data.
+    public class GestionTests
+    {
+        static ToolStripMenuItem Menu(frmPrincipal pfrmPrincipal, string pstrNombre)
+        {
+            IEnumerable<ToolStripMenuItem> Todos(ToolStripItemCollection pcolItems) =>
+                pcolItems.OfType<ToolStripMenuItem>().SelectMany(i => new[] { i }.Concat(Todos(i.DropDownItems)));
+            return Todos(pfrmPrincipal.Controls.OfType<MenuStrip>().Single().Items).Single(i => i.Name == pstrNombre);
+        }
+
+        static T C<T>(Form f, string n) where T : Control => Pantallas.Control<T>(f, n);
+        static void Clic(Form f, string n) => C<Button>(f, n).PerformClick();
+
+        // Clicks a row of the grid as the user does: the row becomes current and CellClick runs.
+        static void Fila(DataGridView pgrd, Func<DataGridViewRow, bool> pCondicion)
+        {
+            DataGridViewRow objFila = pgrd.Rows.Cast<DataGridViewRow>().First(pCondicion);
+            int intColumna = pgrd.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index;
+            pgrd.CurrentCell = objFila.Cells[intColumna];
+            objFila.Selected = true;
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(pgrd, new object[] { new DataGridViewCellEventArgs(intColumna, objFila.Index) });
+        }
+
+        // A window's script; if it fails, the window is closed so the failure ends the test.
+        static (string, Action<Form>) Guion(string pstrTipo, Action<Form> pGuion) =>
+            (pstrTipo, f => { try { pGuion(f); } catch { f.Enabled = true; f.Close(); throw; } });
+
+        // Lets the message loop run (and go idle) until the condition holds.
+        static void Esperar(Func<bool> pCondicion)
+        {
+            var objReloj = System.Diagnostics.Stopwatch.StartNew();
+            while (!pCondicion() && objReloj.ElapsedMilliseconds < 3000) { Application.DoEvents(); Application.RaiseIdle(EventArgs.Empty); }
+        }
+
+        static bool Tiene(DataGridViewRow pobjFila, string pstrTexto) =>
+            pobjFila.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value) == pstrTexto);
+
+        [Fact]
+        public void Usuarios_AltaModificarClaveYBorrarEnLaMismaSesion()
+        {
+            frmPrincipal frmPrincipal = Pantallas.Arrancar();
+            Pantallas.Mensajes.Clear();
+            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuGestionUsuarios").PerformClick(), DialogResult.Yes,
+                Guion("frmGestionUsuarios", f =>
+                {
+                    var grd = C<DataGridView>(f, "grdUsuarios");
+                    foreach (var (strNom, bolAdmin) in new[] { ("gu_ana", true), ("gu_luis", false), ("GU_Ana", false) })
+                    {
+                        C<TextBox>(f, "txtIdUsuario").Text = strNom;
+                        C<TextBox>(f, "txtNombre").Text = "Nombre";
+                        C<TextBox>(f, "txtApellidos").Text = "Apellidos";
+                        C<TextBox>(f, "txtClave").Text = "uno";
+                        C<TextBox>(f, "txtClave2").Text = "uno";
+                        C<CheckBox>(f, "chkAdmin").Checked = bolAdmin;
+                        Clic(f, "cmdAgregar");
+                    }
+                    // The name edited in the grid, the password set by the admin (his own is empty).
+                    Fila(grd, r => Tiene(r, "gu_ana"));
+                    grd.CurrentCell = grd.CurrentRow.Cells[2];
+                    grd.BeginEdit(true);
+                    grd.EditingControl.Text = "Ana";
+                    grd.EndEdit();
+                    Clic(f, "cmdContrasena");
+                    Esperar(() => f.Enabled);
+                    Fila(grd, r => Tiene(r, "gu_luis"));
+                    Clic(f, "cmdEliminar");
+                }),
+                Guion("frmCambiarClave", f =>
+                {
+                    C<TextBox>(f, "txtClave").Text = "dos";
+                    C<TextBox>(f, "txtClave2").Text = "dos";
+                    Clic(f, "cmdCambiar");
+                }));
+            Assert.Single(Pantallas.Mensajes, clsFunciones.ObtenerTraduccion(110));
+            List<string> lstFilas = null;
+            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuGestionUsuarios").PerformClick(), DialogResult.Yes,
+                ("frmGestionUsuarios", f => lstFilas = C<DataGridView>(f, "grdUsuarios").Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells[1].Value + " " + r.Cells[2].Value).ToList()));
+            Assert.Contains("gu_ana Ana", lstFilas);
+            Assert.DoesNotContain(lstFilas, s => s.StartsWith("gu_luis"));
+            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuCerrarSesion").PerformClick());
+            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuAccesoUsuario").PerformClick(), DialogResult.OK, ("frmAcceso", Pantallas.Entrar("gu_ana", "dos")));
+            Assert.True("gu_ana" == clsFunciones.gtypUsuarioActivo.gstrUsuario, string.Join(" | ", Pantallas.Mensajes));
+            Pantallas.Ejecutar(() => frmPrincipal.Dispose());
+        }
+    }
+}
