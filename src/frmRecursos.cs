@@ -1094,6 +1094,7 @@ namespace Duty
 			this.cmdFechaFinal.Size = new System.Drawing.Size(30, 25);
 			this.cmdFechaFinal.TabIndex = 8;
 			this.cmdFechaFinal.UseVisualStyleBackColor = true;
+			this.cmdFechaFinal.Click += new System.EventHandler(this.cmdFechaFinal_Click);
 			// 
 			// cmdFechaInicial
 			// 
@@ -1104,6 +1105,7 @@ namespace Duty
 			this.cmdFechaInicial.Size = new System.Drawing.Size(30, 25);
 			this.cmdFechaInicial.TabIndex = 6;
 			this.cmdFechaInicial.UseVisualStyleBackColor = true;
+			this.cmdFechaInicial.Click += new System.EventHandler(this.cmdFechaInicial_Click);
 			// 
 			// lblFechaFinal
 			// 

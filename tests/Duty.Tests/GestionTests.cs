@@ -95,5 +95,60 @@ namespace Duty.Tests
             Assert.True("gu_ana" == clsFunciones.gtypUsuarioActivo.gstrUsuario, string.Join(" | ", Pantallas.Mensajes));
             Pantallas.Ejecutar(() => frmPrincipal.Dispose());
         }
+
+        static void Elegir(ComboBox pcmb, string pstrCodigo) =>
+            pcmb.SelectedItem = pcmb.Items.Cast<clsCodigoItem>().First(i => i.Codigo.Trim() == pstrCodigo);
+
+        [Fact]
+        public void Tareas_AltaEstadoFiltroModificarYBorrar()
+        {
+            frmPrincipal frmPrincipal = Pantallas.Arrancar();
+            clsFunciones.AltaAplicacion("GT_APP", "Aplicación de tareas", 1);
+            Pantallas.Mensajes.Clear();
+            string strId = null, strTitulo = null, strIdEsperado = clsFunciones.ObtenerIDTarea();
+            List<string> lstEstados = null;
+            Action<Form> Filtrar = f =>
+            {
+                C<TextBox>(f, "txtFDescTarea").Text = "gt tarea unica";
+                Clic(f, "cmdAplicarFiltro");
+                Fila(C<DataGridView>(f, "grdTareas"), r => true);
+            };
+            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuTareasAux").PerformClick(), DialogResult.Yes,
+                Guion("frmGestionTareas", f =>
+                {
+                    Clic(f, "cmdNuevo");
+                    Elegir(C<ComboBox>(f, "cmbAplicaciones"), "GT_APP");
+                    C<TextBox>(f, "txtTitulo").Text = "Tarea gt";
+                    C<TextBox>(f, "txtDescTarea").Text = "gt tarea unica";
+                    C<MaskedTextBox>(f, "mskFecha").Text = "10/11/2026";
+                    Clic(f, "cmdGrabar");
+                    Filtrar(f);
+                    strId = C<TextBox>(f, "txtIdTarea").Text;
+                    Clic(f, "cmdEstado");
+                    Elegir(C<ComboBox>(f, "cmbEstado"), "2");
+                    C<TextBox>(f, "txtObservaciones").Text = "abierta por la prueba";
+                    Clic(f, "cmdAgregar");
+                    Clic(f, "cmdModificar");
+                    C<TextBox>(f, "txtTitulo").Text = "Tarea gt cambiada";
+                    Clic(f, "cmdGrabar");
+                }));
+            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuTareasAux").PerformClick(), DialogResult.Yes,
+                Guion("frmGestionTareas", f =>
+                {
+                    Filtrar(f);
+                    strTitulo = C<TextBox>(f, "txtTitulo").Text;
+                    lstEstados = C<DataGridView>(f, "grdEstados").Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToList();
+                    Clic(f, "cmdEliminar");
+                    Filtrar(f);
+                }));
+            Assert.Empty(Pantallas.Mensajes.Where(m => m != clsFunciones.ObtenerTraduccion(158)));
+            Assert.Equal(strIdEsperado, strId);
+            Assert.Equal("Tarea gt cambiada", strTitulo);
+            Assert.Equal(2, lstEstados.Count);
+            Assert.EndsWith("Open", lstEstados[0]);
+            Assert.EndsWith("Created", lstEstados[1]);
+            Assert.Empty(clsFunciones.ObtenerTareas("", "gt tarea unica", "").Rows);
+            Pantallas.Ejecutar(() => frmPrincipal.Dispose());
+        }
     }
 }
