@@ -150,5 +150,66 @@ namespace Duty.Tests
             Assert.Empty(clsFunciones.ObtenerTareas("", "gt tarea unica", "").Rows);
             Pantallas.Ejecutar(() => frmPrincipal.Dispose());
         }
+
+        // The calendar's script: picks the day and double-clicks it, as the user does.
+        static (string, Action<Form>) Calendario(DateTime pdatDia) => Guion("frmCalendario", f =>
+        {
+            object objCalendario = f.GetType().GetField("calCalendario", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            objCalendario.GetType().GetProperty("SelectedDate").SetValue(objCalendario, pdatDia);
+            f.GetType().GetMethod("calCalendario_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { objCalendario, EventArgs.Empty });
+        });
+
+        [Fact]
+        public void Recursos_AltaFiltroPorTextoYFechasModificarYBorrar()
+        {
+            frmPrincipal frmPrincipal = Pantallas.Arrancar();
+            Pantallas.Mensajes.Clear();
+            List<string> lstFilas = null;
+            string strFiltro = null;
+            DateTime datDesde = DateTime.Today.AddDays(-1), datHasta = DateTime.Today.AddDays(1);
+            Action<Form, string> Filtrar = (f, pstrTexto) =>
+            {
+                Elegir(C<ComboBox>(f, "cmbTipoRecurso"), "I");
+                Clic(f, "cmdCargar");
+                C<TextBox>(f, "txtFDescBreve").Text = pstrTexto;
+                Clic(f, "cmdFechaInicial");
+                Clic(f, "cmdFechaFinal");
+                Clic(f, "cmdAplicarFiltro");
+                strFiltro = C<Label>(f, "lblFiltroAplicado").Text;
+                lstFilas = C<DataGridView>(f, "grdRecursos").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + " " + r.Cells[2].Value).ToList();
+            };
+            int intCalendario = 0;
+            var objCalendario = Guion("frmCalendario", f => Calendario(intCalendario++ % 2 == 0 ? datDesde : datHasta).Item2(f));
+            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuRecursos").PerformClick(), DialogResult.Yes,
+                Guion("frmRecursos", f =>
+                {
+                    Elegir(C<ComboBox>(f, "cmbTipoRecurso"), "I");
+                    Clic(f, "cmdCargar");
+                    Clic(f, "cmdNuevo");
+                    C<TextBox>(f, "txtDescBreve").Text = "gr recurso";
+                    C<TextBox>(f, "objDescRecurso").Text = "Cómo se hace algo";
+                    Clic(f, "cmdGrabar");
+                    Filtrar(f, "gr recurso");
+                    Fila(C<DataGridView>(f, "grdRecursos"), r => true);
+                    Clic(f, "cmdModificar");
+                    C<TextBox>(f, "txtDescBreve").Text = "gr recurso cambiado";
+                    Clic(f, "cmdGrabar");
+                }), objCalendario);
+            Assert.Equal(new[] { "gr recurso " + DateTime.Today.ToString("dd/MM/yyyy") }, lstFilas);
+            Assert.Contains(datDesde.ToString("dd/MM/yyyy"), strFiltro);
+            Assert.Contains(datHasta.ToString("dd/MM/yyyy"), strFiltro);
+            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuRecursos").PerformClick(), DialogResult.Yes,
+                Guion("frmRecursos", f =>
+                {
+                    Filtrar(f, "gr recurso cambiado");
+                    Assert.Single(lstFilas);
+                    Fila(C<DataGridView>(f, "grdRecursos"), r => true);
+                    Clic(f, "cmdEliminar");
+                    Filtrar(f, "gr recurso cambiado");
+                }), objCalendario);
+            Assert.Empty(lstFilas);
+            Assert.Equal(new[] { clsFunciones.ObtenerTraduccion(232) }, Pantallas.Mensajes);
+            Pantallas.Ejecutar(() => frmPrincipal.Dispose());
+        }
     }
 }
