@@ -211,5 +211,59 @@ namespace Duty.Tests
             Assert.Equal(new[] { clsFunciones.ObtenerTraduccion(232) }, Pantallas.Mensajes);
             Pantallas.Ejecutar(() => frmPrincipal.Dispose());
         }
+
+        [Fact]
+        public void Aplicaciones_AltaConDatosExtraFiltroModificarYBorrar()
+        {
+            frmPrincipal frmPrincipal = Pantallas.Arrancar();
+            Pantallas.Mensajes.Clear();
+            string[] strCajas = { "txtVersion", "txtBBDD", "txtLenguaje", "txtServidorBD", "txtBDDatos", "txtBDSistema", "txtServidorProyecto" };
+            List<string> lstFilas = null, lstDatos = null;
+            Action<Form, string, string> Filtrar = (f, pstrId, pstrDesc) =>
+            {
+                C<TextBox>(f, "txtFIdAplicacion").Text = pstrId;
+                C<TextBox>(f, "txtFDescAplicacion").Text = pstrDesc;
+                Clic(f, "cmdAplicarFiltro");
+                lstFilas = C<DataGridView>(f, "grdAplicaciones").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + " " + r.Cells[1].Value).ToList();
+            };
+            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuAplicaciones").PerformClick(), DialogResult.Yes,
+                Guion("frmGestionAplicaciones", f =>
+                {
+                    foreach (string strId in new[] { "GA_1", "GA_2" })
+                    {
+                        Clic(f, "cmdAgregar");
+                        C<TextBox>(f, "txtIdAplicacion").Text = strId;
+                        C<TextBox>(f, "txtDescAplicacion").Text = "Aplicación " + strId;
+                        foreach (string strCaja in strCajas) C<TextBox>(f, strCaja).Text = strCaja + " " + strId;
+                        Clic(f, "cmdActualizar");
+                    }
+                    Filtrar(f, "", "Aplicación GA_2");
+                    Assert.Equal(new[] { "GA_2 Aplicación GA_2" }, lstFilas);
+                    Clic(f, "cmdEliminarFiltro");
+                    Filtrar(f, "GA_1", "");
+                    Fila(C<DataGridView>(f, "grdAplicaciones"), r => true);
+                    Clic(f, "cmdModificar");
+                    C<TextBox>(f, "txtDescAplicacion").Text = "Aplicación cambiada";
+                    C<TextBox>(f, "txtVersion").Text = "2.0";
+                    Clic(f, "cmdActualizar");
+                    Clic(f, "cmdEliminarFiltro");
+                    Fila(C<DataGridView>(f, "grdAplicaciones"), r => Tiene(r, "GA_2"));
+                    Clic(f, "cmdEliminar");
+                }));
+            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuAplicaciones").PerformClick(), DialogResult.Yes,
+                Guion("frmGestionAplicaciones", f =>
+                {
+                    Filtrar(f, "GA_1", "");
+                    Fila(C<DataGridView>(f, "grdAplicaciones"), r => true);
+                    lstDatos = strCajas.Select(c => C<TextBox>(f, c).Text).ToList();
+                    Clic(f, "cmdEliminarFiltro");
+                    Filtrar(f, "GA_2", "");
+                }));
+            Assert.Empty(lstFilas);
+            Assert.Equal(new[] { "2.0" }.Concat(strCajas.Skip(1).Select(c => c + " GA_1")), lstDatos);
+            Assert.Equal("Aplicación cambiada", clsFunciones.ObtenerDescripcionAplicacion("GA_1"));
+            Assert.Equal(new[] { clsFunciones.ObtenerTraduccion(130) }, Pantallas.Mensajes);
+            Pantallas.Ejecutar(() => frmPrincipal.Dispose());
+        }
     }
 }
