@@ -265,5 +265,39 @@ namespace Duty.Tests
             Assert.Equal(new[] { clsFunciones.ObtenerTraduccion(130) }, Pantallas.Mensajes);
             Pantallas.Ejecutar(() => frmPrincipal.Dispose());
         }
+
+        [Fact]
+        public void EntradasFijas_AltaConTeclaModificarYBorrar_TeclaUsadaRechazada()
+        {
+            frmPrincipal frmPrincipal = Pantallas.Arrancar();
+            Pantallas.Mensajes.Clear();
+            List<string> lstFilas = null;
+            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuEntradasFijas").PerformClick(), DialogResult.Yes,
+                Guion("frmEntradasFijas", f =>
+                {
+                    foreach (var (strId, strTecla) in new[] { ("GE1", "Alt+F7"), ("GE2", "Alt+F7"), ("GE2", "Alt+F8") })
+                    {
+                        if (C<Button>(f, "cmdAgregar").Enabled) Clic(f, "cmdAgregar");
+                        C<TextBox>(f, "txtIdEntrada").Text = strId;
+                        C<TextBox>(f, "txtDescEntrada").Text = "Texto " + strId;
+                        C<ComboBox>(f, "cmbTeclaRapida").Text = strTecla;
+                        Clic(f, "cmdGrabar");
+                    }
+                    Fila(C<DataGridView>(f, "grdEntradas"), r => Tiene(r, "GE1"));
+                    Clic(f, "cmdModificar");
+                    C<TextBox>(f, "txtDescEntrada").Text = "Texto cambiado";
+                    C<ComboBox>(f, "cmbTeclaRapida").Text = "Alt+F9";
+                    Clic(f, "cmdGrabar");
+                    Fila(C<DataGridView>(f, "grdEntradas"), r => Tiene(r, "GE2"));
+                    Clic(f, "cmdEliminar");
+                }));
+            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuEntradasFijas").PerformClick(), DialogResult.Yes,
+                Guion("frmEntradasFijas", f => lstFilas = C<DataGridView>(f, "grdEntradas").Rows.Cast<DataGridViewRow>()
+                    .Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).Where(t => t.StartsWith("GE")).ToList()));
+            Assert.Equal(new[] { "GE1 Texto cambiado Alt+F9" }, lstFilas);
+            Assert.Equal("Texto cambiado", clsFunciones.ObtenerTextoEntradaFija("Alt+F9"));
+            Assert.Equal(new[] { clsFunciones.ObtenerTraduccion(332), clsFunciones.ObtenerTraduccion(171) }, Pantallas.Mensajes);
+            Pantallas.Ejecutar(() => frmPrincipal.Dispose());
+        }
     }
 }
