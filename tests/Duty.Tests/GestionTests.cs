@@ -299,5 +299,51 @@ namespace Duty.Tests
             Assert.Equal(new[] { clsFunciones.ObtenerTraduccion(332), clsFunciones.ObtenerTraduccion(171) }, Pantallas.Mensajes);
             Pantallas.Ejecutar(() => frmPrincipal.Dispose());
         }
+
+        [Fact]
+        public void Avisos_AltaConFechaDelCalendarioParaTodosModificarYBorrar_SeVenEnLaVentanaPrincipal()
+        {
+            frmPrincipal frmPrincipal = Pantallas.Arrancar();
+            Pantallas.Mensajes.Clear();
+            DateTime datProximo = DateTime.Today.AddDays(5), datPasado = DateTime.Today.AddDays(-3), datDia = datProximo;
+            string strSinCaducar = null, strCaducados = null;
+            List<string> lstFilas = null;
+            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuGestionAvisos").PerformClick(), DialogResult.Yes,
+                Guion("frmAvisos", f =>
+                {
+                    foreach (var (strTexto, datFecha, bolTodos) in new[] { ("ga aviso propio", datProximo, false), ("ga aviso todos", datPasado, true) })
+                    {
+                        Clic(f, "cmdAgregar");
+                        datDia = datFecha;
+                        Clic(f, "cmdFechaLimite");
+                        C<TextBox>(f, "txtDescLimite").Text = strTexto;
+                        C<CheckBox>(f, "chkTodosUsuarios").Checked = bolTodos;
+                        Clic(f, "cmdActualizar");
+                    }
+                }), Guion("frmCalendario", f => Calendario(datDia).Item2(f)));
+            strSinCaducar = Pantallas.Control<TextBoxBase>(frmPrincipal, "objSinCaducar").Text;
+            strCaducados = Pantallas.Control<TextBoxBase>(frmPrincipal, "objCaducados").Text;
+            Assert.Contains(datProximo.ToString("dd/MM/yyyy") + " -- ga aviso propio", strSinCaducar);
+            Assert.Contains(datPasado.ToString("dd/MM/yyyy") + " -- ga aviso todos", strCaducados);
+            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuGestionAvisos").PerformClick(), DialogResult.Yes,
+                Guion("frmAvisos", f =>
+                {
+                    var grd = C<DataGridView>(f, "grdAvisos");
+                    Fila(grd, r => Tiene(r, "ga aviso propio"));
+                    Clic(f, "cmdModificar");
+                    C<TextBox>(f, "txtDescLimite").Text = "ga aviso cambiado";
+                    Clic(f, "cmdActualizar");
+                    Fila(grd, r => Tiene(r, "ga aviso todos"));
+                    Clic(f, "cmdEliminar");
+                }));
+            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuGestionAvisos").PerformClick(), DialogResult.Yes,
+                Guion("frmAvisos", f => lstFilas = C<DataGridView>(f, "grdAvisos").Rows.Cast<DataGridViewRow>()
+                    .Select(r => Convert.ToString(r.Cells[1].Value) + " " + Convert.ToString(r.Cells[3].Value)).Where(t => t.Contains(" ga aviso")).ToList()));
+            Assert.Equal(new[] { "1 ga aviso cambiado" }, lstFilas);
+            Assert.Contains("ga aviso cambiado", Pantallas.Control<TextBoxBase>(frmPrincipal, "objSinCaducar").Text);
+            Assert.DoesNotContain("ga aviso todos", Pantallas.Control<TextBoxBase>(frmPrincipal, "objCaducados").Text);
+            Assert.Equal(new[] { clsFunciones.ObtenerTraduccion(130) }, Pantallas.Mensajes);
+            Pantallas.Ejecutar(() => frmPrincipal.Dispose());
+        }
     }
 }
