@@ -345,5 +345,31 @@ namespace Duty.Tests
             Assert.Equal(new[] { clsFunciones.ObtenerTraduccion(130) }, Pantallas.Mensajes);
             Pantallas.Ejecutar(() => frmPrincipal.Dispose());
         }
+
+        [Fact]
+        public void CambiarClave_PideLaActualYLaRepetidaYLuegoEntraConLaNueva()
+        {
+            frmPrincipal frmPrincipal = Pantallas.Arrancar();
+            clsFunciones.AltaUsuario("gc_pepe", "Pepe", "Pérez", "vieja", false);
+            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuCerrarSesion").PerformClick());
+            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuAccesoUsuario").PerformClick(), DialogResult.OK, ("frmAcceso", Pantallas.Entrar("gc_pepe", "vieja")));
+            Pantallas.Mensajes.Clear();
+            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuCambiarClave").PerformClick(), DialogResult.OK,
+                Guion("frmCambiarClave", f =>
+                {
+                    foreach (var (strActual, strRepetida) in new[] { ("mala", "nueva"), ("vieja", "otra"), ("VIEJA", "nueva") })
+                    {
+                        C<TextBox>(f, "txtClaveActual").Text = strActual;
+                        C<TextBox>(f, "txtClave").Text = "nueva";
+                        C<TextBox>(f, "txtClave2").Text = strRepetida;
+                        Clic(f, "cmdCambiar");
+                    }
+                }));
+            Assert.Equal(new[] { 88, 89, 90 }.Select(clsFunciones.ObtenerTraduccion), Pantallas.Mensajes);
+            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuCerrarSesion").PerformClick());
+            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuAccesoUsuario").PerformClick(), DialogResult.OK, ("frmAcceso", Pantallas.Entrar("gc_pepe", "nueva")));
+            Assert.Equal("gc_pepe", clsFunciones.gtypUsuarioActivo.gstrUsuario);
+            Pantallas.Ejecutar(() => frmPrincipal.Dispose());
+        }
     }
 }
