@@ -74,6 +74,7 @@ namespace Duty.Tests
                     grd.EndEdit();
                     Clic(f, "cmdContrasena");
                     Esperar(() => f.Enabled);
+                    Assert.True(f.Enabled);
                     Fila(grd, r => Tiene(r, "gu_luis"));
                     Clic(f, "cmdEliminar");
                 }),
@@ -105,7 +106,7 @@ namespace Duty.Tests
             frmPrincipal frmPrincipal = Pantallas.Arrancar();
             clsFunciones.AltaAplicacion("GT_APP", "Aplicación de tareas", 1);
             Pantallas.Mensajes.Clear();
-            string strId = null, strTitulo = null, strIdEsperado = clsFunciones.ObtenerIDTarea();
+            string strId = null, strTitulo = null, strFecha = null, strIdEsperado = clsFunciones.ObtenerIDTarea();
             List<string> lstEstados = null;
             Action<Form> Filtrar = f =>
             {
@@ -120,7 +121,7 @@ namespace Duty.Tests
                     Elegir(C<ComboBox>(f, "cmbAplicaciones"), "GT_APP");
                     C<TextBox>(f, "txtTitulo").Text = "Tarea gt";
                     C<TextBox>(f, "txtDescTarea").Text = "gt tarea unica";
-                    C<MaskedTextBox>(f, "mskFecha").Text = "10/11/2026";
+                    Clic(f, "cmdFechaEstado");
                     Clic(f, "cmdGrabar");
                     Filtrar(f);
                     strId = C<TextBox>(f, "txtIdTarea").Text;
@@ -131,11 +132,16 @@ namespace Duty.Tests
                     Clic(f, "cmdModificar");
                     C<TextBox>(f, "txtTitulo").Text = "Tarea gt cambiada";
                     Clic(f, "cmdGrabar");
-                }));
+                }), Calendario(new DateTime(2026, 11, 10)));
             Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuTareasAux").PerformClick(), DialogResult.Yes,
                 Guion("frmGestionTareas", f =>
                 {
+                    C<TextBox>(f, "txtFIdTarea").Text = strId;
+                    Elegir(C<ComboBox>(f, "cmbFAplicaciones"), "GT_APP");
+                    Clic(f, "cmdAplicarFiltro");
+                    Assert.Equal(1, C<DataGridView>(f, "grdTareas").RowCount);
                     Filtrar(f);
+                    strFecha = C<MaskedTextBox>(f, "mskFecha").Text;
                     strTitulo = C<TextBox>(f, "txtTitulo").Text;
                     lstEstados = C<DataGridView>(f, "grdEstados").Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToList();
                     Clic(f, "cmdEliminar");
@@ -144,6 +150,7 @@ namespace Duty.Tests
             Assert.Empty(Pantallas.Mensajes.Where(m => m != clsFunciones.ObtenerTraduccion(158)));
             Assert.Equal(strIdEsperado, strId);
             Assert.Equal("Tarea gt cambiada", strTitulo);
+            Assert.Equal("10/11/2026", strFecha);
             Assert.Equal(2, lstEstados.Count);
             Assert.EndsWith("Open", lstEstados[0]);
             Assert.EndsWith("Created", lstEstados[1]);
