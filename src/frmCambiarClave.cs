@@ -334,7 +334,7 @@ namespace Duty
             this.Text = clsFunciones.ObtenerTraduccion(25);
             cmdCambiar.Text = clsFunciones.ObtenerTraduccion(83);
             cmdSalir.Text = clsFunciones.ObtenerTraduccion(3);
-            lblClaveActual.Text = clsFunciones.ObtenerTraduccion(84);
+            lblClaveActual.Text = clsFunciones.ObtenerTraduccion(_strOrigen == "Usuarios" ? 87 : 84);
             lblClave.Text = clsFunciones.ObtenerTraduccion(85);
             lblClave2.Text = clsFunciones.ObtenerTraduccion(86);
 

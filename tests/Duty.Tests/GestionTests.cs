@@ -51,6 +51,7 @@ namespace Duty.Tests
         public void Usuarios_AltaModificarClaveYBorrarEnLaMismaSesion()
         {
             frmPrincipal frmPrincipal = Pantallas.Arrancar();
+            string strEtiqueta = null;
             Pantallas.Mensajes.Clear();
             Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuGestionUsuarios").PerformClick(), DialogResult.Yes,
                 Guion("frmGestionUsuarios", f =>
@@ -80,11 +81,13 @@ namespace Duty.Tests
                 }),
                 Guion("frmCambiarClave", f =>
                 {
+                    strEtiqueta = C<Label>(f, "lblClaveActual").Text;
                     C<TextBox>(f, "txtClave").Text = "dos";
                     C<TextBox>(f, "txtClave2").Text = "dos";
                     Clic(f, "cmdCambiar");
                 }));
             Assert.Single(Pantallas.Mensajes, clsFunciones.ObtenerTraduccion(110));
+            Assert.Equal(clsFunciones.ObtenerTraduccion(87), strEtiqueta);
             List<string> lstFilas = null;
             Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuGestionUsuarios").PerformClick(), DialogResult.Yes,
                 ("frmGestionUsuarios", f => lstFilas = C<DataGridView>(f, "grdUsuarios").Rows.Cast<DataGridViewRow>()
