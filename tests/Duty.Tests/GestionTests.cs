@@ -96,7 +96,8 @@ namespace Duty.Tests
             Assert.DoesNotContain(lstFilas, s => s.StartsWith("gu_luis"));
             Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuCerrarSesion").PerformClick());
             Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuAccesoUsuario").PerformClick(), DialogResult.OK, ("frmAcceso", Pantallas.Entrar("gu_ana", "dos")));
-            Assert.True("gu_ana" == clsFunciones.gtypUsuarioActivo.gstrUsuario, string.Join(" | ", Pantallas.Mensajes));
+            Assert.Equal("gu_ana", clsFunciones.gtypUsuarioActivo.gstrUsuario);
+            Assert.True(clsFunciones.gtypUsuarioActivo.gbolAdmin);
             Pantallas.Ejecutar(() => frmPrincipal.Dispose());
         }
 
