@@ -71,6 +71,7 @@ namespace Duty
             {
                 // The handler does not read its arguments, so passing null for both is enough.
                 cmdSalir_Click(null, null);
+                e.Cancel = mbolCambios;
             }
         }
 

@@ -100,6 +100,7 @@ namespace Duty
             // the system or the application are let through.
             if (e.CloseReason == CloseReason.UserClosing) {
                 this.cmdSalir_Click(null, null);
+                e.Cancel = mbolCambios;
             }
         }
 

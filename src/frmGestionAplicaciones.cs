@@ -559,6 +559,7 @@ namespace Duty
             if (e.CloseReason == CloseReason.UserClosing)
             {
                 cmdSalir_Click(null, null);
+                e.Cancel = mbolCambios;
             }
         }
 

@@ -43,6 +43,7 @@ namespace Duty
             if (e.CloseReason == CloseReason.UserClosing)
             {
                 this.cmdSalir_Click(null, null);
+                e.Cancel = mbolCambios;
             }
         }
 

@@ -129,8 +129,9 @@ namespace Duty
 			
 			if (e.CloseReason == CloseReason.UserClosing) {
 				// The sender and event arguments are passed as null, which works because
-				// cmdSalir_Click doesn't read them.
+				// cmdSalir_Click doesn't read them. Answered "No", the form stays open.
 				cmdSalir_Click(null, null);
+				e.Cancel = !IsDisposed;
 			}
 			
 		}

@@ -98,8 +98,9 @@ namespace Duty
 			if (e.CloseReason == CloseReason.UserClosing)
 				{
 					// Closing from the window's own box goes through the same pending-changes
-					// check. That check warns but does not set e.Cancel.
+					// check, and stays open while edits are pending.
 					this.cmdSalir_Click(null, null);
+					e.Cancel = mbolCambios;
 				}
 		}
         private void CargarComboTipoRecurso(ref ComboBox pobjCombo, Boolean pbolLineaVacia)

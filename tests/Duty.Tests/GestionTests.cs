@@ -382,5 +382,35 @@ namespace Duty.Tests
             Assert.Equal("gc_pepe", clsFunciones.gtypUsuarioActivo.gstrUsuario);
             Pantallas.Ejecutar(() => frmPrincipal.Dispose());
         }
+
+        // Closing with the window's box while edits are pending warns and keeps the screen open,
+        // as its Salir does; once nothing is pending it closes.
+        [Fact]
+        public void CerrarConCambiosPendientesNoCierraLaPantalla()
+        {
+            frmPrincipal frmPrincipal = Pantallas.Arrancar();
+            var dicMenus = new Dictionary<string, string>
+            {
+                ["mnuGestionAvisos"] = "frmAvisos", ["mnuEntradasFijas"] = "frmEntradasFijas", ["mnuAplicaciones"] = "frmGestionAplicaciones",
+                ["mnuTareasAux"] = "frmGestionTareas", ["mnuRecursos"] = "frmRecursos", ["mnuCalendarioLaboral"] = "frmJornadas",
+            };
+            foreach (var objMenu in dicMenus)
+            {
+                bool bolAbierta = false, bolCerrada = false;
+                Pantallas.Ejecutar(() => Menu(frmPrincipal, objMenu.Key).PerformClick(), DialogResult.No, (objMenu.Value, f =>
+                {
+                    FieldInfo objCambios = f.GetType().GetField("mbolCambios", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
+                    objCambios.SetValue(f, true);
+                    f.Close();
+                    bolAbierta = !f.IsDisposed && f.Visible;
+                    objCambios.SetValue(f, false);
+                    f.Close();
+                    bolCerrada = f.IsDisposed || !f.Visible;
+                }));
+                Assert.True(bolAbierta, objMenu.Value);
+                Assert.True(bolCerrada, objMenu.Value);
+            }
+            Pantallas.Ejecutar(() => frmPrincipal.Dispose());
+        }
     }
 }
