@@ -12,13 +12,6 @@ namespace Duty.Tests
     // The work calendar (frmJornadas) from the main window's menu, and what the daily log takes from it.
     public class CalendarioTests
     {
-        static ToolStripMenuItem Menu(frmPrincipal pfrmPrincipal, string pstrNombre)
-        {
-            IEnumerable<ToolStripMenuItem> Todos(ToolStripItemCollection pcolItems) =>
-                pcolItems.OfType<ToolStripMenuItem>().SelectMany(i => new[] { i }.Concat(Todos(i.DropDownItems)));
-            return Todos(pfrmPrincipal.Controls.OfType<MenuStrip>().Single().Items).Single(i => i.Name == pstrNombre);
-        }
-
         // The month view showing the month of pdatDia (the Designer names all twelve "calEnero").
         static Calendar Mes(Form pfrmJornadas, DateTime pdatDia)
         {
@@ -46,7 +39,7 @@ namespace Duty.Tests
             frmPrincipal frmPrincipal = Pantallas.Arrancar();
 
             Pantallas.Mensajes.Clear();
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuCalendarioLaboral").PerformClick(), DialogResult.Yes, ("frmJornadas", Guion(f =>
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuCalendarioLaboral").PerformClick(), DialogResult.Yes, ("frmJornadas", Guion(f =>
             {
                 // A day length edited and saved before Cargar.
                 Pantallas.Control<MaskedTextBox>(f, "txtJornada3").Text = "05:30";
@@ -66,7 +59,7 @@ namespace Duty.Tests
             // The daily log: the holiday is not a working day, the type-3 day lasts 05:30, Saturday now works.
             var dicDias = new Dictionary<DateTime, (string Tipo, string Horas, bool Presencia)>();
             foreach (DateTime datDia in new[] { datFestivo, datEspecial, datSabado })
-                Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuDiarioLaboral").PerformClick(), DialogResult.OK, ("frmIntroducirDatos", Guion(f =>
+                Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuDiarioLaboral").PerformClick(), DialogResult.OK, ("frmIntroducirDatos", Guion(f =>
                 {
                     Pantallas.Control<Button>(f, "cmdNuevo").PerformClick();
                     dicDias[datDia] = (Pantallas.Control<Label>(f, "lblDescJornada").Text, Pantallas.Control<Label>(f, "lblHorasJ2").Text,
@@ -83,7 +76,7 @@ namespace Duty.Tests
 
             // Reopened: the same colours and values; leaving with a change unsaved and answering No stays.
             Pantallas.Mensajes.Clear();
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuCalendarioLaboral").PerformClick(), DialogResult.No, ("frmJornadas", Guion(f =>
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuCalendarioLaboral").PerformClick(), DialogResult.No, ("frmJornadas", Guion(f =>
             {
                 Assert.Equal(("05:30", true), (Pantallas.Control<MaskedTextBox>(f, "txtJornada3").Text, Pantallas.Control<CheckBox>(f, "chkSabado").Checked));
                 Pantallas.Control<Button>(f, "cmdCargar").PerformClick();

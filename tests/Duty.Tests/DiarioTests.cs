@@ -13,13 +13,6 @@ namespace Duty.Tests
     // the main window as admin, on working days of March 2026 that no other test uses.
     public class DiarioTests
     {
-        static ToolStripMenuItem Menu(frmPrincipal pfrmPrincipal, string pstrNombre)
-        {
-            IEnumerable<ToolStripMenuItem> Todos(ToolStripItemCollection pcolItems) =>
-                pcolItems.OfType<ToolStripMenuItem>().SelectMany(i => new[] { i }.Concat(Todos(i.DropDownItems)));
-            return Todos(pfrmPrincipal.Controls.OfType<MenuStrip>().Single().Items).Single(i => i.Name == pstrNombre);
-        }
-
         static void Clic(Form f, string n) => Pantallas.Control<Button>(f, n).PerformClick();
         static string Texto(Form f, string n) => Pantallas.Control<Control>(f, n).Text;
         static void Elegir(ComboBox c, string t) => c.SelectedIndex = c.Items.Cast<object>().Select(o => o.ToString()).ToList().IndexOf(t);
@@ -35,7 +28,7 @@ namespace Duty.Tests
                     Pantallas.Control<MaskedTextBox>(f, "mskFecha").Text = colDias.Dequeue();
                     Clic(f, "cmdAceptar");
                 }) };
-            Pantallas.Ejecutar(() => Menu(pfrmPrincipal, "mnuDiarioLaboral").PerformClick(), DialogResult.Yes, lstGuiones.Concat(pOtros).ToArray());
+            Pantallas.Ejecutar(() => Pantallas.Menu(pfrmPrincipal, "mnuDiarioLaboral").PerformClick(), DialogResult.Yes, lstGuiones.Concat(pOtros).ToArray());
         }
 
         // A clock record at the time, through "Presence" and "Add".
@@ -70,7 +63,7 @@ namespace Duty.Tests
         {
             frmPrincipal frmPrincipal = Pantallas.Arrancar();
             var lstDias = new List<string>();
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuDiarioLaboral").PerformClick(), DialogResult.Yes,
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuDiarioLaboral").PerformClick(), DialogResult.Yes,
                 ("frmIntroducirDatos", f =>
                 {
                     Clic(f, "cmdNuevo");

@@ -12,13 +12,6 @@ namespace Duty.Tests
     // The management screens, each opened from the main window's menu and driven on typed-in data.
     public class GestionTests
     {
-        static ToolStripMenuItem Menu(frmPrincipal pfrmPrincipal, string pstrNombre)
-        {
-            IEnumerable<ToolStripMenuItem> Todos(ToolStripItemCollection pcolItems) =>
-                pcolItems.OfType<ToolStripMenuItem>().SelectMany(i => new[] { i }.Concat(Todos(i.DropDownItems)));
-            return Todos(pfrmPrincipal.Controls.OfType<MenuStrip>().Single().Items).Single(i => i.Name == pstrNombre);
-        }
-
         static T C<T>(Form f, string n) where T : Control => Pantallas.Control<T>(f, n);
         static void Clic(Form f, string n) => C<Button>(f, n).PerformClick();
 
@@ -53,7 +46,7 @@ namespace Duty.Tests
             frmPrincipal frmPrincipal = Pantallas.Arrancar();
             string strEtiqueta = null;
             Pantallas.Mensajes.Clear();
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuGestionUsuarios").PerformClick(), DialogResult.Yes,
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuGestionUsuarios").PerformClick(), DialogResult.Yes,
                 Guion("frmGestionUsuarios", f =>
                 {
                     var grd = C<DataGridView>(f, "grdUsuarios");
@@ -89,13 +82,13 @@ namespace Duty.Tests
             Assert.Single(Pantallas.Mensajes, clsFunciones.ObtenerTraduccion(110));
             Assert.Equal(clsFunciones.ObtenerTraduccion(87), strEtiqueta);
             List<string> lstFilas = null;
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuGestionUsuarios").PerformClick(), DialogResult.Yes,
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuGestionUsuarios").PerformClick(), DialogResult.Yes,
                 ("frmGestionUsuarios", f => lstFilas = C<DataGridView>(f, "grdUsuarios").Rows.Cast<DataGridViewRow>()
                     .Select(r => r.Cells[1].Value + " " + r.Cells[2].Value).ToList()));
             Assert.Contains("gu_ana Ana", lstFilas);
             Assert.DoesNotContain(lstFilas, s => s.StartsWith("gu_luis"));
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuCerrarSesion").PerformClick());
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuAccesoUsuario").PerformClick(), DialogResult.OK, ("frmAcceso", Pantallas.Entrar("gu_ana", "dos")));
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuCerrarSesion").PerformClick());
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuAccesoUsuario").PerformClick(), DialogResult.OK, ("frmAcceso", Pantallas.Entrar("gu_ana", "dos")));
             Assert.Equal("gu_ana", clsFunciones.gtypUsuarioActivo.gstrUsuario);
             Assert.True(clsFunciones.gtypUsuarioActivo.gbolAdmin);
             Pantallas.Ejecutar(() => frmPrincipal.Dispose());
@@ -118,7 +111,7 @@ namespace Duty.Tests
                 Clic(f, "cmdAplicarFiltro");
                 Fila(C<DataGridView>(f, "grdTareas"), r => true);
             };
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuTareasAux").PerformClick(), DialogResult.Yes,
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuTareasAux").PerformClick(), DialogResult.Yes,
                 Guion("frmGestionTareas", f =>
                 {
                     Clic(f, "cmdNuevo");
@@ -137,7 +130,7 @@ namespace Duty.Tests
                     C<TextBox>(f, "txtTitulo").Text = "Tarea gt cambiada";
                     Clic(f, "cmdGrabar");
                 }), Calendario(new DateTime(2026, 11, 10)));
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuTareasAux").PerformClick(), DialogResult.Yes,
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuTareasAux").PerformClick(), DialogResult.Yes,
                 Guion("frmGestionTareas", f =>
                 {
                     C<TextBox>(f, "txtFIdTarea").Text = strId;
@@ -191,7 +184,7 @@ namespace Duty.Tests
             };
             int intCalendario = 0;
             var objCalendario = Guion("frmCalendario", f => Calendario(intCalendario++ % 2 == 0 ? datDesde : datHasta).Item2(f));
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuRecursos").PerformClick(), DialogResult.Yes,
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuRecursos").PerformClick(), DialogResult.Yes,
                 Guion("frmRecursos", f =>
                 {
                     Elegir(C<ComboBox>(f, "cmbTipoRecurso"), "I");
@@ -209,7 +202,7 @@ namespace Duty.Tests
             Assert.Equal(new[] { "gr recurso " + DateTime.Today.ToString("dd/MM/yyyy") }, lstFilas);
             Assert.Contains(datDesde.ToString("dd/MM/yyyy"), strFiltro);
             Assert.Contains(datHasta.ToString("dd/MM/yyyy"), strFiltro);
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuRecursos").PerformClick(), DialogResult.Yes,
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuRecursos").PerformClick(), DialogResult.Yes,
                 Guion("frmRecursos", f =>
                 {
                     Filtrar(f, "gr recurso cambiado");
@@ -237,7 +230,7 @@ namespace Duty.Tests
                 Clic(f, "cmdAplicarFiltro");
                 lstFilas = C<DataGridView>(f, "grdAplicaciones").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + " " + r.Cells[1].Value).ToList();
             };
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuAplicaciones").PerformClick(), DialogResult.Yes,
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuAplicaciones").PerformClick(), DialogResult.Yes,
                 Guion("frmGestionAplicaciones", f =>
                 {
                     foreach (string strId in new[] { "GA_1", "GA_2" })
@@ -261,7 +254,7 @@ namespace Duty.Tests
                     Fila(C<DataGridView>(f, "grdAplicaciones"), r => Tiene(r, "GA_2"));
                     Clic(f, "cmdEliminar");
                 }));
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuAplicaciones").PerformClick(), DialogResult.Yes,
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuAplicaciones").PerformClick(), DialogResult.Yes,
                 Guion("frmGestionAplicaciones", f =>
                 {
                     Filtrar(f, "GA_1", "");
@@ -283,7 +276,7 @@ namespace Duty.Tests
             frmPrincipal frmPrincipal = Pantallas.Arrancar();
             Pantallas.Mensajes.Clear();
             List<string> lstFilas = null;
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuEntradasFijas").PerformClick(), DialogResult.Yes,
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuEntradasFijas").PerformClick(), DialogResult.Yes,
                 Guion("frmEntradasFijas", f =>
                 {
                     foreach (var (strId, strTecla) in new[] { ("GE1", "Alt+F7"), ("GE2", "Alt+F7"), ("GE2", "Alt+F8") })
@@ -302,7 +295,7 @@ namespace Duty.Tests
                     Fila(C<DataGridView>(f, "grdEntradas"), r => Tiene(r, "GE2"));
                     Clic(f, "cmdEliminar");
                 }));
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuEntradasFijas").PerformClick(), DialogResult.Yes,
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuEntradasFijas").PerformClick(), DialogResult.Yes,
                 Guion("frmEntradasFijas", f => lstFilas = C<DataGridView>(f, "grdEntradas").Rows.Cast<DataGridViewRow>()
                     .Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).Where(t => t.StartsWith("GE")).ToList()));
             Assert.Equal(new[] { "GE1 Texto cambiado Alt+F9" }, lstFilas);
@@ -319,7 +312,7 @@ namespace Duty.Tests
             DateTime datProximo = DateTime.Today.AddDays(5), datPasado = DateTime.Today.AddDays(-3), datDia = datProximo;
             string strSinCaducar = null, strCaducados = null;
             List<string> lstFilas = null;
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuGestionAvisos").PerformClick(), DialogResult.Yes,
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuGestionAvisos").PerformClick(), DialogResult.Yes,
                 Guion("frmAvisos", f =>
                 {
                     foreach (var (strTexto, datFecha, bolTodos) in new[] { ("ga aviso propio", datProximo, false), ("ga aviso todos", datPasado, true) })
@@ -336,7 +329,7 @@ namespace Duty.Tests
             strCaducados = Pantallas.Control<TextBoxBase>(frmPrincipal, "objCaducados").Text;
             Assert.Contains(datProximo.ToString("dd/MM/yyyy") + " -- ga aviso propio", strSinCaducar);
             Assert.Contains(datPasado.ToString("dd/MM/yyyy") + " -- ga aviso todos", strCaducados);
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuGestionAvisos").PerformClick(), DialogResult.Yes,
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuGestionAvisos").PerformClick(), DialogResult.Yes,
                 Guion("frmAvisos", f =>
                 {
                     var grd = C<DataGridView>(f, "grdAvisos");
@@ -347,7 +340,7 @@ namespace Duty.Tests
                     Fila(grd, r => Tiene(r, "ga aviso todos"));
                     Clic(f, "cmdEliminar");
                 }));
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuGestionAvisos").PerformClick(), DialogResult.Yes,
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuGestionAvisos").PerformClick(), DialogResult.Yes,
                 Guion("frmAvisos", f => lstFilas = C<DataGridView>(f, "grdAvisos").Rows.Cast<DataGridViewRow>()
                     .Select(r => Convert.ToString(r.Cells[1].Value) + " " + Convert.ToString(r.Cells[3].Value)).Where(t => t.Contains(" ga aviso")).ToList()));
             Assert.Equal(new[] { "1 ga aviso cambiado" }, lstFilas);
@@ -362,10 +355,10 @@ namespace Duty.Tests
         {
             frmPrincipal frmPrincipal = Pantallas.Arrancar();
             clsFunciones.AltaUsuario("gc_pepe", "Pepe", "Pérez", "vieja", false);
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuCerrarSesion").PerformClick());
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuAccesoUsuario").PerformClick(), DialogResult.OK, ("frmAcceso", Pantallas.Entrar("gc_pepe", "vieja")));
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuCerrarSesion").PerformClick());
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuAccesoUsuario").PerformClick(), DialogResult.OK, ("frmAcceso", Pantallas.Entrar("gc_pepe", "vieja")));
             Pantallas.Mensajes.Clear();
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuCambiarClave").PerformClick(), DialogResult.OK,
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuCambiarClave").PerformClick(), DialogResult.OK,
                 Guion("frmCambiarClave", f =>
                 {
                     foreach (var (strActual, strRepetida) in new[] { ("mala", "nueva"), ("vieja", "otra"), ("VIEJA", "nueva") })
@@ -377,8 +370,8 @@ namespace Duty.Tests
                     }
                 }));
             Assert.Equal(new[] { 88, 89, 90 }.Select(clsFunciones.ObtenerTraduccion), Pantallas.Mensajes);
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuCerrarSesion").PerformClick());
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuAccesoUsuario").PerformClick(), DialogResult.OK, ("frmAcceso", Pantallas.Entrar("gc_pepe", "nueva")));
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuCerrarSesion").PerformClick());
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuAccesoUsuario").PerformClick(), DialogResult.OK, ("frmAcceso", Pantallas.Entrar("gc_pepe", "nueva")));
             Assert.Equal("gc_pepe", clsFunciones.gtypUsuarioActivo.gstrUsuario);
             Pantallas.Ejecutar(() => frmPrincipal.Dispose());
         }
@@ -397,7 +390,7 @@ namespace Duty.Tests
             foreach (var objMenu in dicMenus)
             {
                 bool bolAbierta = false, bolCerrada = false;
-                Pantallas.Ejecutar(() => Menu(frmPrincipal, objMenu.Key).PerformClick(), DialogResult.No, (objMenu.Value, f =>
+                Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, objMenu.Key).PerformClick(), DialogResult.No, (objMenu.Value, f =>
                 {
                     FieldInfo objCambios = f.GetType().GetField("mbolCambios", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
                     objCambios.SetValue(f, true);

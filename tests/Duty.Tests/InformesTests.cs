@@ -14,13 +14,6 @@ namespace Duty.Tests
     // own clsFunciones members on May 2025 dates, and checked in the .htm file written under Informes.
     public class InformesTests
     {
-        static ToolStripMenuItem Menu(frmPrincipal pfrmPrincipal, string pstrNombre)
-        {
-            IEnumerable<ToolStripMenuItem> Todos(ToolStripItemCollection pcolItems) =>
-                pcolItems.OfType<ToolStripMenuItem>().SelectMany(i => new[] { i }.Concat(Todos(i.DropDownItems)));
-            return Todos(pfrmPrincipal.Controls.OfType<MenuStrip>().Single().Items).Single(i => i.Name == pstrNombre);
-        }
-
         static void Fichar(string pstrFecha, params string[] pstrHoras)
         {
             for (int i = 0; i < pstrHoras.Length; i++)
@@ -69,7 +62,7 @@ namespace Duty.Tests
             Fichar("06/05/2025", "08:00", "17:00");
 
             string strArchivo = Archivo("Inf");
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuConsultarDiario").PerformClick(), DialogResult.OK, ("frmConsultarDiario", f =>
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuConsultarDiario").PerformClick(), DialogResult.OK, ("frmConsultarDiario", f =>
             {
                 Pantallas.Control<MaskedTextBox>(f, "mskFechaInicial").Text = "05/05/2025";
                 Pantallas.Control<MaskedTextBox>(f, "mskFechaFinal").Text = "06/05/2025";
@@ -116,7 +109,7 @@ namespace Duty.Tests
             clsFunciones.GrabarTextoImprodDiarioTarea(strIdTarea, "08/05/2025", "Corte de luz", "00:20");
 
             string strArchivo = Archivo("InfTar");
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuDetalleTarea").PerformClick(), DialogResult.OK, ("frmDetalleTarea", f =>
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuDetalleTarea").PerformClick(), DialogResult.OK, ("frmDetalleTarea", f =>
             {
                 Pantallas.Control<TextBox>(f, "txtIdTarea").Text = strIdTarea;
                 Pantallas.Control<Button>(f, "cmdBuscar").PerformClick();
@@ -152,7 +145,7 @@ namespace Duty.Tests
             string strHoy = DateTime.Today.ToString("dd/MM/yyyy");
 
             string strArchivo = Archivo("InfRec");
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuConsultarRecursos").PerformClick(), DialogResult.OK, ("frmConsultarRecursos", f =>
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuConsultarRecursos").PerformClick(), DialogResult.OK, ("frmConsultarRecursos", f =>
             {
                 Pantallas.Control<MaskedTextBox>(f, "mskFechaInicial").Text = strHoy;
                 Pantallas.Control<MaskedTextBox>(f, "mskFechaFinal").Text = strHoy;
@@ -202,7 +195,7 @@ namespace Duty.Tests
             string strArchivo = Archivo("InfTar");
             string strAdmin = null, strTodos = null;
             Pantallas.Mensajes.Clear();
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuAnalisisDatos").PerformClick(), DialogResult.OK, ("frmAnalisis", f =>
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuAnalisisDatos").PerformClick(), DialogResult.OK, ("frmAnalisis", f =>
             {
                 // Ejecutar has no try of its own: the window is closed even if it throws, so that the test fails and doesn't hang.
                 try

@@ -97,6 +97,14 @@ namespace Duty.Tests
             return (T)pfrmVentana.Controls.Find(pstrNombre, true).Single();
         }
 
+        // The main window's menu entry named pstrNombre, at any depth.
+        public static ToolStripMenuItem Menu(frmPrincipal pfrmPrincipal, string pstrNombre)
+        {
+            IEnumerable<ToolStripMenuItem> Todos(ToolStripItemCollection pcolItems) =>
+                pcolItems.OfType<ToolStripMenuItem>().SelectMany(i => new[] { i }.Concat(Todos(i.DropDownItems)));
+            return Todos(pfrmPrincipal.Controls.OfType<MenuStrip>().Single().Items).Single(i => i.Name == pstrNombre);
+        }
+
         // The main window, started as Program.Main does, after the login as admin.
         public static frmPrincipal Arrancar()
         {

@@ -11,27 +11,20 @@ namespace Duty.Tests
     // The start: the main window, the login, the menus and the screens they open.
     public class PrincipalTests
     {
-        static ToolStripMenuItem Menu(frmPrincipal pfrmPrincipal, string pstrNombre)
-        {
-            IEnumerable<ToolStripMenuItem> Todos(ToolStripItemCollection pcolItems) =>
-                pcolItems.OfType<ToolStripMenuItem>().SelectMany(i => new[] { i }.Concat(Todos(i.DropDownItems)));
-            return Todos(pfrmPrincipal.Controls.OfType<MenuStrip>().Single().Items).Single(i => i.Name == pstrNombre);
-        }
-
         [Fact]
         public void ElAccesoHabilitaLosMenusYRechazaLoQueNoEsValido()
         {
             frmPrincipal frmPrincipal = Pantallas.Arrancar();
             Assert.True(clsFunciones.gbolEstadoMenus);
             Assert.Equal(1, clsFunciones.gtypUsuarioActivo.gintIdUsuario);
-            Assert.True(Menu(frmPrincipal, "mnuGestionUsuarios").Enabled);
+            Assert.True(Pantallas.Menu(frmPrincipal, "mnuGestionUsuarios").Enabled);
             Assert.EndsWith(" admin", frmPrincipal.Controls.OfType<StatusStrip>().Single().Items["staUsuario"].Text);
 
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuCerrarSesion").PerformClick());
-            Assert.False(Menu(frmPrincipal, "mnuTablas").Enabled);
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuCerrarSesion").PerformClick());
+            Assert.False(Pantallas.Menu(frmPrincipal, "mnuTablas").Enabled);
 
             Pantallas.Mensajes.Clear();
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuAccesoUsuario").PerformClick(), DialogResult.OK,
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuAccesoUsuario").PerformClick(), DialogResult.OK,
                 ("frmAcceso", frmAcceso =>
                 {
                     Pantallas.Entrar("", "")(frmAcceso);
@@ -39,7 +32,7 @@ namespace Duty.Tests
                     Pantallas.Entrar("admin", "")(frmAcceso);
                 }));
             Assert.Equal(new[] { clsFunciones.ObtenerTraduccion(8), clsFunciones.ObtenerTraduccion(309) }, Pantallas.Mensajes);
-            Assert.True(Menu(frmPrincipal, "mnuTablas").Enabled);
+            Assert.True(Pantallas.Menu(frmPrincipal, "mnuTablas").Enabled);
             Pantallas.Ejecutar(() => frmPrincipal.Dispose());
         }
 
@@ -59,7 +52,7 @@ namespace Duty.Tests
             foreach (var objMenu in dicMenus)
             {
                 string strAbierta = null;
-                Pantallas.Ejecutar(() => Menu(frmPrincipal, objMenu.Key).PerformClick(), DialogResult.No, (objMenu.Value, f =>
+                Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, objMenu.Key).PerformClick(), DialogResult.No, (objMenu.Value, f =>
                 {
                     strAbierta = f.GetType().Name;
                     f.Controls.Find("cmdSalir", true).OfType<Button>().FirstOrDefault()?.PerformClick();
@@ -80,7 +73,7 @@ namespace Duty.Tests
             File.WriteAllText(Path.Combine(strInformes, "InfRec2026121.htm"), "<html></html>");
             string strCuenta = null;
             Pantallas.Mensajes.Clear();
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuEliminarInformes").PerformClick(), DialogResult.Yes,
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuEliminarInformes").PerformClick(), DialogResult.Yes,
                 ("frmEliminarInformes", f =>
                 {
                     strCuenta = string.Join(" ", f.Controls.Find("lblInformes", true).Select(c => c.Text));

@@ -16,20 +16,13 @@ namespace Duty.Tests
     // of the update site, and the utilities: backup, restore, compact and configuration.
     public class UtilidadesTests
     {
-        static ToolStripMenuItem Menu(frmPrincipal pfrmPrincipal, string pstrNombre)
-        {
-            IEnumerable<ToolStripMenuItem> Todos(ToolStripItemCollection pcolItems) =>
-                pcolItems.OfType<ToolStripMenuItem>().SelectMany(i => new[] { i }.Concat(Todos(i.DropDownItems)));
-            return Todos(pfrmPrincipal.Controls.OfType<MenuStrip>().Single().Items).Single(i => i.Name == pstrNombre);
-        }
-
         static string Texto(Form pfrmVentana, string pstrNombre) => pfrmVentana.Controls.Find(pstrNombre, true).Single().Text;
 
         // Logs out and in again from the menu, which reloads both panels.
         static void Reentrar(frmPrincipal pfrmPrincipal)
         {
-            Pantallas.Ejecutar(() => Menu(pfrmPrincipal, "mnuCerrarSesion").PerformClick());
-            Pantallas.Ejecutar(() => Menu(pfrmPrincipal, "mnuAccesoUsuario").PerformClick(), DialogResult.OK, ("frmAcceso", Pantallas.Entrar("admin", "")));
+            Pantallas.Ejecutar(() => Pantallas.Menu(pfrmPrincipal, "mnuCerrarSesion").PerformClick());
+            Pantallas.Ejecutar(() => Pantallas.Menu(pfrmPrincipal, "mnuAccesoUsuario").PerformClick(), DialogResult.OK, ("frmAcceso", Pantallas.Entrar("admin", "")));
         }
 
         static void Clic(Control pobjControl) =>
@@ -89,9 +82,9 @@ namespace Duty.Tests
             Action<Form> Ayuda = f => lstAyudas.Add(Texto(f, "objDescAyuda"));
             foreach (var objMenu in dicMenus)
             {
-                if (objMenu.Key == "mnuAccesoUsuario") Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuCerrarSesion").PerformClick());
+                if (objMenu.Key == "mnuAccesoUsuario") Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuCerrarSesion").PerformClick());
                 int intAntes = lstAyudas.Count;
-                Pantallas.Ejecutar(() => Menu(frmPrincipal, objMenu.Key).PerformClick(), DialogResult.No,
+                Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, objMenu.Key).PerformClick(), DialogResult.No,
                     (objMenu.Value, f => Pantallas.Control<Button>(f, "cmdAyuda").PerformClick()), ("frmAyuda", Ayuda));
                 Assert.True(lstAyudas.Count == intAntes + 1 && lstAyudas.Last().Length > 0, objMenu.Value);
             }
@@ -111,7 +104,7 @@ namespace Duty.Tests
                 ("frmAcercaDe", f => { strTitulo = Texto(f, "fraAcercaDe"); Pantallas.Control<Button>(f, "cmdAceptar").PerformClick(); }));
             Assert.Contains("Duty (" + clsFunciones.ObtenerTraduccion(78) + " 3.0)", strTitulo);
 
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuSalir").PerformClick());
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuSalir").PerformClick());
             Assert.True(frmPrincipal.IsDisposed);
         }
 
@@ -143,7 +136,7 @@ namespace Duty.Tests
             {
                 frmPrincipal frmPrincipal = Pantallas.Arrancar();
                 Pantallas.Mensajes.Clear();
-                Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuActualizarDuty").PerformClick(), DialogResult.OK);
+                Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuActualizarDuty").PerformClick(), DialogResult.OK);
                 Assert.Equal(new[] { clsFunciones.ObtenerTraduccion(277) }, Pantallas.Mensajes);
                 Pantallas.Ejecutar(() => frmPrincipal.Dispose());
             }
@@ -155,7 +148,7 @@ namespace Duty.Tests
             {
                 Pantallas.Mensajes.Clear();
                 frmPrincipal frmPrincipal = Pantallas.Arrancar();
-                Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuActualizarDuty").PerformClick(), DialogResult.No);
+                Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuActualizarDuty").PerformClick(), DialogResult.No);
                 Assert.Equal(new[] { clsFunciones.ObtenerTraduccion(272), clsFunciones.ObtenerTraduccion(272) }, Pantallas.Mensajes);
                 Assert.Equal(lngTamano, new FileInfo(strExe).Length);
                 Pantallas.Ejecutar(() => frmPrincipal.Dispose());
@@ -169,7 +162,7 @@ namespace Duty.Tests
             frmPrincipal frmPrincipal = Pantallas.Arrancar();
             string strCopia = Path.Combine(Application.StartupPath, "Copia", "Duty_Copia.bld");
             int intApps = clsFunciones.ObtenerTotalAplicaciones();
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuCopiaSeguridad").PerformClick(), DialogResult.Yes,
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuCopiaSeguridad").PerformClick(), DialogResult.Yes,
                 ("frmCopia", f => Pantallas.Control<Button>(f, "cmdEjecutar").PerformClick()));
             Assert.Equal(File.ReadAllBytes(Path.Combine(Application.StartupPath, "BD", "Duty.bld")), File.ReadAllBytes(strCopia));
 
@@ -177,7 +170,7 @@ namespace Duty.Tests
             Reentrar(frmPrincipal);
             Assert.Equal((intApps + 1).ToString(), Texto(frmPrincipal, "lblTotalAppVal"));
 
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuRestaurarCopia").PerformClick(), DialogResult.Yes,
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuRestaurarCopia").PerformClick(), DialogResult.Yes,
                 ("frmRestaurar", f => Pantallas.Control<Button>(f, "cmdRestaurar").PerformClick()));
             Reentrar(frmPrincipal);
             Assert.Equal(intApps.ToString(), Texto(frmPrincipal, "lblTotalAppVal"));
@@ -191,7 +184,7 @@ namespace Duty.Tests
             clsFunciones.AltaAplicacion("UT11COMP", "Antes de compactar", 1);
             int intApps = clsFunciones.ObtenerTotalAplicaciones();
             Pantallas.Mensajes.Clear();
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuCompactarBD").PerformClick(), DialogResult.OK,
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuCompactarBD").PerformClick(), DialogResult.OK,
                 ("frmCompactar", f => Pantallas.Control<Button>(f, "cmdEjecutar").PerformClick()));
             Assert.Equal(new[] { clsFunciones.ObtenerTraduccion(100) }, Pantallas.Mensajes);
             Assert.False(File.Exists(Path.Combine(Application.StartupPath, "BD", "Duty.bld2")));
@@ -206,7 +199,7 @@ namespace Duty.Tests
             frmPrincipal frmPrincipal = Pantallas.Arrancar();
             string strLogo = Path.Combine(Path.GetTempPath(), "logo-ut11.png");
             File.Copy(Path.Combine(Application.StartupPath, "Iconos", "LogoDuty.png"), strLogo, true);
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuConfiguracionDuty").PerformClick(), DialogResult.OK, ("frmConfiguracion", f =>
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuConfiguracionDuty").PerformClick(), DialogResult.OK, ("frmConfiguracion", f =>
             {
                 Pantallas.Control<TextBox>(f, "txtRutaLogotipo").Text = strLogo;
                 Pantallas.Control<TextBox>(f, "txtRutaLogotipo2").Text = strLogo;
@@ -215,7 +208,7 @@ namespace Duty.Tests
             }));
             string strPrincipal = null, strCentral = null;
             bool bolAct = true;
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuConfiguracionDuty").PerformClick(), DialogResult.OK, ("frmConfiguracion", f =>
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuConfiguracionDuty").PerformClick(), DialogResult.OK, ("frmConfiguracion", f =>
             {
                 strPrincipal = Texto(f, "txtRutaLogotipo");
                 strCentral = Texto(f, "txtRutaLogotipo2");
@@ -238,7 +231,7 @@ namespace Duty.Tests
             frmPrincipal frmPrincipal = Pantallas.Arrancar();
             bool bolAbierta = false;
             Pantallas.Mensajes.Clear();
-            Pantallas.Ejecutar(() => Menu(frmPrincipal, "mnuConfiguracionDuty").PerformClick(), DialogResult.OK, ("frmConfiguracion", f =>
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuConfiguracionDuty").PerformClick(), DialogResult.OK, ("frmConfiguracion", f =>
             {
                 var chkActAutomaticas = Pantallas.Control<CheckBox>(f, "chkActAutomaticas");
                 chkActAutomaticas.Checked = !chkActAutomaticas.Checked;
