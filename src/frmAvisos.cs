@@ -175,7 +175,7 @@ namespace Duty
                     if (clsFunciones.BorrarAviso(txtID.Text.Trim()) == true)        // Borramos el Aviso
                     {
 
-                        grdAvisos.Rows.Remove(grdAvisos.CurrentRow);
+                        ((System.Data.DataRowView)grdAvisos.CurrentRow.DataBoundItem).Delete();
                         grdAvisos.Refresh();
 
                         // After the removal no row may be selected, so Modify and Delete are

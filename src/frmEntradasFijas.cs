@@ -172,7 +172,7 @@ namespace Duty
                 // The delete key comes from the first cell of the selected row, but the row
                 // removed is CurrentRow; with full-row single selection these are the same row.
                 if (clsFunciones.BorrarEntradas(grdEntradas.SelectedRows[0].Cells[0].Value.ToString(), clsFunciones.gtypUsuarioActivo.gintIdUsuario)) {
-                    grdEntradas.Rows.Remove(grdEntradas.CurrentRow);
+                    ((DataRowView)grdEntradas.CurrentRow.DataBoundItem).Delete();
                     grdEntradas.Refresh();
 
                     // After a removal the grid may select another row, which runs the

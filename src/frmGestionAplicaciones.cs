@@ -655,7 +655,7 @@ namespace Duty
                     // of reloading, so the active filter and scroll position stay as they are.
                     if (clsFunciones.BorrarAplicacion((string)grdAplicaciones.SelectedRows[0].Cells[0].Value) == true)
                     {
-                        grdAplicaciones.Rows.Remove(grdAplicaciones.CurrentRow);
+                        ((System.Data.DataRowView)grdAplicaciones.CurrentRow.DataBoundItem).Delete();
                         grdAplicaciones.Refresh();
 
                         // Once nothing is selected, Modify and Delete are turned off so they

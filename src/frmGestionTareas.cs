@@ -673,7 +673,7 @@ namespace Duty
                     // of reloading it from the database.
                     if (clsFunciones.BorrarTareas((string)grdTareas.SelectedRows[0].Cells[0].Value))
                     {
-                        grdTareas.Rows.Remove(grdTareas.CurrentRow);
+                        ((DataRowView)grdTareas.CurrentRow.DataBoundItem).Delete();
                         grdTareas.Refresh();
 
                         // When no row remains selected, the buttons that act on a selected task

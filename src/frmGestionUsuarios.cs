@@ -287,7 +287,7 @@ namespace Duty
                     {
                         // With FullRowSelect and MultiSelect off, CurrentRow is the selected row
                         // whose ID was just used.
-                        grdUsuarios.Rows.Remove(grdUsuarios.CurrentRow);
+                        ((DataRowView)grdUsuarios.CurrentRow.DataBoundItem).Delete();
 
                         grdUsuarios.Refresh();
 

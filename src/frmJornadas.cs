@@ -107,7 +107,9 @@ namespace Duty
 			if (mbolCambios) {
 				if (MessageBox.Show(clsFunciones.ObtenerTraduccion(67), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion,
 				                    MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == System.Windows.Forms.DialogResult.Yes) {
-					// The shared calendar on frmPrincipal is disposed together with this form.
+					// The shared calendar on frmPrincipal is disposed together with this form. The
+					// changes are given up, so the closing that Dispose raises doesn't ask again.
+					mbolCambios = false;
 					frmPrincipal.gobjCalendarioLaboral.Dispose();
 					this.Dispose();
 					

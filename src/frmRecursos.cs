@@ -393,7 +393,7 @@ namespace Duty
                             // The grid row is removed only when BorrarRecursos reports success.
                             // This keeps the grid and the database in step without reloading from
                             // the database.
-                            grdRecursos.Rows.Remove(grdRecursos.CurrentRow); // borra la fila solo si ha sido borrada correctamente
+                            ((System.Data.DataRowView)grdRecursos.CurrentRow.DataBoundItem).Delete(); // borra la fila solo si ha sido borrada correctamente
                             grdRecursos.Refresh();
                             //  comprueba si el grid está vacío
                             if (grdRecursos.SelectedRows.Count < 1)

@@ -90,6 +90,16 @@ namespace Duty.Tests
             })));
             Assert.Equal(new[] { clsFunciones.ObtenerTraduccion(67), clsFunciones.ObtenerTraduccion(68) }, Pantallas.Mensajes);
             Assert.False(clsFunciones.ObtenerDiaSemanaLaborable(6, 1));
+
+            // Leaving with a change and answering Yes asks once and leaves without saving.
+            Pantallas.Mensajes.Clear();
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuCalendarioLaboral").PerformClick(), DialogResult.Yes, ("frmJornadas", Guion(f =>
+            {
+                Pantallas.Control<CheckBox>(f, "chkSabado").Checked = true;
+                Pantallas.Control<Button>(f, "cmdSalir").PerformClick();
+            })));
+            Assert.Equal(new[] { clsFunciones.ObtenerTraduccion(67) }, Pantallas.Mensajes);
+            Assert.False(clsFunciones.ObtenerDiaSemanaLaborable(6, 1));
             Pantallas.Ejecutar(() => frmPrincipal.Dispose());
         }
     }

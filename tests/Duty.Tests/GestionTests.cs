@@ -37,6 +37,21 @@ namespace Duty.Tests
             while (!pCondicion() && objReloj.ElapsedMilliseconds < 3000) { Application.DoEvents(); Application.RaiseIdle(EventArgs.Empty); }
         }
 
+        static List<string> Filas(DataGridView pgrd) =>
+            pgrd.Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToList();
+
+        // Deletes the row as the user does (the screen asks and is answered Yes): the list then
+        // shows the other rows as they were, and the table under it holds just those.
+        static void Borrar(Form f, DataGridView pgrd, Func<DataGridViewRow, bool> pCondicion)
+        {
+            Fila(pgrd, pCondicion);
+            List<string> lstResto = Filas(pgrd);
+            lstResto.RemoveAt(pgrd.CurrentRow.Index);
+            Clic(f, "cmdEliminar");
+            Assert.Equal(lstResto, Filas(pgrd));
+            Assert.Equal(lstResto.Count, ((DataTable)pgrd.DataSource).DefaultView.Count);
+        }
+
         static bool Tiene(DataGridViewRow pobjFila, string pstrTexto) =>
             pobjFila.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value) == pstrTexto);
 
@@ -69,8 +84,7 @@ namespace Duty.Tests
                     Clic(f, "cmdContrasena");
                     Esperar(() => f.Enabled);
                     Assert.True(f.Enabled);
-                    Fila(grd, r => Tiene(r, "gu_luis"));
-                    Clic(f, "cmdEliminar");
+                    Borrar(f, grd, r => Tiene(r, "gu_luis"));
                 }),
                 Guion("frmCambiarClave", f =>
                 {
@@ -141,8 +155,7 @@ namespace Duty.Tests
                     strFecha = C<MaskedTextBox>(f, "mskFecha").Text;
                     strTitulo = C<TextBox>(f, "txtTitulo").Text;
                     lstEstados = C<DataGridView>(f, "grdEstados").Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToList();
-                    Clic(f, "cmdEliminar");
-                    Filtrar(f);
+                    Borrar(f, C<DataGridView>(f, "grdTareas"), r => true);
                 }));
             Assert.Empty(Pantallas.Mensajes.Where(m => m != clsFunciones.ObtenerTraduccion(158)));
             Assert.Equal(strIdEsperado, strId);
@@ -207,8 +220,7 @@ namespace Duty.Tests
                 {
                     Filtrar(f, "gr recurso cambiado");
                     Assert.Single(lstFilas);
-                    Fila(C<DataGridView>(f, "grdRecursos"), r => true);
-                    Clic(f, "cmdEliminar");
+                    Borrar(f, C<DataGridView>(f, "grdRecursos"), r => true);
                     Filtrar(f, "gr recurso cambiado");
                 }), objCalendario);
             Assert.Empty(lstFilas);
@@ -251,8 +263,7 @@ namespace Duty.Tests
                     C<TextBox>(f, "txtVersion").Text = "2.0";
                     Clic(f, "cmdActualizar");
                     Clic(f, "cmdEliminarFiltro");
-                    Fila(C<DataGridView>(f, "grdAplicaciones"), r => Tiene(r, "GA_2"));
-                    Clic(f, "cmdEliminar");
+                    Borrar(f, C<DataGridView>(f, "grdAplicaciones"), r => Tiene(r, "GA_2"));
                 }));
             Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuAplicaciones").PerformClick(), DialogResult.Yes,
                 Guion("frmGestionAplicaciones", f =>
@@ -292,8 +303,7 @@ namespace Duty.Tests
                     C<TextBox>(f, "txtDescEntrada").Text = "Texto cambiado";
                     C<ComboBox>(f, "cmbTeclaRapida").Text = "Alt+F9";
                     Clic(f, "cmdGrabar");
-                    Fila(C<DataGridView>(f, "grdEntradas"), r => Tiene(r, "GE2"));
-                    Clic(f, "cmdEliminar");
+                    Borrar(f, C<DataGridView>(f, "grdEntradas"), r => Tiene(r, "GE2"));
                 }));
             Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuEntradasFijas").PerformClick(), DialogResult.Yes,
                 Guion("frmEntradasFijas", f => lstFilas = C<DataGridView>(f, "grdEntradas").Rows.Cast<DataGridViewRow>()
@@ -337,8 +347,7 @@ namespace Duty.Tests
                     Clic(f, "cmdModificar");
                     C<TextBox>(f, "txtDescLimite").Text = "ga aviso cambiado";
                     Clic(f, "cmdActualizar");
-                    Fila(grd, r => Tiene(r, "ga aviso todos"));
-                    Clic(f, "cmdEliminar");
+                    Borrar(f, grd, r => Tiene(r, "ga aviso todos"));
                 }));
             Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuGestionAvisos").PerformClick(), DialogResult.Yes,
                 Guion("frmAvisos", f => lstFilas = C<DataGridView>(f, "grdAvisos").Rows.Cast<DataGridViewRow>()

@@ -69,7 +69,9 @@ namespace Duty.Tests
                             {
                                 // A message box of the window's Load still open: the script waits for the next tick.
                                 if (HayMensaje()) { objVistos.Remove(frmVentana); return; }
-                                objGuion.Guion(frmVentana);
+                                // Mono keeps an exception of a BeginInvoke for an EndInvoke that nobody calls.
+                                try { objGuion.Guion(frmVentana); }
+                                catch (Exception exc) { mlstErrores.Add(exc); }
                                 if (!frmVentana.IsDisposed && frmVentana.Visible && frmVentana.Modal) frmVentana.Close();
                             }));
                     }
