@@ -598,9 +598,9 @@ namespace Duty
                 objCmn = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
 				//Obtener recursos
                 vstrConsulta = "SELECT IdInformacion ";
-                // Rows are filtered by the active user, and both sides are formatted to the day,
+                // Rows are filtered by the user passed, and both sides are formatted to the day,
                 // so the time of day is ignored.
-                vstrConsulta = vstrConsulta + "FROM Recursos WHERE IdUsuario=" + clsFunciones.gtypUsuarioActivo.gintIdUsuario.ToString() + " AND Format(Fecha,'dd/MM/yyyy')=Format('" + EscaparValorSQL(strFecha) + "','dd/MM/yyyy')";
+                vstrConsulta = vstrConsulta + "FROM Recursos WHERE IdUsuario=" + pintUsuario.ToString() + " AND Format(Fecha,'dd/MM/yyyy')=Format('" + EscaparValorSQL(strFecha) + "','dd/MM/yyyy')";
 				objCmn.EjecutarSQL(vstrConsulta);
 				if(objCmn.DatosRetorno.HasRows == true)
 				{

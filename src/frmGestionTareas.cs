@@ -760,7 +760,7 @@ namespace Duty
             lblFiltroAplicado.Visible = false;
             // The label is reset to its base caption. cmdAplicarFiltro appends criteria to it each
             // time a filter is applied.
-            lblFiltroAplicado.Text = clsFunciones.ObtenerTraduccion(117);
+            lblFiltroAplicado.Text = clsFunciones.ObtenerTraduccion(114);
             CargarGrid();
         }
 

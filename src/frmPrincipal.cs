@@ -74,10 +74,10 @@ namespace Duty
 
             if (clsFunciones.gbolEstadoMenus)
             {
-                EstadoMenus(true);
                 if (!clsFunciones.ExisteConfiguracion())
                     clsFunciones.CrearConfiguracion();
                 clsFunciones.CargarConfiguracion();
+                EstadoMenus(true);
 
                 EjecutarTraduccion();
 

@@ -117,7 +117,7 @@ namespace Duty.Tests
             frmPrincipal frmPrincipal = Pantallas.Arrancar();
             clsFunciones.AltaAplicacion("GT_APP", "Aplicación de tareas", 1);
             Pantallas.Mensajes.Clear();
-            string strId = null, strTitulo = null, strFecha = null, strIdEsperado = clsFunciones.ObtenerIDTarea();
+            string strId = null, strTitulo = null, strFecha = null, strFiltro = null, strIdEsperado = clsFunciones.ObtenerIDTarea();
             List<string> lstEstados = null;
             Action<Form> Filtrar = f =>
             {
@@ -151,7 +151,9 @@ namespace Duty.Tests
                     Elegir(C<ComboBox>(f, "cmbFAplicaciones"), "GT_APP");
                     Clic(f, "cmdAplicarFiltro");
                     Assert.Equal(1, C<DataGridView>(f, "grdTareas").RowCount);
+                    Clic(f, "cmdEliminarFiltro");
                     Filtrar(f);
+                    strFiltro = C<Label>(f, "lblFiltroAplicado").Text;
                     strFecha = C<MaskedTextBox>(f, "mskFecha").Text;
                     strTitulo = C<TextBox>(f, "txtTitulo").Text;
                     lstEstados = C<DataGridView>(f, "grdEstados").Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToList();
@@ -161,6 +163,7 @@ namespace Duty.Tests
             Assert.Equal(strIdEsperado, strId);
             Assert.Equal("Tarea gt cambiada", strTitulo);
             Assert.Equal("10/11/2026", strFecha);
+            Assert.StartsWith(clsFunciones.ObtenerTraduccion(114) + " *** ", strFiltro);
             Assert.Equal(2, lstEstados.Count);
             Assert.EndsWith("Open", lstEstados[0]);
             Assert.EndsWith("Created", lstEstados[1]);

@@ -190,10 +190,16 @@ namespace Duty.Tests
             clsFunciones.CrearTiposJornada();
             clsFunciones.CrearEntradaDiario("12/05/2025");
             Fichar("12/05/2025", "08:00", "12:00");
+            // Her resource, dated that Monday (the program dates a new one today).
+            clsFunciones.AltaRecurso("H", "Recurso de Eva", "Del lunes");
+            var objAcceso = new clsAccesoDatos("Microsoft.Jet.OLEDB.4.0", "Duty.bld", Application.StartupPath + "\\BD\\", "Access", "admin", "");
+            objAcceso.EjecutarSQL("UPDATE Recursos SET Fecha=? WHERE DescBreve=?", new DateTime(2025, 5, 12), "Recurso de Eva");
+            objAcceso.Conexion.Close();
+            string strEva = clsFunciones.gtypUsuarioActivo.gintIdUsuario.ToString();
             clsFunciones.gtypUsuarioActivo = typAdmin;
 
             string strArchivo = Archivo("InfTar");
-            string strAdmin = null, strTodos = null;
+            string strAdmin = null, strTodos = null, strDeEva = null;
             Pantallas.Mensajes.Clear();
             Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuAnalisisDatos").PerformClick(), DialogResult.OK, ("frmAnalisis", f =>
             {
@@ -210,6 +216,10 @@ namespace Duty.Tests
                     Pantallas.Control<Button>(f, "cmdEjecutar").PerformClick();
                     Pantallas.Control<Button>(f, "cmdInforme").PerformClick();
                     strTodos = Leer(strArchivo).Replace("\r", "").Replace("\n", "");
+                    cmbUsuario.SelectedItem = cmbUsuario.Items.Cast<clsCodigoItem>().Single(i => i.Codigo == strEva);
+                    Pantallas.Control<Button>(f, "cmdEjecutar").PerformClick();
+                    Pantallas.Control<Button>(f, "cmdInforme").PerformClick();
+                    strDeEva = Leer(strArchivo);
                 }
                 finally { f.Close(); }
             }));
@@ -228,6 +238,9 @@ namespace Duty.Tests
             // All users: the other user's 04:00 is added to the presence.
             Assert.Contains(T(192) + ": " + Horas("16:30") + " --- " + T(288) + ": " + Horas("07:30"), strTodos);
             Assert.Contains(T(187) + ": " + strIdTarea + " --- " + T(307), strTodos);
+            // The other user's day by itself: 04:00 of 08:00 present (50), nothing imputed (0 and 0)
+            // make 17, and her own resource of that day 5 more.
+            Assert.Contains(T(291) + ": 22/100", strDeEva);
             Pantallas.Ejecutar(() => frmPrincipal.Dispose());
         }
     }

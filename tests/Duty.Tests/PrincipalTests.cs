@@ -18,7 +18,8 @@ namespace Duty.Tests
             Assert.True(clsFunciones.gbolEstadoMenus);
             Assert.Equal(1, clsFunciones.gtypUsuarioActivo.gintIdUsuario);
             Assert.True(Pantallas.Menu(frmPrincipal, "mnuGestionUsuarios").Enabled);
-            Assert.EndsWith(" admin", frmPrincipal.Controls.OfType<StatusStrip>().Single().Items["staUsuario"].Text);
+            // In the user's language, loaded at the login.
+            Assert.Equal(clsFunciones.ObtenerTraduccion(33) + " admin", frmPrincipal.Controls.OfType<StatusStrip>().Single().Items["staUsuario"].Text);
 
             Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuCerrarSesion").PerformClick());
             Assert.False(Pantallas.Menu(frmPrincipal, "mnuTablas").Enabled);
