@@ -417,6 +417,24 @@ namespace Duty
         }
         #endregion
 
+        #region Abrir en el escritorio
+        /// <summary>
+        /// Hands an address or a file to the desktop's opener. Where Process.Start can't (Mono on
+        /// Linux), the same address or file goes to xdg-open.
+        /// </summary>
+        public static void AbrirEnEscritorio(string pstrDireccion)
+        {
+            try
+            {
+                System.Diagnostics.Process.Start(pstrDireccion);
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                System.Diagnostics.Process.Start("xdg-open", "\"" + pstrDireccion.Replace('\\', Path.DirectorySeparatorChar) + "\"");
+            }
+        }
+        #endregion
+
         #region GetExecutionPath
         public static string GetExecutionPath()
         {

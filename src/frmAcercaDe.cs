@@ -53,7 +53,7 @@ namespace Duty
 
         private void imgPrincipal_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.manuel-brivarix.example/dutysoft/");
+            clsFunciones.AbrirEnEscritorio("http://www.manuel-brivarix.example/dutysoft/");
         }
     }
 }

@@ -407,7 +407,7 @@ namespace Duty
                 // The "Open" verb starts the file with whatever program the shell associates with
                 // .htm.
                 objProcessMain.StartInfo.Verb = "Open";
-                objProcessMain.Start();
+                clsFunciones.AbrirEnEscritorio(objProcessMain.StartInfo.FileName);
             }
             catch (Exception ex)
             {

@@ -832,7 +832,7 @@ namespace Duty
 				Process p = new Process();
 				p.StartInfo.FileName = Application.StartupPath + "\\Informes\\" + strNombreDoc;
 				p.StartInfo.Verb = "Open";
-				p.Start();
+				clsFunciones.AbrirEnEscritorio(p.StartInfo.FileName);
 			}
 			catch (System.Exception excepcion)
 			{

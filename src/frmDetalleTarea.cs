@@ -449,7 +449,7 @@ namespace Duty
 				// normally the browser.
 				processStartInfo.Verb = "Open";
 				process.StartInfo = processStartInfo;
-				process.Start();
+				clsFunciones.AbrirEnEscritorio(processStartInfo.FileName);
 			}
 			catch (Exception ex)
 			{

@@ -443,23 +443,23 @@ namespace Duty
 
         private void imgGoogle_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("https://plus.google.com/+DutyAuthor");
+            clsFunciones.AbrirEnEscritorio("https://plus.google.com/+DutyAuthor");
         }
 
         private void imgTwitter_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("https://twitter.com/dutyauthor");
+            clsFunciones.AbrirEnEscritorio("https://twitter.com/dutyauthor");
         }
 
 
         private void imgWebsite_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.author-site.example/dutysoft");
+            clsFunciones.AbrirEnEscritorio("http://www.author-site.example/dutysoft");
         }
 
         private void imgFacebook_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("https://www.facebook.com/duty.author");
+            clsFunciones.AbrirEnEscritorio("https://www.facebook.com/duty.author");
         }
         #endregion
 
@@ -607,7 +607,7 @@ namespace Duty
 
         private void imgEmail_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("mailto:info@author-site.example");
+            clsFunciones.AbrirEnEscritorio("mailto:info@author-site.example");
         }
 
         private void mnuActualizarDuty_Click(object sender, EventArgs e)
@@ -721,17 +721,17 @@ namespace Duty
 
         private void imgVideo_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("https://youtu.be/CZBDtmgVzgY");
+            clsFunciones.AbrirEnEscritorio("https://youtu.be/CZBDtmgVzgY");
         }
 
         private void imgSponsor_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.sponsor-magazine.example");
+            clsFunciones.AbrirEnEscritorio("http://www.sponsor-magazine.example");
         }
 
         private void lblSponsor_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.sponsor-magazine.example");
+            clsFunciones.AbrirEnEscritorio("http://www.sponsor-magazine.example");
         }
 
         private void mnuGestionAvisos_Click(object sender, EventArgs e)

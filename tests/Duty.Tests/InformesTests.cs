@@ -144,7 +144,8 @@ namespace Duty.Tests
             clsFunciones.AltaRecurso("F", "Otro recurso", "Sin la palabra");
             string strHoy = DateTime.Today.ToString("dd/MM/yyyy");
 
-            string strArchivo = Archivo("InfRec");
+            string strArchivo = Archivo("InfRec"), strAnotadas = Pantallas.Navegador();
+            Pantallas.Mensajes.Clear();
             Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuConsultarRecursos").PerformClick(), DialogResult.OK, ("frmConsultarRecursos", f =>
             {
                 Pantallas.Control<MaskedTextBox>(f, "mskFechaInicial").Text = strHoy;
@@ -153,6 +154,9 @@ namespace Duty.Tests
                 Pantallas.Control<Button>(f, "cmdBuscar").PerformClick();
                 Pantallas.Control<Button>(f, "cmdInforme").PerformClick();
             }));
+            // The report just written goes to the desktop's browser, with no message.
+            Assert.Equal(new[] { strArchivo }, Pantallas.Anotadas(strAnotadas, 1));
+            Assert.Empty(Pantallas.Mensajes);
             string strInforme = Leer(strArchivo);
 
             Assert.Contains(T(249) + ": <b>" + strHoy + "</b>", strInforme);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -105,6 +106,23 @@ namespace Duty.Tests
             IEnumerable<ToolStripMenuItem> Todos(ToolStripItemCollection pcolItems) =>
                 pcolItems.OfType<ToolStripMenuItem>().SelectMany(i => new[] { i }.Concat(Todos(i.DropDownItems)));
             return Todos(pfrmPrincipal.Controls.OfType<MenuStrip>().Single().Items).Single(i => i.Name == pstrNombre);
+        }
+
+        // The desktop's browser for links and reports: BROWSER, which xdg-open hands them to, set to a
+        // script that writes each address it gets on a line of the file returned.
+        public static string Navegador()
+        {
+            string strAnotadas = Path.Combine(Path.GetTempPath(), "duty-navegador-" + Guid.NewGuid().ToString("N"));
+            File.WriteAllText(strAnotadas + ".sh", "echo \"$1\" >> " + strAnotadas + "\n");
+            Environment.SetEnvironmentVariable("BROWSER", "sh " + strAnotadas + ".sh");
+            return strAnotadas;
+        }
+
+        // The addresses that the browser got, once pintCuantas have arrived or after 20 seconds.
+        public static string[] Anotadas(string pstrAnotadas, int pintCuantas)
+        {
+            SpinWait.SpinUntil(() => File.Exists(pstrAnotadas) && File.ReadAllLines(pstrAnotadas).Length >= pintCuantas, 20000);
+            return File.Exists(pstrAnotadas) ? File.ReadAllLines(pstrAnotadas) : new string[0];
         }
 
         // The main window, started as Program.Main does, after the login as admin.

@@ -108,6 +108,27 @@ namespace Duty.Tests
             Assert.True(frmPrincipal.IsDisposed);
         }
 
+        // Each link and the about box's logo hand their address to the desktop's browser, and the
+        // program goes on.
+        [Fact]
+        public void LosEnlacesLlevanSuDireccionAlNavegador()
+        {
+            frmPrincipal frmPrincipal = Pantallas.Arrancar();
+            string strAnotadas = Pantallas.Navegador();
+            Pantallas.Ejecutar(() =>
+            {
+                foreach (string strEnlace in new[] { "imgGoogle", "imgTwitter", "imgFacebook", "imgWebsite", "imgEmail", "imgVideo", "imgSponsor", "lblSponsor" })
+                    Clic(Pantallas.Control<Control>(frmPrincipal, strEnlace));
+            });
+            var objAcercaDe = frmPrincipal.Controls.OfType<StatusStrip>().Single().Items["staAcercaDe"];
+            Pantallas.Ejecutar(() => objAcercaDe.PerformClick(), DialogResult.OK, ("frmAcercaDe", f => Clic(Pantallas.Control<Control>(f, "imgPrincipal"))));
+            Assert.Equal(new[] { "http://www.author-site.example/dutysoft", "http://www.manuel-brivarix.example/dutysoft/", "http://www.sponsor-magazine.example",
+                "http://www.sponsor-magazine.example", "https://plus.google.com/+DutyAuthor", "https://twitter.com/dutyauthor", "https://www.facebook.com/duty.author",
+                "https://youtu.be/CZBDtmgVzgY", "mailto:info@author-site.example" }, Pantallas.Anotadas(strAnotadas, 9).OrderBy(s => s, StringComparer.Ordinal));
+            Assert.True(frmPrincipal.Visible);
+            Pantallas.Ejecutar(() => frmPrincipal.Dispose());
+        }
+
         // The stand-in of the update site: a plain static server on port 80 of this machine serving
         // duty/Act_Duty.txt, with www.author-site.example pointed at 127.0.0.1 in /etc/hosts (.ci/run).
         static Process ServirSitio(string pstrVersion)
