@@ -418,19 +418,24 @@ namespace Duty
         #endregion
 
         #region Abrir en el escritorio
-        /// <summary>
-        /// Hands an address or a file to the desktop's opener. Where Process.Start can't (Mono on
-        /// Linux), the same address or file goes to xdg-open.
-        /// </summary>
         public static void AbrirEnEscritorio(string pstrDireccion)
+        {
+            AbrirEnEscritorio(new System.Diagnostics.ProcessStartInfo(pstrDireccion));
+        }
+
+        /// <summary>
+        /// Starts an address or a file as given. Where Process.Start can't hand it to the desktop
+        /// (Mono on Linux), the same address or file goes to xdg-open.
+        /// </summary>
+        public static void AbrirEnEscritorio(System.Diagnostics.ProcessStartInfo pobjInicio)
         {
             try
             {
-                System.Diagnostics.Process.Start(pstrDireccion);
+                System.Diagnostics.Process.Start(pobjInicio);
             }
             catch (System.ComponentModel.Win32Exception)
             {
-                System.Diagnostics.Process.Start("xdg-open", "\"" + pstrDireccion.Replace('\\', Path.DirectorySeparatorChar) + "\"");
+                System.Diagnostics.Process.Start("xdg-open", "\"" + pobjInicio.FileName.Replace('\\', Path.DirectorySeparatorChar) + "\"");
             }
         }
         #endregion

@@ -407,7 +407,7 @@ namespace Duty
                 // The "Open" verb starts the file with whatever program the shell associates with
                 // .htm.
                 objProcessMain.StartInfo.Verb = "Open";
-                clsFunciones.AbrirEnEscritorio(objProcessMain.StartInfo.FileName);
+                clsFunciones.AbrirEnEscritorio(objProcessMain.StartInfo);
             }
             catch (Exception ex)
             {

@@ -832,7 +832,7 @@ namespace Duty
 				Process p = new Process();
 				p.StartInfo.FileName = Application.StartupPath + "\\Informes\\" + strNombreDoc;
 				p.StartInfo.Verb = "Open";
-				clsFunciones.AbrirEnEscritorio(p.StartInfo.FileName);
+				clsFunciones.AbrirEnEscritorio(p.StartInfo);
 			}
 			catch (System.Exception excepcion)
 			{

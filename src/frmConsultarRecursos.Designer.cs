@@ -356,7 +356,7 @@ namespace Duty
 				Process proceso = new Process();
 				proceso.StartInfo.FileName = Application.StartupPath + @"\Informes\" + mstrArchivo;
 				proceso.StartInfo.Verb = "Open";
-				clsFunciones.AbrirEnEscritorio(proceso.StartInfo.FileName);
+				clsFunciones.AbrirEnEscritorio(proceso.StartInfo);
 			} catch (Exception ex) {
 				MessageBox.Show(ex.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 			}

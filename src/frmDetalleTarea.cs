@@ -449,7 +449,7 @@ namespace Duty
 				// normally the browser.
 				processStartInfo.Verb = "Open";
 				process.StartInfo = processStartInfo;
-				clsFunciones.AbrirEnEscritorio(processStartInfo.FileName);
+				clsFunciones.AbrirEnEscritorio(processStartInfo);
 			}
 			catch (Exception ex)
 			{
