@@ -175,7 +175,11 @@ namespace Duty
                     if (clsFunciones.BorrarAviso(txtID.Text.Trim()) == true)        // Borramos el Aviso
                     {
 
-                        ((System.Data.DataRowView)grdAvisos.CurrentRow.DataBoundItem).Delete();
+                        // The current cell is cleared first: Mono moves it while the row is removed, and the
+                        // fields would be loaded from a row that is gone or from the wrong one.
+                        System.Data.DataRowView objFila = (System.Data.DataRowView)grdAvisos.CurrentRow.DataBoundItem;
+                        grdAvisos.CurrentCell = null;
+                        objFila.Delete();
                         grdAvisos.Refresh();
 
                         // After the removal no row may be selected, so Modify and Delete are

@@ -172,7 +172,11 @@ namespace Duty
                 // The delete key comes from the first cell of the selected row, but the row
                 // removed is CurrentRow; with full-row single selection these are the same row.
                 if (clsFunciones.BorrarEntradas(grdEntradas.SelectedRows[0].Cells[0].Value.ToString(), clsFunciones.gtypUsuarioActivo.gintIdUsuario)) {
-                    ((DataRowView)grdEntradas.CurrentRow.DataBoundItem).Delete();
+                    // The current cell is cleared first: Mono moves it while the row is removed, and the
+                    // fields would be loaded from a row that is gone or from the wrong one.
+                    DataRowView objFila = (DataRowView)grdEntradas.CurrentRow.DataBoundItem;
+                    grdEntradas.CurrentCell = null;
+                    objFila.Delete();
                     grdEntradas.Refresh();
 
                     // After a removal the grid may select another row, which runs the

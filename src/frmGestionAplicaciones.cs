@@ -655,7 +655,11 @@ namespace Duty
                     // of reloading, so the active filter and scroll position stay as they are.
                     if (clsFunciones.BorrarAplicacion((string)grdAplicaciones.SelectedRows[0].Cells[0].Value) == true)
                     {
-                        ((System.Data.DataRowView)grdAplicaciones.CurrentRow.DataBoundItem).Delete();
+                        // The current cell is cleared first: Mono moves it while the row is removed, and the
+                        // fields would be loaded from a row that is gone or from the wrong one.
+                        System.Data.DataRowView objFila = (System.Data.DataRowView)grdAplicaciones.CurrentRow.DataBoundItem;
+                        grdAplicaciones.CurrentCell = null;
+                        objFila.Delete();
                         grdAplicaciones.Refresh();
 
                         // Once nothing is selected, Modify and Delete are turned off so they

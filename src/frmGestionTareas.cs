@@ -673,7 +673,11 @@ namespace Duty
                     // of reloading it from the database.
                     if (clsFunciones.BorrarTareas((string)grdTareas.SelectedRows[0].Cells[0].Value))
                     {
-                        ((DataRowView)grdTareas.CurrentRow.DataBoundItem).Delete();
+                        // The current cell is cleared first: Mono moves it while the row is removed, and the
+                        // fields would be loaded from a row that is gone or from the wrong one.
+                        DataRowView objFila = (DataRowView)grdTareas.CurrentRow.DataBoundItem;
+                        grdTareas.CurrentCell = null;
+                        objFila.Delete();
                         grdTareas.Refresh();
 
                         // When no row remains selected, the buttons that act on a selected task

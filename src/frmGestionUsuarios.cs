@@ -287,7 +287,11 @@ namespace Duty
                     {
                         // With FullRowSelect and MultiSelect off, CurrentRow is the selected row
                         // whose ID was just used.
-                        ((DataRowView)grdUsuarios.CurrentRow.DataBoundItem).Delete();
+                        // The current cell is cleared first: Mono moves it while the row is removed, and the
+                        // fields would be loaded from a row that is gone or from the wrong one.
+                        DataRowView objFila = (DataRowView)grdUsuarios.CurrentRow.DataBoundItem;
+                        grdUsuarios.CurrentCell = null;
+                        objFila.Delete();
 
                         grdUsuarios.Refresh();
 

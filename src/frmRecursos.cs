@@ -393,7 +393,11 @@ namespace Duty
                             // The grid row is removed only when BorrarRecursos reports success.
                             // This keeps the grid and the database in step without reloading from
                             // the database.
-                            ((System.Data.DataRowView)grdRecursos.CurrentRow.DataBoundItem).Delete(); // borra la fila solo si ha sido borrada correctamente
+                            // The current cell is cleared first: Mono moves it while the row is removed, and the
+                            // fields would be loaded from a row that is gone or from the wrong one.
+                            System.Data.DataRowView objFila = (System.Data.DataRowView)grdRecursos.CurrentRow.DataBoundItem;
+                            grdRecursos.CurrentCell = null;
+                            objFila.Delete(); // borra la fila solo si ha sido borrada correctamente
                             grdRecursos.Refresh();
                             //  comprueba si el grid está vacío
                             if (grdRecursos.SelectedRows.Count < 1)
