@@ -26,9 +26,10 @@ namespace Duty.Tests
                 .Invoke(pgrd, new object[] { new DataGridViewCellEventArgs(intColumna, objFila.Index) });
         }
 
-        // A window's script; if it fails, the window is closed so the failure ends the test.
+        // A window's script; if it fails, the window is closed (disposed, where pending edits keep
+        // it open) so the failure ends the test.
         static (string, Action<Form>) Guion(string pstrTipo, Action<Form> pGuion) =>
-            (pstrTipo, f => { try { pGuion(f); } catch { f.Enabled = true; f.Close(); throw; } });
+            (pstrTipo, f => { try { pGuion(f); } catch { f.Enabled = true; f.Close(); f.Dispose(); throw; } });
 
         // Lets the message loop run (and go idle) until the condition holds.
         static void Esperar(Func<bool> pCondicion)
@@ -41,8 +42,9 @@ namespace Duty.Tests
             pgrd.Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToList();
 
         // Deletes the row as the user does (the screen asks and is answered Yes): the list then
-        // shows the other rows as they were, and the table under it holds just those.
-        static void Borrar(Form f, DataGridView pgrd, Func<DataGridViewRow, bool> pCondicion)
+        // shows the other rows as they were, the table under it holds just those, and the key
+        // field pstrCampo, where the screen has one, shows the row left selected, if any.
+        static void Borrar(Form f, DataGridView pgrd, Func<DataGridViewRow, bool> pCondicion, string pstrCampo = null)
         {
             Fila(pgrd, pCondicion);
             List<string> lstResto = Filas(pgrd);
@@ -50,6 +52,8 @@ namespace Duty.Tests
             Clic(f, "cmdEliminar");
             Assert.Equal(lstResto, Filas(pgrd));
             Assert.Equal(lstResto.Count, ((DataTable)pgrd.DataSource).DefaultView.Count);
+            if (pstrCampo != null && pgrd.SelectedRows.Count > 0)
+                Assert.Equal(Convert.ToString(pgrd.SelectedRows[0].Cells[0].Value), C<TextBox>(f, pstrCampo).Text);
         }
 
         static bool Tiene(DataGridViewRow pobjFila, string pstrTexto) =>
@@ -65,7 +69,7 @@ namespace Duty.Tests
                 Guion("frmGestionUsuarios", f =>
                 {
                     var grd = C<DataGridView>(f, "grdUsuarios");
-                    foreach (var (strNom, bolAdmin) in new[] { ("gu_ana", true), ("gu_luis", false), ("GU_Ana", false) })
+                    foreach (var (strNom, bolAdmin) in new[] { ("gu_ana", true), ("gu_abel", false), ("GU_Ana", false) })
                     {
                         C<TextBox>(f, "txtIdUsuario").Text = strNom;
                         C<TextBox>(f, "txtNombre").Text = "Nombre";
@@ -84,7 +88,7 @@ namespace Duty.Tests
                     Clic(f, "cmdContrasena");
                     Esperar(() => f.Enabled);
                     Assert.True(f.Enabled);
-                    Borrar(f, grd, r => Tiene(r, "gu_luis"));
+                    Borrar(f, grd, r => Tiene(r, "gu_abel"));
                 }),
                 Guion("frmCambiarClave", f =>
                 {
@@ -100,7 +104,7 @@ namespace Duty.Tests
                 ("frmGestionUsuarios", f => lstFilas = C<DataGridView>(f, "grdUsuarios").Rows.Cast<DataGridViewRow>()
                     .Select(r => r.Cells[1].Value + " " + r.Cells[2].Value).ToList()));
             Assert.Contains("gu_ana Ana", lstFilas);
-            Assert.DoesNotContain(lstFilas, s => s.StartsWith("gu_luis"));
+            Assert.DoesNotContain(lstFilas, s => s.StartsWith("gu_abel"));
             Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuCerrarSesion").PerformClick());
             Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuAccesoUsuario").PerformClick(), DialogResult.OK, ("frmAcceso", Pantallas.Entrar("gu_ana", "dos")));
             Assert.Equal("gu_ana", clsFunciones.gtypUsuarioActivo.gstrUsuario);
@@ -116,6 +120,7 @@ namespace Duty.Tests
         {
             frmPrincipal frmPrincipal = Pantallas.Arrancar();
             clsFunciones.AltaAplicacion("GT_APP", "Aplicación de tareas", 1);
+            clsFunciones.AltaTarea("0-GT", "gt tarea anterior", "GT_APP", 1, DateTime.Today.ToString("dd/MM/yyyy"), "", "", "Anterior");
             Pantallas.Mensajes.Clear();
             string strId = null, strTitulo = null, strFecha = null, strFiltro = null, strIdEsperado = clsFunciones.ObtenerIDTarea();
             List<string> lstEstados = null;
@@ -157,7 +162,10 @@ namespace Duty.Tests
                     strFecha = C<MaskedTextBox>(f, "mskFecha").Text;
                     strTitulo = C<TextBox>(f, "txtTitulo").Text;
                     lstEstados = C<DataGridView>(f, "grdEstados").Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToList();
-                    Borrar(f, C<DataGridView>(f, "grdTareas"), r => true);
+                    Clic(f, "cmdEliminarFiltro");
+                    Elegir(C<ComboBox>(f, "cmbFAplicaciones"), "GT_APP");
+                    Clic(f, "cmdAplicarFiltro");
+                    Borrar(f, C<DataGridView>(f, "grdTareas"), r => Tiene(r, strId), "txtIdTarea");
                 }));
             Assert.Empty(Pantallas.Mensajes.Where(m => m != clsFunciones.ObtenerTraduccion(158)));
             Assert.Equal(strIdEsperado, strId);
@@ -218,12 +226,13 @@ namespace Duty.Tests
             Assert.Equal(new[] { "gr recurso " + DateTime.Today.ToString("dd/MM/yyyy") }, lstFilas);
             Assert.Contains(datDesde.ToString("dd/MM/yyyy"), strFiltro);
             Assert.Contains(datHasta.ToString("dd/MM/yyyy"), strFiltro);
+            clsFunciones.AltaRecurso("I", "gr recurso otro", "Otra cosa");
             Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuRecursos").PerformClick(), DialogResult.Yes,
                 Guion("frmRecursos", f =>
                 {
-                    Filtrar(f, "gr recurso cambiado");
-                    Assert.Single(lstFilas);
-                    Borrar(f, C<DataGridView>(f, "grdRecursos"), r => true);
+                    Filtrar(f, "gr recurso%");
+                    Assert.Equal(2, lstFilas.Count);
+                    Borrar(f, C<DataGridView>(f, "grdRecursos"), r => Tiene(r, "gr recurso cambiado"), "txtIdInformacion");
                     Filtrar(f, "gr recurso cambiado");
                 }), objCalendario);
             Assert.Empty(lstFilas);
@@ -248,7 +257,7 @@ namespace Duty.Tests
             Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuAplicaciones").PerformClick(), DialogResult.Yes,
                 Guion("frmGestionAplicaciones", f =>
                 {
-                    foreach (string strId in new[] { "GA_1", "GA_2" })
+                    foreach (string strId in new[] { "GA_1", "GA_2", "GA_3" })
                     {
                         Clic(f, "cmdAgregar");
                         C<TextBox>(f, "txtIdAplicacion").Text = strId;
@@ -266,7 +275,7 @@ namespace Duty.Tests
                     C<TextBox>(f, "txtVersion").Text = "2.0";
                     Clic(f, "cmdActualizar");
                     Clic(f, "cmdEliminarFiltro");
-                    Borrar(f, C<DataGridView>(f, "grdAplicaciones"), r => Tiene(r, "GA_2"));
+                    Borrar(f, C<DataGridView>(f, "grdAplicaciones"), r => Tiene(r, "GA_2"), "txtIdAplicacion");
                 }));
             Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuAplicaciones").PerformClick(), DialogResult.Yes,
                 Guion("frmGestionAplicaciones", f =>
@@ -301,17 +310,17 @@ namespace Duty.Tests
                         C<ComboBox>(f, "cmbTeclaRapida").Text = strTecla;
                         Clic(f, "cmdGrabar");
                     }
-                    Fila(C<DataGridView>(f, "grdEntradas"), r => Tiene(r, "GE1"));
+                    Fila(C<DataGridView>(f, "grdEntradas"), r => Tiene(r, "GE2"));
                     Clic(f, "cmdModificar");
                     C<TextBox>(f, "txtDescEntrada").Text = "Texto cambiado";
                     C<ComboBox>(f, "cmbTeclaRapida").Text = "Alt+F9";
                     Clic(f, "cmdGrabar");
-                    Borrar(f, C<DataGridView>(f, "grdEntradas"), r => Tiene(r, "GE2"));
+                    Borrar(f, C<DataGridView>(f, "grdEntradas"), r => Tiene(r, "GE1"), "txtIdEntrada");
                 }));
             Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuEntradasFijas").PerformClick(), DialogResult.Yes,
                 Guion("frmEntradasFijas", f => lstFilas = C<DataGridView>(f, "grdEntradas").Rows.Cast<DataGridViewRow>()
                     .Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).Where(t => t.StartsWith("GE")).ToList()));
-            Assert.Equal(new[] { "GE1 Texto cambiado Alt+F9" }, lstFilas);
+            Assert.Equal(new[] { "GE2 Texto cambiado Alt+F9" }, lstFilas);
             Assert.Equal("Texto cambiado", clsFunciones.ObtenerTextoEntradaFija("Alt+F9"));
             Assert.Equal(new[] { clsFunciones.ObtenerTraduccion(332), clsFunciones.ObtenerTraduccion(171) }, Pantallas.Mensajes);
             Pantallas.Ejecutar(() => frmPrincipal.Dispose());
@@ -350,7 +359,7 @@ namespace Duty.Tests
                     Clic(f, "cmdModificar");
                     C<TextBox>(f, "txtDescLimite").Text = "ga aviso cambiado";
                     Clic(f, "cmdActualizar");
-                    Borrar(f, grd, r => Tiene(r, "ga aviso todos"));
+                    Borrar(f, grd, r => Tiene(r, "ga aviso todos"), "txtID");
                 }));
             Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuGestionAvisos").PerformClick(), DialogResult.Yes,
                 Guion("frmAvisos", f => lstFilas = C<DataGridView>(f, "grdAvisos").Rows.Cast<DataGridViewRow>()
