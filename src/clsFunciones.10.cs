@@ -68,9 +68,12 @@ namespace Duty
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message, System.Windows.Forms.Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                // If the constructor threw, objAcceso is still null here and this line raises a
-                // NullReferenceException out of the catch.
-                objAcceso.Conexion.Close();
+                // If the constructor threw, objAcceso is still null here and there is no
+                // connection to close.
+                if (objAcceso != null)
+                {
+                    objAcceso.Conexion.Close();
+                }
                 return (null);
             }
         }
@@ -115,9 +118,12 @@ namespace Duty
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message, System.Windows.Forms.Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                // As above, a failure in the constructor leaves objAccesoDatos null, so this call
-                // throws from inside the catch.
-                objAccesoDatos.Conexion.Close();
+                // As above, a failure in the constructor leaves objAccesoDatos null, so there is
+                // no connection to close.
+                if (objAccesoDatos != null)
+                {
+                    objAccesoDatos.Conexion.Close();
+                }
 
             }
         }
@@ -342,7 +348,10 @@ namespace Duty
                 objWebClient.Dispose();
 
                 // Guardar el array completo en disco
-                SaveArrayBytesToFile(parrBytes, parrBytes.Length, pstrPathFilename, pstrFilename);
+                if (!SaveArrayBytesToFile(parrBytes, parrBytes.Length, pstrPathFilename, pstrFilename))
+                {
+                    throw new ApplicationException("Failed to save file");
+                }
             }
             catch
             {
@@ -378,7 +387,7 @@ namespace Duty
 
         /// <summary>
         /// Returns false on a write failure, but throws if a non-empty path does not exist. The
-        /// caller in this file ignores the result.
+        /// caller in this file treats false as a failed download.
         /// </summary>
         private static bool SaveArrayBytesToFile(byte[] parrBytes, int pintBytesLength, string pstrPath, string pstrFileName)
         {
