@@ -2164,7 +2164,8 @@ sConsultaSQL = "INSERT INTO Idiomas (Id, Idioma, Texto) VALUES (349, 'es', '¿Es
                 // gtypDatosAplicacion.gstrVersion.
                 MessageBox.Show(error.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,
                                 MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-                ADatosConsulta.Conexion.Close();
+                if (ADatosConsulta != null)
+                    ADatosConsulta.Conexion.Close();
             }
         }
 
