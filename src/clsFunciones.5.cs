@@ -50,7 +50,8 @@ namespace Duty
 				System.Windows.Forms.MessageBox.Show(ex.Message, System.Windows.Forms.Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 
 				//Cerrar conexion con la BD
-				objAccesoDatos.Conexion.Close();
+				if (objAccesoDatos != null)
+					objAccesoDatos.Conexion.Close();
 			}
 		}
 
@@ -85,7 +86,7 @@ namespace Duty
 				System.Windows.Forms.MessageBox.Show(ex.Message, System.Windows.Forms.Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 
 				//Cerrar conexion con la BD
-				objAccesoDatos.Conexion.Close();
+				if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
 			}
 		}
 
@@ -129,7 +130,8 @@ namespace Duty
 				System.Windows.Forms.MessageBox.Show(ex.Message, System.Windows.Forms.Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 
 				//Cerrar conexion con la BD
-				objAccesoDatos.Conexion.Close();
+				if (objAccesoDatos != null)
+					objAccesoDatos.Conexion.Close();
 			}
 		}
 
@@ -165,7 +167,7 @@ namespace Duty
 				System.Windows.Forms.MessageBox.Show(ex.Message, System.Windows.Forms.Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 
 				//Cerrar conexion con la BD
-				objAccesoDatos.Conexion.Close();
+				if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
 			}
 		}
 
@@ -199,7 +201,7 @@ namespace Duty
 				System.Windows.Forms.MessageBox.Show(ex.Message, System.Windows.Forms.Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 
 				//Cerrar conexion con la BD
-				objAccesoDatos.Conexion.Close();
+				if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
 			}
 		}
 
@@ -233,7 +235,7 @@ namespace Duty
 				System.Windows.Forms.MessageBox.Show(ex.Message, System.Windows.Forms.Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 
 				//Cerrar conexion con la BD
-				objAccesoDatos.Conexion.Close();
+				if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
 			}
 		}
 
@@ -336,7 +338,8 @@ namespace Duty
 				System.Windows.Forms.MessageBox.Show(ObtenerTraduccion(265), "Duty", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 
 				//Cerrar conexion con la BD
-				objAccesoDatos.Conexion.Close();
+				if (objAccesoDatos != null)
+					objAccesoDatos.Conexion.Close();
 			}
 
 			catch (System.Exception ex)
@@ -344,7 +347,8 @@ namespace Duty
 				System.Windows.Forms.MessageBox.Show(ex.Message, System.Windows.Forms.Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 
 				//Cerrar conexion con la BD
-				objAccesoDatos.Conexion.Close();
+				if (objAccesoDatos != null)
+					objAccesoDatos.Conexion.Close();
 			}
 		}
 
@@ -381,7 +385,8 @@ namespace Duty
 				System.Windows.Forms.MessageBox.Show(ex.Message, System.Windows.Forms.Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 
 				//Cerrar conexion con la BD
-				objAccesoDatos.Conexion.Close();
+				if (objAccesoDatos != null)
+					objAccesoDatos.Conexion.Close();
 
 				return false;
 			}
@@ -420,7 +425,7 @@ namespace Duty
 				System.Windows.Forms.MessageBox.Show(ex.Message, System.Windows.Forms.Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 
 				//Cerrar conexion con la BD
-				objAccesoDatos.Conexion.Close();
+				if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
 
 				return false;
 			}
@@ -469,7 +474,7 @@ namespace Duty
 				System.Windows.Forms.MessageBox.Show(ex.Message, System.Windows.Forms.Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 
 				//Cerrar conexion con la BD
-				objAccesoDatos.Conexion.Close();
+				if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
 
 				return false;
 			}
@@ -518,7 +523,7 @@ namespace Duty
 				System.Windows.Forms.MessageBox.Show(ex.Message, System.Windows.Forms.Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 
 				//Cerrar conexion con la BD
-				objAccesoDatos.Conexion.Close();
+				if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
 
 				return false;
 			}
@@ -560,7 +565,7 @@ namespace Duty
 				System.Windows.Forms.MessageBox.Show(ex.Message, System.Windows.Forms.Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 
 				//Cerrar conexion con la BD
-				objAccesoDatos.Conexion.Close();
+				if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
 
 				return false;
 			}
@@ -634,7 +639,7 @@ namespace Duty
 				System.Windows.Forms.MessageBox.Show(ex.Message, System.Windows.Forms.Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 
 				//Cerrar conexion con la BD
-				objAccesoDatos.Conexion.Close();
+				if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
 
 				return false;
 			}
@@ -672,7 +677,7 @@ namespace Duty
 				System.Windows.Forms.MessageBox.Show(ex.Message, System.Windows.Forms.Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 
 				//Cerrar conexion con la BD
-				objAccesoDatos.Conexion.Close();
+				if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
 
 				return false;
 			}
@@ -711,7 +716,7 @@ namespace Duty
 				System.Windows.Forms.MessageBox.Show(ex.Message, System.Windows.Forms.Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 
 				//Cerrar conexion con la BD
-				objAccesoDatos.Conexion.Close();
+				if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
 
 				return false;
 			}
@@ -752,7 +757,7 @@ namespace Duty
 				System.Windows.Forms.MessageBox.Show(ex.Message, System.Windows.Forms.Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 
 				//Cerrar conexion con la BD
-				objAccesoDatos.Conexion.Close();
+				if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
 
 				return false;
 			}
@@ -793,7 +798,7 @@ namespace Duty
 				System.Windows.Forms.MessageBox.Show(ex.Message, System.Windows.Forms.Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 
 				//Cerrar conexion con la BD
-				objAccesoDatos.Conexion.Close();
+				if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
 
 				return false;
 			}
@@ -833,7 +838,7 @@ namespace Duty
 				System.Windows.Forms.MessageBox.Show(ex.Message, System.Windows.Forms.Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 
 				//Cerrar conexion con la BD
-				objAccesoDatos.Conexion.Close();
+				if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
 
 				return false;
 			}
@@ -877,7 +882,7 @@ namespace Duty
 				System.Windows.Forms.MessageBox.Show(ex.Message, System.Windows.Forms.Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 
 				//Cerrar conexion con la BD
-				objAccesoDatos.Conexion.Close();
+				if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
 
 				return false;
 			}
@@ -920,7 +925,7 @@ namespace Duty
 				System.Windows.Forms.MessageBox.Show(ex.Message, System.Windows.Forms.Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 
 				//Cerrar conexion con la BD
-				objAccesoDatos.Conexion.Close();
+				if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
 
 				return false;
 			}
