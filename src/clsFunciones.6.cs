@@ -38,7 +38,7 @@ namespace Duty
 			{
 				MessageBox.Show(excError.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, 
 					            MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-				objAccesoDatos.Conexion.Close();
+				if(objAccesoDatos!=null) objAccesoDatos.Conexion.Close();
 			}
 		}
 
@@ -66,14 +66,14 @@ namespace Duty
                 // becomes 05/03/2024.
                 strConsutaSQL = "UPDATE Avisos SET FechaLimite = Format('" + TextoSQL(pstrFechaLimite) + "','dd/MM/yyyy'), TextoAviso= '" + pstrDescAviso + "' WHERE Id = " + Convert.ToInt32(pstrId).ToString();
                 objAccesoDatos.EjecutarSQL(strConsutaSQL);
-                objAccesoDatos.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
 
             }
             catch (Exception excError)
             {
                 MessageBox.Show(excError.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,
                                 MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objAccesoDatos.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
             }
         }
 
@@ -101,7 +101,7 @@ namespace Duty
 			{
 				MessageBox.Show(excError.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,
 					            MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-				objAccesoDatos.Conexion.Close();
+				if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
 			}
 		}
 		
@@ -128,7 +128,7 @@ namespace Duty
 			{
 				MessageBox.Show(excError.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,
 					MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-				objAccesoDatos.Conexion.Close();
+				if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
 			}
 		}
 		
@@ -153,7 +153,7 @@ namespace Duty
 			{
 				MessageBox.Show(excError.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,
 					MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-				objAccesoDatos.Conexion.Close();
+				if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
 			}
 		}
 		
@@ -192,7 +192,7 @@ namespace Duty
 			{
 				MessageBox.Show(excError.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,
 					MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-				objAccesoDatos.Conexion.Close();
+				if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
 			}
 		}
 
@@ -221,7 +221,7 @@ namespace Duty
 			{
 				MessageBox.Show(excError.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, 
 					            MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-				objAccesoDatos.Conexion.Close();
+				if(objAccesoDatos!=null) objAccesoDatos.Conexion.Close();
 			}
 		}
 		
@@ -260,7 +260,7 @@ namespace Duty
 			{
 				MessageBox.Show(excError.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, 
 					            MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-				objAccesoDatos.Conexion.Close();
+				if(objAccesoDatos!=null) objAccesoDatos.Conexion.Close();
 			}
 		}
 		
@@ -307,7 +307,7 @@ namespace Duty
 			{
 				MessageBox.Show(excError.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, 
 					            MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-				objAccesoDatos.Conexion.Close();
+				if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
 			}
 		}
 		
@@ -344,7 +344,7 @@ namespace Duty
 			{
 				MessageBox.Show(excError.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, 
 					            MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-				objAccesoDatos.Conexion.Close();
+				if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
 			}
 			
 			
@@ -382,7 +382,7 @@ namespace Duty
 			{
 				MessageBox.Show(excError.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, 
 					            MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-				objAccesoDatos.Conexion.Close();
+				if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
 			}
 		}
 
@@ -411,7 +411,7 @@ namespace Duty
 			{
 				MessageBox.Show(excError.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, 
 					            MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-				objAccesoDatos.Conexion.Close();
+				if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
 			}
 		}
 		
@@ -440,7 +440,7 @@ namespace Duty
 			{
 				MessageBox.Show(excError.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, 
 					            MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-				objAccesoDatos.Conexion.Close();
+				if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
 			}
 		}
 		
@@ -489,7 +489,7 @@ namespace Duty
 			{
 				MessageBox.Show(excError.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, 
 					            MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-				objAccesoDatos.Conexion.Close();
+				if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
 				return("");
 			}
 		}
@@ -531,7 +531,7 @@ namespace Duty
 			{
 				MessageBox.Show(excError.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, 
 					MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-				objAccesoDatos.Conexion.Close();
+				if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
 				return("");
 			}
 		}
@@ -575,7 +575,7 @@ namespace Duty
 			{
 				MessageBox.Show(excError.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, 
 					            MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-				objAccesoDatos.Conexion.Close();
+				if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
 				return("");
 			}
 		}
@@ -616,7 +616,7 @@ namespace Duty
 			{
 				MessageBox.Show(excError.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, 
 					MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-				objAccesoDatos.Conexion.Close();
+				if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
 				return("");
 			}
 		}
@@ -666,7 +666,7 @@ namespace Duty
 			{
 				MessageBox.Show(excError.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, 
 					            MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-				objAccesoDatos.Conexion.Close();
+				if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
 				return(dtmFechaEstado);
 			}
 		}
@@ -708,7 +708,7 @@ namespace Duty
             {
                 MessageBox.Show(excError.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,
                                 MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objAccesoDatos.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 return (dtmFechaEstado);
             }
         }
