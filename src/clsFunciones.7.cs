@@ -61,7 +61,7 @@ namespace Duty
             catch(Exception ex)
             {                
                 MessageBox.Show ( ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);                
-                cnUser.Conexion.Close();
+                if (cnUser != null) cnUser.Conexion.Close();
                 return datFecha;                   
             }
            
@@ -97,7 +97,7 @@ namespace Duty
             catch(Exception ex)
             {                
                 MessageBox.Show ( ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);                
-                cnUser.Conexion.Close();
+                if (cnUser != null) cnUser.Conexion.Close();
                 return false;
             }
                         
@@ -131,7 +131,7 @@ namespace Duty
             catch(Exception ex)
             {                
                 MessageBox.Show ( ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);                
-                cnUser.Conexion.Close();
+                if (cnUser != null) cnUser.Conexion.Close();
                 return false;
             }
                         
@@ -168,7 +168,7 @@ namespace Duty
             catch(Exception ex)
             {                
                 MessageBox.Show ( ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);                
-                cnUser.Conexion.Close();
+                if (cnUser != null) cnUser.Conexion.Close();
                 return false;
             }
                         
@@ -201,7 +201,7 @@ namespace Duty
             catch(Exception ex)
             {                
                 MessageBox.Show ( ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);                
-                cnUser.Conexion.Close();
+                if (cnUser != null) cnUser.Conexion.Close();
                 return false;
             }
                         
@@ -230,7 +230,7 @@ namespace Duty
             catch(Exception ex)
             {                
                 MessageBox.Show ( ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);                
-                cnUser.Conexion.Close();
+                if (cnUser != null) cnUser.Conexion.Close();
             }
                         
         }
@@ -256,7 +256,7 @@ namespace Duty
             catch(Exception ex)
             {                
                 MessageBox.Show ( ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);                
-                cnUser.Conexion.Close();
+                if (cnUser != null) cnUser.Conexion.Close();
             }
                         
         }
@@ -282,7 +282,7 @@ namespace Duty
             catch(Exception ex)
             {                
                 MessageBox.Show ( ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);                
-                cnUser.Conexion.Close();
+                if (cnUser != null) cnUser.Conexion.Close();
             }
                         
         }
@@ -315,7 +315,7 @@ namespace Duty
             catch(Exception ex)
             {                
                 MessageBox.Show ( ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);                
-                cnUser.Conexion.Close();
+                if (cnUser != null) cnUser.Conexion.Close();
             }
                         
         }
@@ -345,7 +345,10 @@ namespace Duty
             catch(Exception ex)
             {                
                 MessageBox.Show ( ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);                
-                cnUser.Conexion.Close();
+                if(cnUser!=null)
+                {
+                    cnUser.Conexion.Close();
+                }
             }
                         
         }
@@ -374,7 +377,7 @@ namespace Duty
             catch(Exception ex)
             {                
                 MessageBox.Show ( ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);                
-                cnUser.Conexion.Close();
+                if (cnUser != null) cnUser.Conexion.Close();
             }
                         
         }
@@ -403,7 +406,7 @@ namespace Duty
             catch(Exception ex)
             {                
                 MessageBox.Show ( ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);                
-                cnUser.Conexion.Close();
+                if (cnUser != null) cnUser.Conexion.Close();
             }
                         
         }    
@@ -430,7 +433,7 @@ namespace Duty
             catch(Exception ex)
             {                
                 MessageBox.Show ( ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);                
-                cnUser.Conexion.Close();
+                if (cnUser != null) cnUser.Conexion.Close();
             }
                         
         }
@@ -471,7 +474,7 @@ namespace Duty
                 MessageBox.Show ( ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);                
                 strDescImprod="";
                 strTiempo="";
-                cnUser.Conexion.Close();
+                if (cnUser != null) cnUser.Conexion.Close();
             }
                         
         }
@@ -517,7 +520,7 @@ namespace Duty
             catch(Exception ex)
             {                
                 MessageBox.Show ( ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);                
-                cnUser.Conexion.Close();
+                if (cnUser != null) cnUser.Conexion.Close();
             }
                         
         }
@@ -553,7 +556,7 @@ namespace Duty
             catch(Exception ex)
             {                
                 MessageBox.Show ( ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);                
-                cnUser.Conexion.Close();
+                if (cnUser != null) cnUser.Conexion.Close();
             }
                         
         }
