@@ -33,7 +33,8 @@ namespace Duty
             catch (Exception exception)
             {
                 MessageBox.Show(exception.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objDatos.Conexion.Close();
+                if (objDatos != null)
+                    objDatos.Conexion.Close();
             }
         }
 
@@ -61,7 +62,7 @@ namespace Duty
             catch (Exception exception)
             {
                 MessageBox.Show(exception.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objDatos.Conexion.Close();
+                if (objDatos != null) objDatos.Conexion.Close();
             }
         }
 
@@ -87,7 +88,7 @@ namespace Duty
             catch (Exception exception)
             {
                 MessageBox.Show(exception.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objDatos.Conexion.Close();
+                if (objDatos != null) objDatos.Conexion.Close();
             }
         }
 
@@ -113,7 +114,7 @@ namespace Duty
             catch (Exception exception)
             {
                 MessageBox.Show(exception.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objDatos.Conexion.Close();
+                if (objDatos != null) objDatos.Conexion.Close();
                 strRetorno = "";
             }
             return strRetorno;
@@ -156,7 +157,7 @@ namespace Duty
             catch (Exception exception)
             {
                 MessageBox.Show(exception.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objDatos.Conexion.Close();
+                if (objDatos != null) objDatos.Conexion.Close();
                 strRetorno = "0000:00";
             }
             return strRetorno;
@@ -197,7 +198,7 @@ namespace Duty
             catch (Exception exception)
             {
                 MessageBox.Show(exception.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objDatos.Conexion.Close();
+                if (objDatos != null) objDatos.Conexion.Close();
                 strRetorno = "0000:00";
             }
             return strRetorno;
@@ -226,7 +227,7 @@ namespace Duty
             catch (Exception exception)
             {
                 MessageBox.Show(exception.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objDatos.Conexion.Close();
+                if (objDatos != null) objDatos.Conexion.Close();
                 return null;
             }
         }
@@ -255,7 +256,7 @@ namespace Duty
             catch (Exception exception)
             {
                 MessageBox.Show(exception.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objDatos.Conexion.Close();
+                if (objDatos != null) objDatos.Conexion.Close();
                 return null;
             }
         }
@@ -282,7 +283,7 @@ namespace Duty
             catch (Exception exception)
             {
                 MessageBox.Show(exception.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objDatos.Conexion.Close();
+                if (objDatos != null) objDatos.Conexion.Close();
                 return null;
             }
         }
@@ -314,7 +315,7 @@ namespace Duty
             catch (Exception exception)
             {
                 MessageBox.Show(exception.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objDatos.Conexion.Close();
+                if (objDatos != null) objDatos.Conexion.Close();
                 return strResultado;
             }
         }
@@ -346,7 +347,7 @@ namespace Duty
             catch (Exception exception)
             {
                 MessageBox.Show(exception.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objDatos.Conexion.Close();
+                if (objDatos != null) objDatos.Conexion.Close();
                 return strResultado;
             }
         }
@@ -377,7 +378,7 @@ namespace Duty
             catch (Exception exception)
             {
                 MessageBox.Show(exception.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objDatos.Conexion.Close();
+                if (objDatos != null) objDatos.Conexion.Close();
                 return strResultado;
             }
         }
@@ -410,7 +411,7 @@ namespace Duty
             catch (Exception exception)
             {
                 MessageBox.Show(exception.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objDatos.Conexion.Close();
+                if (objDatos != null) objDatos.Conexion.Close();
                 return strResultado;
             }
         }
@@ -467,7 +468,7 @@ namespace Duty
             catch (Exception exception)
             {
                 MessageBox.Show(exception.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objDatos.Conexion.Close();
+                if (objDatos != null) objDatos.Conexion.Close();
                 return null;
             }
         }
@@ -501,7 +502,7 @@ namespace Duty
             catch (Exception exception)
             {
                 MessageBox.Show(exception.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objDatos.Conexion.Close();
+                if (objDatos != null) objDatos.Conexion.Close();
                 return "";
             }
         }
@@ -536,7 +537,7 @@ namespace Duty
             catch (Exception exception)
             {
                 MessageBox.Show(exception.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objDatos.Conexion.Close();
+                if (objDatos != null) objDatos.Conexion.Close();
                 return "";
             }
         }
@@ -573,7 +574,7 @@ namespace Duty
             catch (Exception exception)
             {
                 MessageBox.Show(exception.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objDatos.Conexion.Close();
+                if (objDatos != null) objDatos.Conexion.Close();
                 strRetorno = "#####";
             }
             return strRetorno;
@@ -612,7 +613,7 @@ namespace Duty
             catch (Exception exception)
             {
                 MessageBox.Show(exception.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objDatos.Conexion.Close();
+                if (objDatos != null) objDatos.Conexion.Close();
                 strRetorno = "";
             }
             return strRetorno;
@@ -649,7 +650,7 @@ namespace Duty
             catch (Exception exception)
             {
                 MessageBox.Show(exception.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objDatos.Conexion.Close();
+                if (objDatos != null) objDatos.Conexion.Close();
                 strRetorno = "";
             }
             return strRetorno;
@@ -685,7 +686,7 @@ namespace Duty
             catch (Exception exception)
             {
                 MessageBox.Show(exception.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objDatos.Conexion.Close();
+                if (objDatos != null) objDatos.Conexion.Close();
                 strRetorno = "";
             }
             return strRetorno;
