@@ -75,7 +75,10 @@ namespace Duty
                 // through the "#####" value.
                 MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
                 //Cerrar objetos
-                objCmn.Conexion.Close();
+                if (objCmn != null)
+                {
+                    objCmn.Conexion.Close();
+                }
                 return "#####";
             }
         }
@@ -123,7 +126,7 @@ namespace Duty
             {
                 MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
                 //Cerrar objetos
-                objCmn.Conexion.Close();
+                if (objCmn != null) objCmn.Conexion.Close();
                 return "#####";
             }
         }
@@ -170,7 +173,7 @@ namespace Duty
             {
                 MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
                 //Cerrar objetos
-                objCmn.Conexion.Close();
+                if (objCmn != null) objCmn.Conexion.Close();
                 return "#####";
             }
         }
@@ -268,7 +271,7 @@ namespace Duty
 			{
 				MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
 				//Cerrar objetos
-                objCmn.Conexion.Close();
+                if (objCmn != null) objCmn.Conexion.Close();
                 return "";
 			}
 		}
@@ -313,7 +316,7 @@ namespace Duty
             {
                 MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
                 //Cerrar objetos
-                objCmn.Conexion.Close();
+                if (objCmn != null) objCmn.Conexion.Close();
                 return "";
             }
         }
@@ -360,7 +363,7 @@ namespace Duty
 			{
 				MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
 				//Cerrar objetos
-                objCmn.Conexion.Close();
+                if (objCmn != null) objCmn.Conexion.Close();
                 // On error the state is reported as off, so a failure never turns automatic
                 // updates on.
                 return false;
@@ -402,7 +405,7 @@ namespace Duty
             {
                 MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
                 //Cerrar objetos
-                objCmn.Conexion.Close();
+                if (objCmn != null) objCmn.Conexion.Close();
                 // Null signals a failure, unlike an empty table, which signals no records.
                 return null;
             }
@@ -439,7 +442,7 @@ namespace Duty
             {
                 MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
                 //Cerrar objetos
-                objCmn.Conexion.Close();
+                if (objCmn != null) objCmn.Conexion.Close();
                 return null;
             }
         }
@@ -473,7 +476,7 @@ namespace Duty
             {
                 MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
                 //Cerrar objetos
-                objCmn.Conexion.Close();
+                if (objCmn != null) objCmn.Conexion.Close();
                 return null;
             }
         }
@@ -507,7 +510,7 @@ namespace Duty
             {
                 MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
                 //Cerrar objetos
-                objCmn.Conexion.Close();
+                if (objCmn != null) objCmn.Conexion.Close();
                 return null;
             }
         }
@@ -541,7 +544,7 @@ namespace Duty
             {
                 MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
                 //Cerrar objetos
-                objCmn.Conexion.Close();
+                if (objCmn != null) objCmn.Conexion.Close();
                 // Null tells the caller the query failed. An empty table tells it the day has no
                 // records.
                 return null;
@@ -575,7 +578,7 @@ namespace Duty
             {
                 MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
                 //Cerrar objetos
-                objCmn.Conexion.Close();
+                if (objCmn != null) objCmn.Conexion.Close();
                 return null;
             }
         }
@@ -626,7 +629,7 @@ namespace Duty
 			{
 				MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
 				//Cerrar objetos
-                objCmn.Conexion.Close();
+                if (objCmn != null) objCmn.Conexion.Close();
                 return 0;
 			}
 		}
@@ -675,7 +678,7 @@ namespace Duty
 			{
 				MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
 				//Cerrar objetos
-                objCmn.Conexion.Close();
+                if (objCmn != null) objCmn.Conexion.Close();
                 return 0;
 			}
 		}
@@ -725,7 +728,7 @@ namespace Duty
 			{
 				MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
 				//Cerrar objetos
-                objCmn.Conexion.Close();
+                if (objCmn != null) objCmn.Conexion.Close();
                 return 0;
 			}
 		}
@@ -775,7 +778,7 @@ namespace Duty
             {
                 MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
                 //Cerrar objetos
-                objCmn.Conexion.Close();
+                if (objCmn != null) objCmn.Conexion.Close();
                 return 0;
             }
         }
@@ -826,7 +829,7 @@ namespace Duty
             {
                 MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
                 //Cerrar objetos
-                objCmn.Conexion.Close();
+                if (objCmn != null) objCmn.Conexion.Close();
                 return 0;
             }
         }
@@ -875,7 +878,7 @@ namespace Duty
             {
                 MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
                 //Cerrar objetos
-                objCmn.Conexion.Close();
+                if (objCmn != null) objCmn.Conexion.Close();
                 return 0;
             }
         }
@@ -924,7 +927,7 @@ namespace Duty
             {
                 MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
                 //Cerrar objetos
-                objCmn.Conexion.Close();
+                if (objCmn != null) objCmn.Conexion.Close();
                 return 0;
             }
         }
