@@ -605,7 +605,8 @@ namespace Duty
 				MessageBox.Show(ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 // Closes the connection on the error path as well, so a failure part way through
                 // the inserts does not leave it open.
-                objec.Conexion.Close();
+                if (objec != null)
+                    objec.Conexion.Close();
 			}
 		}
 
