@@ -420,7 +420,7 @@ namespace Duty
 				MessageBox.Show(excepcion.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
 				// If the connection constructor itself threw, mobjClaseBD is still null at this
 				// point.
-				mobjClaseBD.Conexion.Close();
+				if (mobjClaseBD != null) mobjClaseBD.Conexion.Close();
 				return null;
 			}
 		}
