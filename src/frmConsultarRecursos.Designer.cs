@@ -242,7 +242,7 @@ namespace Duty
 				}
 			} catch (Exception ex) {
 				MessageBox.Show(ex.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-				mobjAccesoDatos.Conexion.Close();
+				if (mobjAccesoDatos != null) mobjAccesoDatos.Conexion.Close();
 				return null;
 			}
 		}
