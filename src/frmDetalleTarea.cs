@@ -197,7 +197,10 @@ namespace Duty
 				MessageBox.Show(ex.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 				// If the data-access constructor itself threw, clsAccesoDatos is still null at
 				// this point.
-				clsAccesoDatos.Conexion.Close();
+				if (clsAccesoDatos != null)
+				{
+					clsAccesoDatos.Conexion.Close();
+				}
 				return null;
 			}
 		}
