@@ -91,7 +91,7 @@ namespace Duty
                                             txtClave.Text.Trim(), chkAdmin.Checked);
 
                 // The grid is bound to the DataTable returned by ObtenerUsuarios. The new account
-                // is added to that table in memory instead of reloading the list from the source.
+                // is added to that table in memory, and the list is then reloaded from the source.
                 tlbUsuarios = (DataTable)grdUsuarios.DataSource;
 
                 // The ID column of this new row is left unset: the grid is reloaded below to get it.
@@ -315,7 +315,7 @@ namespace Duty
             // Runs after any cell edit ends. Both editable values are sent together with the row's
             // ID, so an edit to one sends the current value of the other as well.
             clsFunciones.ModificarUsuario(Convert.ToInt32(grdUsuarios.Rows[e.RowIndex].Cells[0].Value),
-                            (string)grdUsuarios.Rows[e.RowIndex].Cells[2].Value, (string)grdUsuarios.Rows[e.RowIndex].Cells[3].Value);
+                            Convert.ToString(grdUsuarios.Rows[e.RowIndex].Cells[2].Value), Convert.ToString(grdUsuarios.Rows[e.RowIndex].Cells[3].Value));
         }
 
         /// <summary>
