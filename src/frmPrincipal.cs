@@ -160,6 +160,9 @@ namespace Duty
                                                     string[] arrDato2;
                                                     arrDato2 = arrDatos[i].Split('@');
 
+                                                    if (!RutaDentroDePrograma(clsFunciones.GetExecutionPath() + arrDato2[2] + @"\") || !RutaDentroDePrograma(clsFunciones.GetExecutionPath() + arrDato2[2] + @"\" + arrDato2[1]))
+                                                        continue;
+
                                                     if (!System.IO.Directory.Exists(clsFunciones.GetExecutionPath() + arrDato2[2]))
                                                     {
                                                         System.IO.Directory.CreateDirectory(clsFunciones.GetExecutionPath() + arrDato2[2]);
@@ -188,7 +191,17 @@ namespace Duty
             }
             catch
             {
+                if (!System.IO.File.Exists(clsFunciones.GetExecutionPath() + "Duty.exe") && System.IO.File.Exists(clsFunciones.GetExecutionPath() + "Duty_Old.exe"))
+                    System.IO.File.Move(clsFunciones.GetExecutionPath() + "Duty_Old.exe", clsFunciones.GetExecutionPath() + "Duty.exe");
             }
+        }
+
+        private static bool RutaDentroDePrograma(string pstrRuta)
+        {
+            // The paths are built with backslashes; under Mono they are turned into its own separator
+            // first, so that ".." in them is resolved there too.
+            string strBase = System.IO.Path.GetFullPath(clsFunciones.GetExecutionPath().Replace('\\', System.IO.Path.DirectorySeparatorChar));
+            return System.IO.Path.GetFullPath(pstrRuta.Replace('\\', System.IO.Path.DirectorySeparatorChar)).StartsWith(strBase, StringComparison.OrdinalIgnoreCase);
         }
 
         public void accesoUsuarioToolStripMenuItem_Click(object sender, EventArgs e)
@@ -583,7 +596,7 @@ namespace Duty
             Int32 intTareasAbiertas = clsFunciones.ObtenerTareasAbiertas(clsFunciones.gtypUsuarioActivo.gintIdUsuario);
 
             lblTareasAbiertasVal.Text = intTareasAbiertas.ToString();
-            lblTareasCerradasVal.Text = Convert.ToString(objTablaTareas.Rows.Count - intTareasAbiertas);
+            lblTareasCerradasVal.Text = Convert.ToString((objTablaTareas != null ? objTablaTareas.Rows.Count : 0) - intTareasAbiertas);
             lblRecursosVal.Text = clsFunciones.ObtenerTotalRecursos().ToString();
             lblDiasImputadosVal.Text = clsFunciones.ObtenerDiasImputados(clsFunciones.gtypUsuarioActivo.gintIdUsuario).ToString();
             lblImputacionesTareasVal.Text = clsFunciones.ObtenerImputacionesTareas(clsFunciones.gtypUsuarioActivo.gintIdUsuario).ToString();
@@ -654,6 +667,9 @@ namespace Duty
                                                     string[] arrDato2;
                                                     arrDato2 = arrDatos[i].Split('@');
 
+                                                    if (!RutaDentroDePrograma(clsFunciones.GetExecutionPath() + arrDato2[2] + @"\") || !RutaDentroDePrograma(clsFunciones.GetExecutionPath() + arrDato2[2] + @"\" + arrDato2[1]))
+                                                        continue;
+
                                                     if (!System.IO.Directory.Exists(clsFunciones.GetExecutionPath() + arrDato2[2]))
                                                     {
                                                         System.IO.Directory.CreateDirectory(clsFunciones.GetExecutionPath() + arrDato2[2]);
@@ -698,6 +714,8 @@ namespace Duty
             }
             catch 
             {
+                if (!System.IO.File.Exists(clsFunciones.GetExecutionPath() + "Duty.exe") && System.IO.File.Exists(clsFunciones.GetExecutionPath() + "Duty_Old.exe"))
+                    System.IO.File.Move(clsFunciones.GetExecutionPath() + "Duty_Old.exe", clsFunciones.GetExecutionPath() + "Duty.exe");
             }
         }
 
