@@ -109,16 +109,26 @@ namespace Duty
 
                 //Cursor: Reloj de arena
                 Cursor = Cursors.WaitCursor;
+                //Copia previa a un archivo temporal antes de eliminar la Base de Datos
+                try
+                {
+                    File.Copy(Application.StartupPath + @"\Copia\Duty_Copia.bld", Application.StartupPath + @"\BD\Duty.bld.tmp", true);
+                }
+                catch (Exception ex)
+                {
+                    Cursor = Cursors.Default;
+                    MessageBox.Show(ex.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                    return;
+                }
                 /*** Elimina la Base de Datos a Reemplazar ***/
                 if (File.Exists(Application.StartupPath + @"\BD\Duty.bld"))
                 {
-                    // File.Copy is called without overwrite, so it throws if the destination
-                    // exists. The current database is deleted first so the backup copy can take
-                    // its place.
+                    // File.Move throws if the destination exists. The current database is
+                    // deleted first so the backup copy can take its place.
                     File.Delete(Application.StartupPath + @"\BD\Duty.bld");
                 }
                 //Ejecuta Copia desde Carpeta Copia
-                File.Copy(Application.StartupPath + @"\Copia\Duty_Copia.bld", Application.StartupPath + @"\BD\Duty.bld");
+                File.Move(Application.StartupPath + @"\BD\Duty.bld.tmp", Application.StartupPath + @"\BD\Duty.bld");
                 //Establece la fecha de creación
                 File.SetCreationTime(Application.StartupPath + @"\BD\Duty.bld", DateTime.Now);
                 //Cursor
