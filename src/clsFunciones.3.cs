@@ -36,7 +36,7 @@ namespace Duty
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objAccesoDatos.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
             }
         }
 
@@ -139,7 +139,7 @@ namespace Duty
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objAccesoDatos.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
             }
         }
 
@@ -218,7 +218,7 @@ namespace Duty
             }
             catch
             {
-                objAccesoDatos.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
             }
         }
 
@@ -265,7 +265,7 @@ namespace Duty
             }
             catch
             {
-                objAccesoDatos.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
             }
         }
 
@@ -302,7 +302,7 @@ namespace Duty
             }
             catch
             {
-                objAccesoDatos.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
             }
         }
         
@@ -337,7 +337,7 @@ namespace Duty
             }
             catch
             {
-                objAccesoDatos.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
             }
         }
         
@@ -365,7 +365,7 @@ namespace Duty
             }
             catch
             {
-                objAccesoDatos.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
             }
         }
         
@@ -391,7 +391,7 @@ namespace Duty
             }
             catch
             {
-                objAccesoDatos.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
             }
         }
 
@@ -415,7 +415,7 @@ namespace Duty
             }
             catch
             {
-                objAccesoDatos.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
             }
         }
 
@@ -440,7 +440,7 @@ namespace Duty
             }
             catch
             {
-                objAccesoDatos.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
             }
         }
        
@@ -489,7 +489,7 @@ namespace Duty
             }
             catch
             {
-                objAccesoDatos.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
             }
         }
 
@@ -567,7 +567,7 @@ namespace Duty
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objAccesoDatos.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 return null;
             }
         }
@@ -639,7 +639,7 @@ namespace Duty
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objAccesoDatos.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 return null;
             }
         }
@@ -684,7 +684,7 @@ namespace Duty
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objAccesoDatos.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 return null;
             }
         }
@@ -729,7 +729,7 @@ namespace Duty
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objAccesoDatos.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 return null;
             }
         }
@@ -772,7 +772,7 @@ namespace Duty
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objAccesoDatos.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 return null;
             }
         }
@@ -841,7 +841,7 @@ namespace Duty
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objAccesoDatos.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 return "00:00";
             }
         }
@@ -898,7 +898,7 @@ namespace Duty
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objAccesoDatos.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 // On error this returns "#####" rather than "00:00", so a caller can tell a failed
                 // read from a day with no time.
                 return "#####";
@@ -965,7 +965,7 @@ namespace Duty
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objAccesoDatos.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 return "00:00";
             }
         }
@@ -1045,7 +1045,7 @@ namespace Duty
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objAccesoDatos.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 return "";
             }
         }
@@ -1098,7 +1098,7 @@ namespace Duty
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objAccesoDatos.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 return "";
             }
 
@@ -1140,7 +1140,7 @@ namespace Duty
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objAccesoDatos.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 return "";
             }
 
@@ -1192,7 +1192,7 @@ namespace Duty
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                objAccesoDatos.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 return "";
             }
 

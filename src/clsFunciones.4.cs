@@ -58,7 +58,7 @@ namespace Duty
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,MessageBoxButtons.OK, MessageBoxIcon.Warning,MessageBoxDefaultButton.Button1);
-                AccesoDatos.Conexion.Close();
+                if (AccesoDatos != null) AccesoDatos.Conexion.Close();
                 return null;
             }
         }
@@ -112,7 +112,7 @@ namespace Duty
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-                AccesoDatos.Conexion.Close();
+                if (AccesoDatos != null) AccesoDatos.Conexion.Close();
                 return null;
             }
         }
@@ -140,7 +140,7 @@ namespace Duty
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-                AccesoDatos.Conexion.Close();
+                if (AccesoDatos != null) AccesoDatos.Conexion.Close();
                 return null;
             }
         }
@@ -183,7 +183,7 @@ namespace Duty
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-                AccesoDatos.Conexion.Close();
+                if (AccesoDatos != null) AccesoDatos.Conexion.Close();
                 return null;
             }
         }
@@ -260,7 +260,7 @@ namespace Duty
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-                AccesoDatos.Conexion.Close();
+                if (AccesoDatos != null) AccesoDatos.Conexion.Close();
                 return null;
             }
         }
@@ -301,7 +301,7 @@ namespace Duty
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-                AccesoDatos.Conexion.Close();
+                if (AccesoDatos != null) AccesoDatos.Conexion.Close();
                 return 0;
             }
         }
@@ -337,7 +337,7 @@ namespace Duty
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-                AccesoDatos.Conexion.Close();
+                if (AccesoDatos != null) AccesoDatos.Conexion.Close();
                 return null;
             }
         }
@@ -387,7 +387,7 @@ namespace Duty
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-                AccesoDatos.Conexion.Close();
+                if (AccesoDatos != null) AccesoDatos.Conexion.Close();
                 return false;
             }
         }
@@ -423,7 +423,7 @@ namespace Duty
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-                AccesoDatos.Conexion.Close();
+                if (AccesoDatos != null) AccesoDatos.Conexion.Close();
                 return false;
             }
         }
@@ -459,7 +459,7 @@ namespace Duty
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-                AccesoDatos.Conexion.Close();
+                if (AccesoDatos != null) AccesoDatos.Conexion.Close();
                 return true;
             }
         }
@@ -495,7 +495,7 @@ namespace Duty
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-                AccesoDatos.Conexion.Close();
+                if (AccesoDatos != null) AccesoDatos.Conexion.Close();
                 return true;
             }
         }
@@ -531,7 +531,7 @@ namespace Duty
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-                AccesoDatos.Conexion.Close();
+                if (AccesoDatos != null) AccesoDatos.Conexion.Close();
                 return true;
             }
         }
@@ -578,7 +578,7 @@ namespace Duty
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-                AccesoDatos.Conexion.Close();
+                if (AccesoDatos != null) AccesoDatos.Conexion.Close();
                 return true;
             }
         }
@@ -627,7 +627,7 @@ namespace Duty
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-                AccesoDatos.Conexion.Close();
+                if (AccesoDatos != null) AccesoDatos.Conexion.Close();
             }
         }
 
@@ -652,7 +652,7 @@ namespace Duty
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-                AccesoDatos.Conexion.Close();
+                if (AccesoDatos != null) AccesoDatos.Conexion.Close();
             }
         }
 
@@ -691,7 +691,7 @@ namespace Duty
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-                AccesoDatos.Conexion.Close();
+                if (AccesoDatos != null) AccesoDatos.Conexion.Close();
             }
         }
 
@@ -716,7 +716,7 @@ namespace Duty
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-                AccesoDatos.Conexion.Close();
+                if (AccesoDatos != null) AccesoDatos.Conexion.Close();
             }
         }
 
@@ -753,7 +753,7 @@ namespace Duty
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-                AccesoDatos.Conexion.Close();
+                if (AccesoDatos != null) AccesoDatos.Conexion.Close();
             }
         }
 
