@@ -172,6 +172,9 @@ namespace Duty.Tests
                 Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuActualizarDuty").PerformClick(), DialogResult.No);
                 Assert.Equal(new[] { clsFunciones.ObtenerTraduccion(272), clsFunciones.ObtenerTraduccion(272) }, Pantallas.Mensajes);
                 Assert.Equal(lngTamano, new FileInfo(strExe).Length);
+                // Accepted, with no Duty.exe on the site: the download fails and Duty.exe stays.
+                Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuActualizarDuty").PerformClick(), DialogResult.Yes);
+                Assert.Equal(lngTamano, new FileInfo(strExe).Length);
                 Pantallas.Ejecutar(() => frmPrincipal.Dispose());
             }
             finally { objServidor.Kill(); objServidor.WaitForExit(); }
