@@ -198,6 +198,12 @@ namespace Duty.Tests
                 ("frmRestaurar", f => Pantallas.Control<Button>(f, "cmdRestaurar").PerformClick()));
             Reentrar(frmPrincipal);
             Assert.Equal(intApps.ToString(), Texto(frmPrincipal, "lblTotalAppVal"));
+
+            // The backup gone after the screen opened: the restore fails and the database stays.
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuRestaurarCopia").PerformClick(), DialogResult.Yes,
+                ("frmRestaurar", f => { File.Delete(strCopia); Pantallas.Control<Button>(f, "cmdRestaurar").PerformClick(); }));
+            Reentrar(frmPrincipal);
+            Assert.Equal(intApps.ToString(), Texto(frmPrincipal, "lblTotalAppVal"));
             Pantallas.Ejecutar(() => frmPrincipal.Dispose());
         }
 
