@@ -208,7 +208,7 @@ namespace Duty.Tests
             Pantallas.Ejecutar(() => frmPrincipal.Dispose());
         }
 
-        // The done-when of the issue: a day entered through the screen shows its sums in the summary,
+        // A day entered through the screen shows its sums in the summary,
         // and all of it is there again after closing the window and opening the day again.
         [Fact]
         public void ElResumenDelDiaSumaLoApuntadoYSigueAlReabrirElDia()

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Duty.Tests
 {
-    // The clsFunciones members of issue 4. The database tests put their data in through the
+    // The clsFunciones members the jobs rest on. The database tests put their data in through the
     // program's own Alta*/Crear* members, each test as its own user (40xx) on its own 2021 dates.
     public class FuncionesTests
     {

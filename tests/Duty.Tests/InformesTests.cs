@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Duty.Tests
 {
-    // The reports (issue 10), each run from its menu as admin on data put in through the program's
+    // The reports, each run from its menu as admin on data put in through the program's
     // own clsFunciones members on May 2025 dates, and checked in the .htm file written under Informes.
     public class InformesTests
     {
