@@ -1,8 +1,0 @@
-using System.Windows.Forms;
-
-namespace Duty
-{
-    public partial class frmJornadas : Form
-    {
-    }
-}
