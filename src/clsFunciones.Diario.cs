@@ -27,7 +27,7 @@ namespace Duty
         public static DateTime ObtenerFechaCreacionTarea(string strIdTarea) 
         {
             DataTable tbl=new DataTable();
-            clsAccesoDatos cnUser=null;
+            clsAccesoDatos objAccesoDatos=null;
             // This value is the "not found" marker returned on every path that reads no row.
             DateTime datFecha=new DateTime(1,1,1);
 
@@ -37,31 +37,31 @@ namespace Duty
                  // Estados holds one row per language. Without the language filter the join would
                  // repeat each history row once per language.
                  string strIdioma=EscaparSQL(gstrIdiomaActivo);
-                 cnUser=new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor,clsFunciones.gtypAccesoDatos.gstrBaseDatos,Application.StartupPath + @"\BD\",clsFunciones.gtypAccesoDatos.gstrSistemaBD,clsFunciones.gtypAccesoDatos.gstrUsuario,clsFunciones.gtypAccesoDatos.gstrContrasena);
+                 objAccesoDatos=new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor,clsFunciones.gtypAccesoDatos.gstrBaseDatos,Application.StartupPath + @"\BD\",clsFunciones.gtypAccesoDatos.gstrSistemaBD,clsFunciones.gtypAccesoDatos.gstrUsuario,clsFunciones.gtypAccesoDatos.gstrContrasena);
                  
                  // The descending order makes the single Read below pick the latest Fecha when a
                  // task entered state 1 more than once.
                  string strSQL="SELECT Fecha FROM HistTareas, Estados WHERE HistTareas.IdEstado=Estados.IdEstado AND Estados.Idioma = '" + strIdioma + "'" + " AND HistTareas.IdTarea='" + strIdTarea + "' AND HistTareas.IdEstado = 1 ORDER BY Fecha DESC";
-                 cnUser.EjecutarSQL(strSQL);
+                 objAccesoDatos.EjecutarSQL(strSQL);
 
                  // Only the first row is read. HasRows reports whether the query returned
                  // anything, not whether this Read succeeded.
-                 cnUser.DatosRetorno.Read ();
-                 if(cnUser.DatosRetorno.HasRows )
+                 objAccesoDatos.DatosRetorno.Read ();
+                 if(objAccesoDatos.DatosRetorno.HasRows )
                  {
-                    datFecha = Convert.ToDateTime(cnUser.DatosRetorno["Fecha"]);                    
-                    cnUser.Conexion.Close();
+                    datFecha = Convert.ToDateTime(objAccesoDatos.DatosRetorno["Fecha"]);                    
+                    objAccesoDatos.Conexion.Close();
                     return datFecha;                   
                  }
 
-                cnUser.Conexion.Close();
+                objAccesoDatos.Conexion.Close();
                 return datFecha;
 
             }
             catch(Exception ex)
             {                
                 MessageBox.Show ( ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);                
-                if (cnUser != null) cnUser.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 return datFecha;                   
             }
            
@@ -72,32 +72,32 @@ namespace Duty
         /// </summary>
         public static bool ExisteInformacionDia(string strFecha)
         {         
-            clsAccesoDatos cnUser=null;
+            clsAccesoDatos objAccesoDatos=null;
                     
             try
             {
                 strFecha=EscaparSQL(strFecha);
-                cnUser=new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor,clsFunciones.gtypAccesoDatos.gstrBaseDatos,Application.StartupPath + @"\BD\",clsFunciones.gtypAccesoDatos.gstrSistemaBD,clsFunciones.gtypAccesoDatos.gstrUsuario,clsFunciones.gtypAccesoDatos.gstrContrasena);                              
+                objAccesoDatos=new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor,clsFunciones.gtypAccesoDatos.gstrBaseDatos,Application.StartupPath + @"\BD\",clsFunciones.gtypAccesoDatos.gstrSistemaBD,clsFunciones.gtypAccesoDatos.gstrUsuario,clsFunciones.gtypAccesoDatos.gstrContrasena);                              
                 // Both sides are formatted to dd/MM/yyyy, so the match is by calendar day and
                 // ignores any time part stored in Fecha.
                 string strSQL="SELECT IdUsuario, Fecha FROM Diario WHERE Format(Fecha,'dd/MM/yyyy')=Format('" + strFecha + "','dd/MM/yyyy') AND IdUsuario=" + gtypUsuarioActivo.gintIdUsuario.ToString();
-                cnUser.EjecutarSQL(strSQL);
+                objAccesoDatos.EjecutarSQL(strSQL);
                         
-                cnUser.DatosRetorno.Read ();
-                if(cnUser.DatosRetorno.HasRows==true)
+                objAccesoDatos.DatosRetorno.Read ();
+                if(objAccesoDatos.DatosRetorno.HasRows==true)
                 {
-                    cnUser.Conexion.Close();
+                    objAccesoDatos.Conexion.Close();
                     return true;
                 }
 
-                cnUser.Conexion.Close();
+                objAccesoDatos.Conexion.Close();
                 return false;
 
             }
             catch(Exception ex)
             {                
                 MessageBox.Show ( ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);                
-                if (cnUser != null) cnUser.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 return false;
             }
                         
@@ -108,30 +108,30 @@ namespace Duty
         public static bool ExisteInformacionDia(string strFecha, int pintUsuario)
         {
                   
-            clsAccesoDatos cnUser=null;
+            clsAccesoDatos objAccesoDatos=null;
                     
             try
             {
                 strFecha=EscaparSQL(strFecha);
-                cnUser=new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor,clsFunciones.gtypAccesoDatos.gstrBaseDatos,Application.StartupPath + @"\BD\",clsFunciones.gtypAccesoDatos.gstrSistemaBD,clsFunciones.gtypAccesoDatos.gstrUsuario,clsFunciones.gtypAccesoDatos.gstrContrasena);                              
+                objAccesoDatos=new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor,clsFunciones.gtypAccesoDatos.gstrBaseDatos,Application.StartupPath + @"\BD\",clsFunciones.gtypAccesoDatos.gstrSistemaBD,clsFunciones.gtypAccesoDatos.gstrUsuario,clsFunciones.gtypAccesoDatos.gstrContrasena);                              
                 string strSQL="SELECT IdUsuario, Fecha FROM Diario WHERE Format(Fecha,'dd/MM/yyyy')=Format('" + strFecha + "','dd/MM/yyyy') AND IdUsuario=" + pintUsuario.ToString();
-                cnUser.EjecutarSQL(strSQL);
+                objAccesoDatos.EjecutarSQL(strSQL);
                         
-                cnUser.DatosRetorno.Read ();
-                if(cnUser.DatosRetorno.HasRows==true)
+                objAccesoDatos.DatosRetorno.Read ();
+                if(objAccesoDatos.DatosRetorno.HasRows==true)
                 {
-                    cnUser.Conexion.Close();
+                    objAccesoDatos.Conexion.Close();
                     return true;
                 }
 
-                cnUser.Conexion.Close();
+                objAccesoDatos.Conexion.Close();
                 return false;
 
             }
             catch(Exception ex)
             {                
                 MessageBox.Show ( ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);                
-                if (cnUser != null) cnUser.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 return false;
             }
                         
@@ -142,33 +142,33 @@ namespace Duty
         /// </summary>
         public static bool ExisteInformacionDiaTarea(string strIdTarea, string strFecha)
         {                   
-            clsAccesoDatos cnUser=null;
+            clsAccesoDatos objAccesoDatos=null;
                     
             try
             {
                 strIdTarea=EscaparSQL(strIdTarea);
                 strFecha=EscaparSQL(strFecha);
-                cnUser=new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor,clsFunciones.gtypAccesoDatos.gstrBaseDatos,Application.StartupPath + @"\BD\",clsFunciones.gtypAccesoDatos.gstrSistemaBD,clsFunciones.gtypAccesoDatos.gstrUsuario,clsFunciones.gtypAccesoDatos.gstrContrasena);                              
+                objAccesoDatos=new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor,clsFunciones.gtypAccesoDatos.gstrBaseDatos,Application.StartupPath + @"\BD\",clsFunciones.gtypAccesoDatos.gstrSistemaBD,clsFunciones.gtypAccesoDatos.gstrUsuario,clsFunciones.gtypAccesoDatos.gstrContrasena);                              
                 string strSQL="SELECT IdTarea FROM Detalle WHERE IdTarea='" + strIdTarea + "' AND Format(Fecha,'dd/MM/yyyy')=Format('" + strFecha + "','dd/MM/yyyy') AND IdUsuario=" + gtypUsuarioActivo.gintIdUsuario.ToString();
-                cnUser.EjecutarSQL(strSQL);
+                objAccesoDatos.EjecutarSQL(strSQL);
                       
-                cnUser.DatosRetorno.Read ();
-                if(cnUser.DatosRetorno.HasRows==true)
+                objAccesoDatos.DatosRetorno.Read ();
+                if(objAccesoDatos.DatosRetorno.HasRows==true)
                 {
-                    cnUser.DatosRetorno.Close();
-                    cnUser.Conexion.Close();
+                    objAccesoDatos.DatosRetorno.Close();
+                    objAccesoDatos.Conexion.Close();
                     return true;
                 }
 
-                cnUser.DatosRetorno.Close();
-                cnUser.Conexion.Close();
+                objAccesoDatos.DatosRetorno.Close();
+                objAccesoDatos.Conexion.Close();
                 return false;  
                          
             }
             catch(Exception ex)
             {                
                 MessageBox.Show ( ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);                
-                if (cnUser != null) cnUser.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 return false;
             }
                         
@@ -178,30 +178,30 @@ namespace Duty
         /// </summary>
         public static bool ExisteInformacionImprodDiaTarea(string strIdTarea, string strFecha)
         {                   
-            clsAccesoDatos cnUser=null;
+            clsAccesoDatos objAccesoDatos=null;
                     
             try
             {
                 strIdTarea=EscaparSQL(strIdTarea);
                 strFecha=EscaparSQL(strFecha);
-                cnUser=new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor,clsFunciones.gtypAccesoDatos.gstrBaseDatos,Application.StartupPath + @"\BD\",clsFunciones.gtypAccesoDatos.gstrSistemaBD,clsFunciones.gtypAccesoDatos.gstrUsuario,clsFunciones.gtypAccesoDatos.gstrContrasena);                              
+                objAccesoDatos=new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor,clsFunciones.gtypAccesoDatos.gstrBaseDatos,Application.StartupPath + @"\BD\",clsFunciones.gtypAccesoDatos.gstrSistemaBD,clsFunciones.gtypAccesoDatos.gstrUsuario,clsFunciones.gtypAccesoDatos.gstrContrasena);                              
                 string strSQL="SELECT IdTarea FROM ImprodTarea WHERE IdTarea='" + strIdTarea + "' AND Format(Fecha,'dd/MM/yyyy')=Format('" + strFecha + "','dd/MM/yyyy') AND IdUsuario=" + gtypUsuarioActivo.gintIdUsuario.ToString();
-                cnUser.EjecutarSQL(strSQL);
+                objAccesoDatos.EjecutarSQL(strSQL);
                       
-                cnUser.DatosRetorno.Read ();
-                if(cnUser.DatosRetorno.HasRows==true)
+                objAccesoDatos.DatosRetorno.Read ();
+                if(objAccesoDatos.DatosRetorno.HasRows==true)
                 {                    
-                    cnUser.Conexion.Close();
+                    objAccesoDatos.Conexion.Close();
                     return true;
                 }
                 
-                cnUser.Conexion.Close();
+                objAccesoDatos.Conexion.Close();
                 return false;                           
             }
             catch(Exception ex)
             {                
                 MessageBox.Show ( ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);                
-                if (cnUser != null) cnUser.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 return false;
             }
                         
@@ -214,23 +214,23 @@ namespace Duty
         public static void CrearEntradaDiario(string strFecha)
         {          
             DataTable tbl=new DataTable();
-            clsAccesoDatos cnUser=null;
+            clsAccesoDatos objAccesoDatos=null;
                     
             try
             {
                 strFecha=EscaparSQL(strFecha);
-                cnUser=new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor,clsFunciones.gtypAccesoDatos.gstrBaseDatos,Application.StartupPath + @"\BD\",clsFunciones.gtypAccesoDatos.gstrSistemaBD,clsFunciones.gtypAccesoDatos.gstrUsuario,clsFunciones.gtypAccesoDatos.gstrContrasena);                              
+                objAccesoDatos=new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor,clsFunciones.gtypAccesoDatos.gstrBaseDatos,Application.StartupPath + @"\BD\",clsFunciones.gtypAccesoDatos.gstrSistemaBD,clsFunciones.gtypAccesoDatos.gstrUsuario,clsFunciones.gtypAccesoDatos.gstrContrasena);                              
                 // The date is stored through Format(...,'dd/MM/yyyy'), so the same day matches the
                 // Format comparison used by the reads.
                 string strSQL="INSERT INTO Diario (Fecha,IdUsuario) VALUES (Format('" + strFecha + "','dd/MM/yyyy')," +gtypUsuarioActivo.gintIdUsuario.ToString().Trim() + ")";
-                cnUser.EjecutarSQL(strSQL);                        
-                cnUser.Conexion.Close();
+                objAccesoDatos.EjecutarSQL(strSQL);                        
+                objAccesoDatos.Conexion.Close();
 
             }
             catch(Exception ex)
             {                
                 MessageBox.Show ( ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);                
-                if (cnUser != null) cnUser.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
             }
                         
         }
@@ -241,22 +241,22 @@ namespace Duty
         public static void CrearEntradaTareaDiario(string strIdTarea, string strFecha)
         {          
             DataTable tbl=new DataTable();
-            clsAccesoDatos cnUser=null;
+            clsAccesoDatos objAccesoDatos=null;
                     
             try
             {
                 strIdTarea=EscaparSQL(strIdTarea);
                 strFecha=EscaparSQL(strFecha);
-                cnUser=new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor,clsFunciones.gtypAccesoDatos.gstrBaseDatos,Application.StartupPath + @"\BD\",clsFunciones.gtypAccesoDatos.gstrSistemaBD,clsFunciones.gtypAccesoDatos.gstrUsuario,clsFunciones.gtypAccesoDatos.gstrContrasena);                              
+                objAccesoDatos=new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor,clsFunciones.gtypAccesoDatos.gstrBaseDatos,Application.StartupPath + @"\BD\",clsFunciones.gtypAccesoDatos.gstrSistemaBD,clsFunciones.gtypAccesoDatos.gstrUsuario,clsFunciones.gtypAccesoDatos.gstrContrasena);                              
                 string strSQL="INSERT INTO Detalle (IdTarea,Fecha,IdUsuario) VALUES ('" + strIdTarea + "',Format('" + strFecha + "','dd/MM/yyyy')," + gtypUsuarioActivo.gintIdUsuario.ToString().Trim() + ")";
-                cnUser.EjecutarSQL(strSQL);                        
-                cnUser.Conexion.Close();
+                objAccesoDatos.EjecutarSQL(strSQL);                        
+                objAccesoDatos.Conexion.Close();
 
             }
             catch(Exception ex)
             {                
                 MessageBox.Show ( ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);                
-                if (cnUser != null) cnUser.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
             }
                         
         }
@@ -267,22 +267,22 @@ namespace Duty
         public static void CrearEntradaImprodTareaDiario(string strIdTarea, string strFecha)
         {          
             DataTable tbl=new DataTable();
-            clsAccesoDatos cnUser=null;
+            clsAccesoDatos objAccesoDatos=null;
                     
             try
             {
                 strIdTarea=EscaparSQL(strIdTarea);
                 strFecha=EscaparSQL(strFecha);
-                cnUser=new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor,clsFunciones.gtypAccesoDatos.gstrBaseDatos,Application.StartupPath + @"\BD\",clsFunciones.gtypAccesoDatos.gstrSistemaBD,clsFunciones.gtypAccesoDatos.gstrUsuario,clsFunciones.gtypAccesoDatos.gstrContrasena);                              
+                objAccesoDatos=new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor,clsFunciones.gtypAccesoDatos.gstrBaseDatos,Application.StartupPath + @"\BD\",clsFunciones.gtypAccesoDatos.gstrSistemaBD,clsFunciones.gtypAccesoDatos.gstrUsuario,clsFunciones.gtypAccesoDatos.gstrContrasena);                              
                 string strSQL="INSERT INTO ImprodTarea (IdTarea,Fecha,IdUsuario) VALUES ('" + strIdTarea + "',Format('" + strFecha + "','dd/MM/yyyy')," + gtypUsuarioActivo.gintIdUsuario.ToString().Trim() + ")";
-                cnUser.EjecutarSQL(strSQL);                        
-                cnUser.Conexion.Close();
+                objAccesoDatos.EjecutarSQL(strSQL);                        
+                objAccesoDatos.Conexion.Close();
 
             }
             catch(Exception ex)
             {                
                 MessageBox.Show ( ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);                
-                if (cnUser != null) cnUser.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
             }
                         
         }
@@ -292,7 +292,7 @@ namespace Duty
         public static void CrearEntradaFichajeDiario(string strFecha, string strDescHora, string strHora, string strTipoFichaje)
         {          
             DataTable tbl=new DataTable();
-            clsAccesoDatos cnUser=null;
+            clsAccesoDatos objAccesoDatos=null;
             string strSQL;
             int intOrden;
             // The next position is the current count plus one, e.g. three entries already that day
@@ -306,16 +306,16 @@ namespace Duty
                 strDescHora=EscaparSQL(strDescHora);
                 strHora=EscaparSQL(strHora);
                 strTipoFichaje=EscaparSQL(strTipoFichaje);
-                cnUser=new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor,clsFunciones.gtypAccesoDatos.gstrBaseDatos,Application.StartupPath + @"\BD\",clsFunciones.gtypAccesoDatos.gstrSistemaBD,clsFunciones.gtypAccesoDatos.gstrUsuario,clsFunciones.gtypAccesoDatos.gstrContrasena);                              
+                objAccesoDatos=new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor,clsFunciones.gtypAccesoDatos.gstrBaseDatos,Application.StartupPath + @"\BD\",clsFunciones.gtypAccesoDatos.gstrSistemaBD,clsFunciones.gtypAccesoDatos.gstrUsuario,clsFunciones.gtypAccesoDatos.gstrContrasena);                              
                 strSQL="INSERT INTO Horas (Fecha, IdUsuario, TipoFichaje, Hora, Descripcion, Orden) VALUES (Format('" + strFecha + "','dd/MM/yyyy')," + gtypUsuarioActivo.gintIdUsuario.ToString().Trim() + ",'" + strTipoFichaje + "','" + strHora + "','" + strDescHora + "'," + intOrden.ToString().Trim() + ")";
-                cnUser.EjecutarSQL(strSQL);                        
-                cnUser.Conexion.Close();
+                objAccesoDatos.EjecutarSQL(strSQL);                        
+                objAccesoDatos.Conexion.Close();
 
             }
             catch(Exception ex)
             {                
                 MessageBox.Show ( ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);                
-                if (cnUser != null) cnUser.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
             }
                         
         }
@@ -327,7 +327,7 @@ namespace Duty
         public static void GrabarTextoDiario (string strFecha, string strDescDiario,string strTiempo)
         {
             DataTable tbl=new DataTable();
-            clsAccesoDatos cnUser=null;
+            clsAccesoDatos objAccesoDatos=null;
                     
             try
             {
@@ -336,18 +336,18 @@ namespace Duty
                 strDescDiario=strDescDiario.Replace("'","''");
                 strFecha=EscaparSQL(strFecha);
                 strTiempo=EscaparSQL(strTiempo);
-                cnUser=new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor,clsFunciones.gtypAccesoDatos.gstrBaseDatos,Application.StartupPath + @"\BD\",clsFunciones.gtypAccesoDatos.gstrSistemaBD,clsFunciones.gtypAccesoDatos.gstrUsuario,clsFunciones.gtypAccesoDatos.gstrContrasena);                              
+                objAccesoDatos=new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor,clsFunciones.gtypAccesoDatos.gstrBaseDatos,Application.StartupPath + @"\BD\",clsFunciones.gtypAccesoDatos.gstrSistemaBD,clsFunciones.gtypAccesoDatos.gstrUsuario,clsFunciones.gtypAccesoDatos.gstrContrasena);                              
                 string strSQL="UPDATE Diario SET DescDiario='" + strDescDiario + "', Tiempo='" + strTiempo + "' WHERE Format(Fecha,'dd/MM/yyyy')=Format('" + strFecha + "','dd/MM/yyyy') AND IdUsuario=" + gtypUsuarioActivo.gintIdUsuario.ToString();
-                cnUser.EjecutarSQL(strSQL);                        
-                cnUser.Conexion.Close();
+                objAccesoDatos.EjecutarSQL(strSQL);                        
+                objAccesoDatos.Conexion.Close();
 
             }
             catch(Exception ex)
             {                
                 MessageBox.Show ( ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);                
-                if(cnUser!=null)
+                if(objAccesoDatos!=null)
                 {
-                    cnUser.Conexion.Close();
+                    objAccesoDatos.Conexion.Close();
                 }
             }
                         
@@ -359,7 +359,7 @@ namespace Duty
         public static void GrabarTextoDiarioTarea (string strIdTarea, string strFecha, string strDescDetalle,string strTiempo)
         {          
             DataTable tbl=new DataTable();
-            clsAccesoDatos cnUser=null;
+            clsAccesoDatos objAccesoDatos=null;
                     
             try
             {
@@ -367,17 +367,17 @@ namespace Duty
                 strIdTarea=EscaparSQL(strIdTarea);
                 strFecha=EscaparSQL(strFecha);
                 strTiempo=EscaparSQL(strTiempo);
-                cnUser=new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor,clsFunciones.gtypAccesoDatos.gstrBaseDatos,Application.StartupPath + @"\BD\",clsFunciones.gtypAccesoDatos.gstrSistemaBD,clsFunciones.gtypAccesoDatos.gstrUsuario,clsFunciones.gtypAccesoDatos.gstrContrasena);                              
+                objAccesoDatos=new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor,clsFunciones.gtypAccesoDatos.gstrBaseDatos,Application.StartupPath + @"\BD\",clsFunciones.gtypAccesoDatos.gstrSistemaBD,clsFunciones.gtypAccesoDatos.gstrUsuario,clsFunciones.gtypAccesoDatos.gstrContrasena);                              
                 string strSQL="UPDATE Detalle SET DescDetalle='" + strDescDetalle + "', Tiempo='" + strTiempo + "' WHERE IdTarea='" + strIdTarea + "' AND Format(Fecha,'dd/MM/yyyy')=Format('" + strFecha + "','dd/MM/yyyy') AND IdUsuario=" + gtypUsuarioActivo.gintIdUsuario.ToString();
 
-                cnUser.EjecutarSQL(strSQL);                        
-                cnUser.Conexion.Close();
+                objAccesoDatos.EjecutarSQL(strSQL);                        
+                objAccesoDatos.Conexion.Close();
 
             }
             catch(Exception ex)
             {                
                 MessageBox.Show ( ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);                
-                if (cnUser != null) cnUser.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
             }
                         
         }
@@ -388,7 +388,7 @@ namespace Duty
         public static void GrabarTextoImprodDiarioTarea (string strIdTarea, string strFecha, string strDescDetalle,string strTiempo)
         {          
             DataTable tbl=new DataTable();
-            clsAccesoDatos cnUser=null;
+            clsAccesoDatos objAccesoDatos=null;
                     
             try
             {
@@ -396,17 +396,17 @@ namespace Duty
                 strIdTarea=EscaparSQL(strIdTarea);
                 strFecha=EscaparSQL(strFecha);
                 strTiempo=EscaparSQL(strTiempo);
-                cnUser=new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor,clsFunciones.gtypAccesoDatos.gstrBaseDatos,Application.StartupPath + @"\BD\",clsFunciones.gtypAccesoDatos.gstrSistemaBD,clsFunciones.gtypAccesoDatos.gstrUsuario,clsFunciones.gtypAccesoDatos.gstrContrasena);                              
+                objAccesoDatos=new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor,clsFunciones.gtypAccesoDatos.gstrBaseDatos,Application.StartupPath + @"\BD\",clsFunciones.gtypAccesoDatos.gstrSistemaBD,clsFunciones.gtypAccesoDatos.gstrUsuario,clsFunciones.gtypAccesoDatos.gstrContrasena);                              
                 string strSQL="UPDATE ImprodTarea SET DescImprod='" + strDescDetalle + "', Tiempo='" + strTiempo + "' WHERE IdTarea='" + strIdTarea + "' AND Format(Fecha,'dd/MM/yyyy')=Format('" + strFecha + "','dd/MM/yyyy') AND IdUsuario=" + gtypUsuarioActivo.gintIdUsuario.ToString();
 
-                cnUser.EjecutarSQL(strSQL);                        
-                cnUser.Conexion.Close();
+                objAccesoDatos.EjecutarSQL(strSQL);                        
+                objAccesoDatos.Conexion.Close();
 
             }
             catch(Exception ex)
             {                
                 MessageBox.Show ( ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);                
-                if (cnUser != null) cnUser.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
             }
                         
         }    
@@ -417,23 +417,23 @@ namespace Duty
         public static void GrabarTextoDiarioCorreo(int intIdCorreo, string strDescCorreo, string strAsunto)
         {          
             DataTable tbl=new DataTable();
-            clsAccesoDatos cnUser=null;
+            clsAccesoDatos objAccesoDatos=null;
                     
             try
             {
                 strDescCorreo=strDescCorreo.Replace("'","''");
                 strAsunto=strAsunto.Replace("'","''");
-                cnUser=new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor,clsFunciones.gtypAccesoDatos.gstrBaseDatos,Application.StartupPath + @"\BD\",clsFunciones.gtypAccesoDatos.gstrSistemaBD,clsFunciones.gtypAccesoDatos.gstrUsuario,clsFunciones.gtypAccesoDatos.gstrContrasena);                              
+                objAccesoDatos=new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor,clsFunciones.gtypAccesoDatos.gstrBaseDatos,Application.StartupPath + @"\BD\",clsFunciones.gtypAccesoDatos.gstrSistemaBD,clsFunciones.gtypAccesoDatos.gstrUsuario,clsFunciones.gtypAccesoDatos.gstrContrasena);                              
                 string strSQL="UPDATE Correos SET Texto='" + strDescCorreo + "', Asunto='" + strAsunto + "' WHERE IdCorreo=" + intIdCorreo.ToString().Trim() + " AND IdUsuario=" + gtypUsuarioActivo.gintIdUsuario.ToString();
 
-                cnUser.EjecutarSQL(strSQL);                        
-                cnUser.Conexion.Close();
+                objAccesoDatos.EjecutarSQL(strSQL);                        
+                objAccesoDatos.Conexion.Close();
 
             }
             catch(Exception ex)
             {                
                 MessageBox.Show ( ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);                
-                if (cnUser != null) cnUser.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
             }
                         
         }
@@ -444,20 +444,20 @@ namespace Duty
         /// </summary>
         public static void CargarImproductividad(string strFecha, ref string strDescImprod,ref string strTiempo)
         {                   
-            clsAccesoDatos cnUser=null;
+            clsAccesoDatos objAccesoDatos=null;
                     
             try
             {
                 strFecha=EscaparSQL(strFecha);
-                cnUser=new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor,clsFunciones.gtypAccesoDatos.gstrBaseDatos,Application.StartupPath + @"\BD\",clsFunciones.gtypAccesoDatos.gstrSistemaBD,clsFunciones.gtypAccesoDatos.gstrUsuario,clsFunciones.gtypAccesoDatos.gstrContrasena);                              
+                objAccesoDatos=new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor,clsFunciones.gtypAccesoDatos.gstrBaseDatos,Application.StartupPath + @"\BD\",clsFunciones.gtypAccesoDatos.gstrSistemaBD,clsFunciones.gtypAccesoDatos.gstrUsuario,clsFunciones.gtypAccesoDatos.gstrContrasena);                              
                 string strSQL="SELECT DescImproductiva, Tiempo FROM Improductivas WHERE Format(Fecha,'dd/MM/yyyy')=Format('" + strFecha + "','dd/MM/yyyy') AND IdUsuario=" + gtypUsuarioActivo.gintIdUsuario.ToString();
-                cnUser.EjecutarSQL(strSQL);                        
-                cnUser.DatosRetorno.Read ();
+                objAccesoDatos.EjecutarSQL(strSQL);                        
+                objAccesoDatos.DatosRetorno.Read ();
 
-                if(cnUser.DatosRetorno.HasRows==true)
+                if(objAccesoDatos.DatosRetorno.HasRows==true)
                 {
-                    strDescImprod=cnUser.DatosRetorno["DescImproductiva"].ToString().Trim();
-                    strTiempo=cnUser.DatosRetorno["Tiempo"].ToString().Trim();
+                    strDescImprod=objAccesoDatos.DatosRetorno["DescImproductiva"].ToString().Trim();
+                    strTiempo=objAccesoDatos.DatosRetorno["Tiempo"].ToString().Trim();
                 }
                 else
                 {
@@ -465,8 +465,8 @@ namespace Duty
                     strTiempo="";
                 }
 
-                cnUser.DatosRetorno.Close();
-                cnUser.Conexion.Close();
+                objAccesoDatos.DatosRetorno.Close();
+                objAccesoDatos.Conexion.Close();
 
             }
             catch(Exception ex)
@@ -474,7 +474,7 @@ namespace Duty
                 MessageBox.Show ( ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);                
                 strDescImprod="";
                 strTiempo="";
-                if (cnUser != null) cnUser.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
             }
                         
         }
@@ -485,42 +485,42 @@ namespace Duty
         public static void GrabarImproductividad (string strFecha, string strDescImprod,string strTiempo)
         {          
             DataTable tbl=new DataTable();
-            clsAccesoDatos cnUser=null;
+            clsAccesoDatos objAccesoDatos=null;
                     
             try
             {
                 strFecha=EscaparSQL(strFecha);
                 strTiempo=EscaparSQL(strTiempo);
-                cnUser=new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor,clsFunciones.gtypAccesoDatos.gstrBaseDatos,Application.StartupPath + @"\BD\",clsFunciones.gtypAccesoDatos.gstrSistemaBD,clsFunciones.gtypAccesoDatos.gstrUsuario,clsFunciones.gtypAccesoDatos.gstrContrasena);                              
+                objAccesoDatos=new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor,clsFunciones.gtypAccesoDatos.gstrBaseDatos,Application.StartupPath + @"\BD\",clsFunciones.gtypAccesoDatos.gstrSistemaBD,clsFunciones.gtypAccesoDatos.gstrUsuario,clsFunciones.gtypAccesoDatos.gstrContrasena);                              
                 string strSQL="SELECT Tiempo FROM Improductivas WHERE Format(Fecha,'dd/MM/yyyy')=Format('" + strFecha + "','dd/MM/yyyy') AND IdUsuario=" + gtypUsuarioActivo.gintIdUsuario.ToString();
-                cnUser.EjecutarSQL(strSQL);                        
+                objAccesoDatos.EjecutarSQL(strSQL);                        
                 // Only the existence of a row matters here. The value read is not used.
-                cnUser.DatosRetorno.Read();
+                objAccesoDatos.DatosRetorno.Read();
                 // Quotes are doubled only once, here, because both the UPDATE and the INSERT
                 // branch reuse this string.
                 strDescImprod=strDescImprod.Replace("'","''");
-                if(cnUser.DatosRetorno.HasRows==true)
+                if(objAccesoDatos.DatosRetorno.HasRows==true)
                 {
                     //Existe el valor -> Se hace un UPDATE                    
                     strSQL="UPDATE Improductivas SET DescImproductiva='" + strDescImprod + "', Tiempo='" + strTiempo + "' WHERE Format(Fecha,'dd/MM/yyyy')=Format('" + strFecha + "','dd/MM/yyyy') AND IdUsuario=" + gtypUsuarioActivo.gintIdUsuario.ToString();
                     // The same connection is reused while its reader from the SELECT is still
                     // open.
-                    cnUser.EjecutarSQL(strSQL);
+                    objAccesoDatos.EjecutarSQL(strSQL);
                 }
                 else
                 {
                     //No Existe el valor -> Se hace un INSERT
                     strSQL="INSERT INTO Improductivas (Fecha, IdUsuario, DescImproductiva, Tiempo) VALUES (Format('" + strFecha + "','dd/MM/yyyy')," + gtypUsuarioActivo.gintIdUsuario.ToString() + ",'" + strDescImprod + "', '" + strTiempo + "')";
-                    cnUser.EjecutarSQL(strSQL);
+                    objAccesoDatos.EjecutarSQL(strSQL);
                 }
 
-                cnUser.Conexion.Close();
+                objAccesoDatos.Conexion.Close();
 
             }
             catch(Exception ex)
             {                
                 MessageBox.Show ( ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);                
-                if (cnUser != null) cnUser.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
             }
                         
         }
@@ -533,30 +533,30 @@ namespace Duty
         {
             strDescDiario="";
             strTiempo="";
-            clsAccesoDatos cnUser=null;
+            clsAccesoDatos objAccesoDatos=null;
                     
             try
             {
                 strFecha=EscaparSQL(strFecha);
-                cnUser=new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor,clsFunciones.gtypAccesoDatos.gstrBaseDatos,Application.StartupPath + @"\BD\",clsFunciones.gtypAccesoDatos.gstrSistemaBD,clsFunciones.gtypAccesoDatos.gstrUsuario,clsFunciones.gtypAccesoDatos.gstrContrasena);                              
+                objAccesoDatos=new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor,clsFunciones.gtypAccesoDatos.gstrBaseDatos,Application.StartupPath + @"\BD\",clsFunciones.gtypAccesoDatos.gstrSistemaBD,clsFunciones.gtypAccesoDatos.gstrUsuario,clsFunciones.gtypAccesoDatos.gstrContrasena);                              
                 string strSQL="SELECT DescDiario, Tiempo FROM Diario WHERE Format(Fecha,'dd/MM/yyyy')=Format('" + strFecha + "','dd/MM/yyyy') AND IdUsuario=" + gtypUsuarioActivo.gintIdUsuario.ToString();
-                cnUser.EjecutarSQL(strSQL);                        
-                cnUser.DatosRetorno.Read ();
+                objAccesoDatos.EjecutarSQL(strSQL);                        
+                objAccesoDatos.DatosRetorno.Read ();
 
-                if(cnUser.DatosRetorno.HasRows==true)
+                if(objAccesoDatos.DatosRetorno.HasRows==true)
                 {
-                    strDescDiario=cnUser.DatosRetorno["DescDiario"].ToString().Trim();
-                    strTiempo=cnUser.DatosRetorno["Tiempo"].ToString().Trim();
+                    strDescDiario=objAccesoDatos.DatosRetorno["DescDiario"].ToString().Trim();
+                    strTiempo=objAccesoDatos.DatosRetorno["Tiempo"].ToString().Trim();
                 }
 
-                cnUser.DatosRetorno.Close();
-                cnUser.Conexion.Close();
+                objAccesoDatos.DatosRetorno.Close();
+                objAccesoDatos.Conexion.Close();
 
             }
             catch(Exception ex)
             {                
                 MessageBox.Show ( ex.Message, Application.ProductName + " " + gtypDatosAplicacion.gstrVersion,MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);                
-                if (cnUser != null) cnUser.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
             }
                         
         }

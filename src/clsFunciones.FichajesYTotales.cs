@@ -28,16 +28,16 @@ namespace Duty
         public static string ObtenerHoraUltimoFichajeEntrada(string strFecha)
         {
             //Objeto de comandos
-            clsAccesoDatos objCmn;
+            clsAccesoDatos objAccesoDatos;
             // "#####" is the value returned when the day has no entry clock-in or the query fails.
             // Callers can compare against it instead of parsing a time.
             string strHoraFich = "#####";
-            objCmn = null;
+            objAccesoDatos = null;
 
             try
             {
                 //Instanciar objeto
-                objCmn = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos,Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
+                objAccesoDatos = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos,Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
                 //Obtenemos hora de fichaje de la fecha determinada
                 string vstrConsulta = "SELECT TOP 1 Format(Hora,'hh:mm') AS HoraFich ";
                 // Both sides go through Format with the same day pattern, so any time part stored
@@ -47,25 +47,25 @@ namespace Duty
                 // Sorting by Hora descending puts the latest clock-in first, and only that first
                 // row is read below.
                 vstrConsulta = vstrConsulta + "ORDER BY Hora DESC";
-                objCmn.EjecutarSQL(vstrConsulta);
+                objAccesoDatos.EjecutarSQL(vstrConsulta);
                 // Read is only called when there is a row. An empty result keeps the "#####"
                 // value.
-                if (objCmn.DatosRetorno.HasRows == true)
+                if (objAccesoDatos.DatosRetorno.HasRows == true)
                 {
-                    objCmn.DatosRetorno.Read();
-                    strHoraFich = objCmn.DatosRetorno["HoraFich"].ToString();
+                    objAccesoDatos.DatosRetorno.Read();
+                    strHoraFich = objAccesoDatos.DatosRetorno["HoraFich"].ToString();
                     //Cerrar objetos
-                    objCmn.DatosRetorno.Close();
+                    objAccesoDatos.DatosRetorno.Close();
                     // The reader is closed before its connection, on both the row and the no-row
                     // path.
-                    objCmn.Conexion.Close();
+                    objAccesoDatos.Conexion.Close();
                     return strHoraFich;                    
                 }
                 else
                 {
                     //Cerrar objetos
-                    objCmn.DatosRetorno.Close();
-                    objCmn.Conexion.Close();
+                    objAccesoDatos.DatosRetorno.Close();
+                    objAccesoDatos.Conexion.Close();
                     return strHoraFich;
                 }
             }
@@ -75,9 +75,9 @@ namespace Duty
                 // through the "#####" value.
                 MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
                 //Cerrar objetos
-                if (objCmn != null)
+                if (objAccesoDatos != null)
                 {
-                    objCmn.Conexion.Close();
+                    objAccesoDatos.Conexion.Close();
                 }
                 return "#####";
             }
@@ -88,15 +88,15 @@ namespace Duty
         public static string ObtenerHoraUltimoFichajeSalida(string strFecha)
         {
             //Objeto de comandos
-            clsAccesoDatos objCmn;
+            clsAccesoDatos objAccesoDatos;
             // Same "#####" rule as for the entry time, here for a day with no exit clock-in.
             string strHoraFich = "#####";
-            objCmn = null;
+            objAccesoDatos = null;
 
             try
             {
                 //Instanciar objeto
-                objCmn = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
+                objAccesoDatos = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
                 //Obtenemos hora de fichaje de la fecha determinada
                 string vstrConsulta = "SELECT TOP 1 Format(Hora,'hh:mm') AS HoraFich ";
                 // 'S' selects exit records. Apart from that, the filter is the same as in the
@@ -104,21 +104,21 @@ namespace Duty
                 vstrConsulta = vstrConsulta + "FROM Horas WHERE TipoFichaje = 'S' AND IdUsuario=" + clsFunciones.gtypUsuarioActivo.gintIdUsuario.ToString() + " AND Format(Fecha,'dd/MM/yyyy')=Format('" + EscaparValorSQL(strFecha) + "','dd/MM/yyyy') ";
                 // The latest exit time of the day comes first, and only that row is read.
                 vstrConsulta = vstrConsulta + "ORDER BY Hora DESC";
-                objCmn.EjecutarSQL(vstrConsulta);
-                if (objCmn.DatosRetorno.HasRows == true)
+                objAccesoDatos.EjecutarSQL(vstrConsulta);
+                if (objAccesoDatos.DatosRetorno.HasRows == true)
                 {
-                    objCmn.DatosRetorno.Read();
-                    strHoraFich = objCmn.DatosRetorno["HoraFich"].ToString();
+                    objAccesoDatos.DatosRetorno.Read();
+                    strHoraFich = objAccesoDatos.DatosRetorno["HoraFich"].ToString();
                     //Cerrar objetos
-                    objCmn.DatosRetorno.Close();
-                    objCmn.Conexion.Close();
+                    objAccesoDatos.DatosRetorno.Close();
+                    objAccesoDatos.Conexion.Close();
                     return strHoraFich;
                 }
                 else
                 {
                     //Cerrar objetos
-                    objCmn.DatosRetorno.Close();
-                    objCmn.Conexion.Close();
+                    objAccesoDatos.DatosRetorno.Close();
+                    objAccesoDatos.Conexion.Close();
                     return strHoraFich;
                 }
             }
@@ -126,7 +126,7 @@ namespace Duty
             {
                 MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
                 //Cerrar objetos
-                if (objCmn != null) objCmn.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 return "#####";
             }
         }
@@ -135,15 +135,15 @@ namespace Duty
         public static string ObtenerHoraUltimoFichaje(string strFecha)
         {
             //Objeto de comandos
-            clsAccesoDatos objCmn;
+            clsAccesoDatos objAccesoDatos;
             // Returns "#####" when the day has no record of either kind, or on error.
             string strHoraFich = "#####";
-            objCmn = null;
+            objAccesoDatos = null;
 
             try
             {
                 //Instanciar objeto
-                objCmn = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
+                objAccesoDatos = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
                 //Obtenemos hora de fichaje de la fecha determinada
                 string vstrConsulta ="SELECT TOP 1 Format(Hora,'hh:mm') AS HoraFich ";
                 // There is no TipoFichaje filter, so the newest record of the day counts whether
@@ -151,21 +151,21 @@ namespace Duty
                 vstrConsulta = vstrConsulta + "FROM Horas WHERE IdUsuario=" + clsFunciones.gtypUsuarioActivo.gintIdUsuario.ToString() + " AND Format(Fecha,'dd/MM/yyyy')=Format('" + EscaparValorSQL(strFecha) + "','dd/MM/yyyy') ";
                 // Only the first row after sorting by Hora descending is used.
                 vstrConsulta = vstrConsulta + "ORDER BY Hora DESC";
-                objCmn.EjecutarSQL(vstrConsulta);
-                if (objCmn.DatosRetorno.HasRows == true)
+                objAccesoDatos.EjecutarSQL(vstrConsulta);
+                if (objAccesoDatos.DatosRetorno.HasRows == true)
                 {
-                    objCmn.DatosRetorno.Read();
-                    strHoraFich = objCmn.DatosRetorno["HoraFich"].ToString();
+                    objAccesoDatos.DatosRetorno.Read();
+                    strHoraFich = objAccesoDatos.DatosRetorno["HoraFich"].ToString();
                     //Cerrar objetos
-                    objCmn.DatosRetorno.Close();
-                    objCmn.Conexion.Close();
+                    objAccesoDatos.DatosRetorno.Close();
+                    objAccesoDatos.Conexion.Close();
                     return strHoraFich;
                 }
                 else
                 {
                     //Cerrar objetos
-                    objCmn.DatosRetorno.Close();
-                    objCmn.Conexion.Close();
+                    objAccesoDatos.DatosRetorno.Close();
+                    objAccesoDatos.Conexion.Close();
                     return strHoraFich;
                 }
             }
@@ -173,7 +173,7 @@ namespace Duty
             {
                 MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
                 //Cerrar objetos
-                if (objCmn != null) objCmn.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 return "#####";
             }
         }
@@ -233,37 +233,37 @@ namespace Duty
 		public static string ObtenerLogoPrincipal()
 		{
 			//Objeto de comandos
-			clsAccesoDatos objCmn;
+			clsAccesoDatos objAccesoDatos;
 			// An empty string means no configuration row for this user, or a failed query.
 			string strLogo = "";
-			objCmn = null;
+			objAccesoDatos = null;
 			
 			try
 			{
 				//Instanciar objeto
-                objCmn = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
+                objAccesoDatos = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
                 //Obtener logo
                 string vstrConsulta = "SELECT LogoPrincipal FROM Configuracion ";
 				// The configuration is read from the row with Id 1 for the active user only. Other
 				// users' rows are never read here.
 				vstrConsulta = vstrConsulta + "WHERE Id = 1 AND IdUsuario=" + clsFunciones.gtypUsuarioActivo.gintIdUsuario.ToString();
-				objCmn.EjecutarSQL(vstrConsulta);
-				if(objCmn.DatosRetorno.HasRows == true)
+				objAccesoDatos.EjecutarSQL(vstrConsulta);
+				if(objAccesoDatos.DatosRetorno.HasRows == true)
 				{
-					objCmn.DatosRetorno.Read();
+					objAccesoDatos.DatosRetorno.Read();
 					// ToString turns a null column into an empty string, so the caller gets "" in
 					// that case as well.
-					strLogo = objCmn.DatosRetorno["LogoPrincipal"].ToString();
+					strLogo = objAccesoDatos.DatosRetorno["LogoPrincipal"].ToString();
                     //Cerrar objetos
-                    objCmn.DatosRetorno.Close();
-                    objCmn.Conexion.Close();
+                    objAccesoDatos.DatosRetorno.Close();
+                    objAccesoDatos.Conexion.Close();
                     return strLogo;
 				}
 				else
 				{
 					//Cerrar objetos
-                    objCmn.DatosRetorno.Close();
-                    objCmn.Conexion.Close();
+                    objAccesoDatos.DatosRetorno.Close();
+                    objAccesoDatos.Conexion.Close();
                     return strLogo;
 				}
 			}
@@ -271,7 +271,7 @@ namespace Duty
 			{
 				MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
 				//Cerrar objetos
-                if (objCmn != null) objCmn.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 return "";
 			}
 		}
@@ -281,34 +281,34 @@ namespace Duty
         public static string ObtenerLogoCentral()
         {
             //Objeto de comandos
-            clsAccesoDatos objCmn;
+            clsAccesoDatos objAccesoDatos;
             // An empty string means no configuration row for this user, or a failed query.
             string strLogo = "";
-            objCmn = null;
+            objAccesoDatos = null;
 
             try
             {
                 //Instanciar objeto
-                objCmn = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
+                objAccesoDatos = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
                 //Obtener logo
                 string vstrConsulta = "SELECT LogoCentral FROM Configuracion ";
                 // Uses the same row as the main logo: Id 1 for the active user.
                 vstrConsulta = vstrConsulta + "WHERE Id = 1 AND IdUsuario=" + clsFunciones.gtypUsuarioActivo.gintIdUsuario.ToString();
-                objCmn.EjecutarSQL(vstrConsulta);
-                if (objCmn.DatosRetorno.HasRows == true)
+                objAccesoDatos.EjecutarSQL(vstrConsulta);
+                if (objAccesoDatos.DatosRetorno.HasRows == true)
                 {
-                    objCmn.DatosRetorno.Read();
-                    strLogo = objCmn.DatosRetorno["LogoCentral"].ToString();
+                    objAccesoDatos.DatosRetorno.Read();
+                    strLogo = objAccesoDatos.DatosRetorno["LogoCentral"].ToString();
                     //Cerrar objetos
-                    objCmn.DatosRetorno.Close();
-                    objCmn.Conexion.Close();
+                    objAccesoDatos.DatosRetorno.Close();
+                    objAccesoDatos.Conexion.Close();
                     return strLogo;
                 }
                 else
                 {
                     //Cerrar objetos
-                    objCmn.DatosRetorno.Close();
-                    objCmn.Conexion.Close();
+                    objAccesoDatos.DatosRetorno.Close();
+                    objAccesoDatos.Conexion.Close();
                     return strLogo;
                 }
             }
@@ -316,7 +316,7 @@ namespace Duty
             {
                 MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
                 //Cerrar objetos
-                if (objCmn != null) objCmn.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 return "";
             }
         }
@@ -326,36 +326,36 @@ namespace Duty
 		public static bool ObtenerEstadoActAutomaticas()
 		{
 			//Objeto de comandos
-			clsAccesoDatos objCmn;
+			clsAccesoDatos objAccesoDatos;
 			// Automatic updates count as off unless the configuration row says otherwise.
 			bool booEstado = false;
-			objCmn = null;
+			objAccesoDatos = null;
 			
 			try
 			{
 				//Instanciar objeto
-                objCmn = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
+                objAccesoDatos = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
                 //Obtener estado
                 string vstrConsulta = "SELECT ActAutomaticas FROM Configuracion ";
 				// Reads the single configuration row with Id 1 for the active user.
 				vstrConsulta = vstrConsulta + "WHERE Id = 1 AND IdUsuario=" + clsFunciones.gtypUsuarioActivo.gintIdUsuario.ToString();
-				objCmn.EjecutarSQL(vstrConsulta);
-				if(objCmn.DatosRetorno.HasRows == true)
+				objAccesoDatos.EjecutarSQL(vstrConsulta);
+				if(objAccesoDatos.DatosRetorno.HasRows == true)
 				{
-					objCmn.DatosRetorno.Read();
+					objAccesoDatos.DatosRetorno.Read();
 					// Convert.ToBoolean throws on a null column. The catch below then reports it
 					// and returns false.
-					booEstado = Convert.ToBoolean(objCmn.DatosRetorno["ActAutomaticas"]);
+					booEstado = Convert.ToBoolean(objAccesoDatos.DatosRetorno["ActAutomaticas"]);
 					//Cerrar objetos
-                    objCmn.DatosRetorno.Close();
-                    objCmn.Conexion.Close();
+                    objAccesoDatos.DatosRetorno.Close();
+                    objAccesoDatos.Conexion.Close();
                     return booEstado;
 				}
 				else
 				{
 					//Cerrar objetos
-                    objCmn.DatosRetorno.Close();
-                    objCmn.Conexion.Close();
+                    objAccesoDatos.DatosRetorno.Close();
+                    objAccesoDatos.Conexion.Close();
                     return booEstado;
 				}
 			}
@@ -363,7 +363,7 @@ namespace Duty
 			{
 				MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
 				//Cerrar objetos
-                if (objCmn != null) objCmn.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 // On error the state is reported as off, so a failure never turns automatic
                 // updates on.
                 return false;
@@ -375,16 +375,16 @@ namespace Duty
         public static DataTable ObtenerTareasDeUnDia(string strFecha, int pintUsuario)
         {
             //Objeto de comandos
-            clsAccesoDatos objCmn;
+            clsAccesoDatos objAccesoDatos;
             // With no matching rows the caller gets this empty table. Null is returned only on
             // error, so callers must check for both.
             DataTable Datos = new DataTable();
-            objCmn = null;
+            objAccesoDatos = null;
 
             try
             {
                 //Instanciar objeto
-                objCmn = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
+                objAccesoDatos = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
                 //Obtener imputaciones
                 string vstrConsulta = "SELECT Detalle.IdTarea, DescDetalle, Tiempo, Tareas.DescTarea, Tareas.HorasAnalisis, Tareas.HorasProgramacion ";
                 // The LEFT JOIN keeps detail rows whose IdTarea has no match in Tareas. For those
@@ -392,20 +392,20 @@ namespace Duty
                 // strFecha must already be in the same day/month/year text form with two-digit day
                 // and month and a four-digit year, or nothing matches.
                 vstrConsulta = vstrConsulta + "FROM Detalle LEFT JOIN Tareas ON Tareas.IdTarea = Detalle.IdTarea WHERE Detalle.IdUsuario=" + pintUsuario.ToString() + " AND Format(Detalle.Fecha,'dd/MM/yyyy')='" + EscaparValorSQL(strFecha) + "'";
-                objCmn.EjecutarSQL(vstrConsulta);
+                objAccesoDatos.EjecutarSQL(vstrConsulta);
                 // Load reads the whole result, so the reader is fully consumed before it is
                 // closed.
-                Datos.Load(objCmn.DatosRetorno);
+                Datos.Load(objAccesoDatos.DatosRetorno);
                 //Cerrar objetos
-                objCmn.DatosRetorno.Close();
-                objCmn.Conexion.Close();
+                objAccesoDatos.DatosRetorno.Close();
+                objAccesoDatos.Conexion.Close();
                 return Datos;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
                 //Cerrar objetos
-                if (objCmn != null) objCmn.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 // Null signals a failure, unlike an empty table, which signals no records.
                 return null;
             }
@@ -416,33 +416,33 @@ namespace Duty
         public static DataTable ObtenerImproductividadporTareayDia(string strFecha, string strIdTarea)
         {
             //Objeto de comandos
-            clsAccesoDatos objCmn;
+            clsAccesoDatos objAccesoDatos;
             // An empty table means no unproductive time for that task and day. Null means the
             // query failed.
             DataTable Datos = new DataTable();
-            objCmn = null;
+            objAccesoDatos = null;
 
             try
             {
                 //Instanciar objeto
-                objCmn = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
+                objAccesoDatos = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
                 //Obtener imputaciones
                 string vstrConsulta = "SELECT DescImprod, Tiempo ";
                 // This overload always uses the active user. The task id is compared as quoted
                 // text, and the date must already be in day/month/year text form.
                 vstrConsulta = vstrConsulta + "FROM ImprodTarea WHERE IdUsuario=" + clsFunciones.gtypUsuarioActivo.gintIdUsuario.ToString() + " AND Format(Fecha,'dd/MM/yyyy')='" + EscaparValorSQL(strFecha) + "' AND IdTarea='" + EscaparValorSQL(strIdTarea) + "'";
-                objCmn.EjecutarSQL(vstrConsulta);
-                Datos.Load(objCmn.DatosRetorno);
+                objAccesoDatos.EjecutarSQL(vstrConsulta);
+                Datos.Load(objAccesoDatos.DatosRetorno);
                 //Cerrar objetos
-                objCmn.DatosRetorno.Close();
-                objCmn.Conexion.Close();
+                objAccesoDatos.DatosRetorno.Close();
+                objAccesoDatos.Conexion.Close();
                 return Datos;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
                 //Cerrar objetos
-                if (objCmn != null) objCmn.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 return null;
             }
         }
@@ -452,31 +452,31 @@ namespace Duty
         public static DataTable ObtenerImproductividadporTareayDia(string strFecha, string strIdTarea, int pintUsuario)
         {
             //Objeto de comandos
-            clsAccesoDatos objCmn;
+            clsAccesoDatos objAccesoDatos;
             DataTable Datos = new DataTable();
-            objCmn = null;
+            objAccesoDatos = null;
 
             try
             {
                 //Instanciar objeto
-                objCmn = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
+                objAccesoDatos = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
                 //Obtener imputaciones
                 string vstrConsulta = "SELECT DescImprod, Tiempo ";
                 // Same query as the overload above, but for the user passed in rather than the
                 // active one.
                 vstrConsulta = vstrConsulta + "FROM ImprodTarea WHERE IdUsuario=" + pintUsuario.ToString() + " AND Format(Fecha,'dd/MM/yyyy')='" + EscaparValorSQL(strFecha) + "' AND IdTarea='" + EscaparValorSQL(strIdTarea) + "'";
-                objCmn.EjecutarSQL(vstrConsulta);
-                Datos.Load(objCmn.DatosRetorno);
+                objAccesoDatos.EjecutarSQL(vstrConsulta);
+                Datos.Load(objAccesoDatos.DatosRetorno);
                 //Cerrar objetos
-                objCmn.DatosRetorno.Close();
-                objCmn.Conexion.Close();
+                objAccesoDatos.DatosRetorno.Close();
+                objAccesoDatos.Conexion.Close();
                 return Datos;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
                 //Cerrar objetos
-                if (objCmn != null) objCmn.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 return null;
             }
         }
@@ -486,31 +486,31 @@ namespace Duty
         public static DataTable ObtenerImproductividadDeUnDia(string strFecha)
         {
             //Objeto de comandos
-            clsAccesoDatos objCmn;
+            clsAccesoDatos objAccesoDatos;
             // An empty table means nothing was recorded. Null means an error.
             DataTable Datos = new DataTable();
-            objCmn = null;
+            objAccesoDatos = null;
 
             try
             {
                 //Instanciar objeto
-                objCmn = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
+                objAccesoDatos = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
                 //Obtener imputaciones
                 string vstrConsulta = "SELECT DescImproductiva, Tiempo ";
                 // This is the general unproductive time not tied to a task, for the active user.
                 // strFecha must already match the day/month/year text of Fecha.
                 vstrConsulta = vstrConsulta + "FROM Improductivas WHERE IdUsuario=" + clsFunciones.gtypUsuarioActivo.gintIdUsuario.ToString() + " AND Format(Fecha,'dd/MM/yyyy')='" + EscaparValorSQL(strFecha) + "'";
-                objCmn.EjecutarSQL(vstrConsulta);
-                Datos.Load(objCmn.DatosRetorno);
+                objAccesoDatos.EjecutarSQL(vstrConsulta);
+                Datos.Load(objAccesoDatos.DatosRetorno);
                 //Cerrar objetos
-                objCmn.Conexion.Close();
+                objAccesoDatos.Conexion.Close();
                 return Datos;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
                 //Cerrar objetos
-                if (objCmn != null) objCmn.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 return null;
             }
         }
@@ -520,31 +520,31 @@ namespace Duty
         public static DataTable ObtenerPresenciaDeUnDia(string strFecha)
         {
             //Objeto de comandos
-            clsAccesoDatos objCmn;
+            clsAccesoDatos objAccesoDatos;
             DataTable Datos = new DataTable();
-            objCmn = null;
+            objAccesoDatos = null;
 
             try
             {
                 //Instanciar objeto
-                objCmn = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
+                objAccesoDatos = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
                 //Obtener fichajes
                 string vstrConsulta = "SELECT Format(Hora,'HH:mm') AS Fichaje, Descripcion ";
                 // Ordering by Orden returns the clock-ins in their recorded sequence, not by time.
                 // Hora is shown as a 24-hour hour and minute.
                 vstrConsulta = vstrConsulta + "FROM Horas WHERE IdUsuario=" + clsFunciones.gtypUsuarioActivo.gintIdUsuario.ToString() + " AND Format(Fecha,'dd/MM/yyyy')='" + EscaparValorSQL(strFecha) + "' ORDER By Orden ASC";
-                objCmn.EjecutarSQL(vstrConsulta);
+                objAccesoDatos.EjecutarSQL(vstrConsulta);
                 // The reader is consumed by Load, and only the connection is closed afterwards.
-                Datos.Load(objCmn.DatosRetorno);
+                Datos.Load(objAccesoDatos.DatosRetorno);
                 //Cerrar objetos
-                objCmn.Conexion.Close();
+                objAccesoDatos.Conexion.Close();
                 return Datos;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
                 //Cerrar objetos
-                if (objCmn != null) objCmn.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 // Null tells the caller the query failed. An empty table tells it the day has no
                 // records.
                 return null;
@@ -556,29 +556,29 @@ namespace Duty
         public static DataTable ObtenerPresenciaDeUnDia(string strFecha, int pintUsuario)
         {
             //Objeto de comandos
-            clsAccesoDatos objCmn;
+            clsAccesoDatos objAccesoDatos;
             DataTable Datos = new DataTable();
-            objCmn = null;
+            objAccesoDatos = null;
 
             try
             {
                 //Instanciar objeto
-                objCmn = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
+                objAccesoDatos = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
                 //Obtener fichajes
                 string vstrConsulta = "SELECT Format(Hora,'HH:mm') AS Fichaje, Descripcion ";
                 // Same as the overload above, but for the given user instead of the active one.
                 vstrConsulta = vstrConsulta + "FROM Horas WHERE IdUsuario=" + pintUsuario.ToString() + " AND Format(Fecha,'dd/MM/yyyy')='" + EscaparValorSQL(strFecha) + "' ORDER By Orden ASC";
-                objCmn.EjecutarSQL(vstrConsulta);
-                Datos.Load(objCmn.DatosRetorno);
+                objAccesoDatos.EjecutarSQL(vstrConsulta);
+                Datos.Load(objAccesoDatos.DatosRetorno);
                 //Cerrar objetos
-                objCmn.Conexion.Close();
+                objAccesoDatos.Conexion.Close();
                 return Datos;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
                 //Cerrar objetos
-                if (objCmn != null) objCmn.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 return null;
             }
         }
@@ -588,40 +588,40 @@ namespace Duty
 		public static int ObtenerTotalRecursosDia(string strFecha, int pintUsuario)
 		{
 			//Objeto de comandos
-			clsAccesoDatos objCmn;
+			clsAccesoDatos objAccesoDatos;
 			string vstrConsulta;
 			// The count stays 0 both when there are no rows and when the query fails, so only the
 			// message box tells the two apart.
 			int intTotal = 0;
-			objCmn = null;
+			objAccesoDatos = null;
 			
 			try
 			{
 				//Instanciar objeto
-                objCmn = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
+                objAccesoDatos = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
 				//Obtener recursos
                 vstrConsulta = "SELECT IdInformacion ";
                 // Rows are filtered by the user passed, and both sides are formatted to the day,
                 // so the time of day is ignored.
                 vstrConsulta = vstrConsulta + "FROM Recursos WHERE IdUsuario=" + pintUsuario.ToString() + " AND Format(Fecha,'dd/MM/yyyy')=Format('" + EscaparValorSQL(strFecha) + "','dd/MM/yyyy')";
-				objCmn.EjecutarSQL(vstrConsulta);
-				if(objCmn.DatosRetorno.HasRows == true)
+				objAccesoDatos.EjecutarSQL(vstrConsulta);
+				if(objAccesoDatos.DatosRetorno.HasRows == true)
 				{
                     // Rows are counted one by one as they are read. Three matching rows give 3.
-                    while (objCmn.DatosRetorno.Read() == true)
+                    while (objAccesoDatos.DatosRetorno.Read() == true)
 					{
                         intTotal = intTotal + 1;
 					}
                     //Cerrar objetos
-					objCmn.DatosRetorno.Close();
-                    objCmn.Conexion.Close();
+					objAccesoDatos.DatosRetorno.Close();
+                    objAccesoDatos.Conexion.Close();
 					return intTotal;
 				}
 				else
 				{
 					//Cerrar objetos
-					objCmn.DatosRetorno.Close();
-                    objCmn.Conexion.Close();
+					objAccesoDatos.DatosRetorno.Close();
+                    objAccesoDatos.Conexion.Close();
 					return intTotal;
 				}
 			}
@@ -629,7 +629,7 @@ namespace Duty
 			{
 				MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
 				//Cerrar objetos
-                if (objCmn != null) objCmn.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 return 0;
 			}
 		}
@@ -639,38 +639,38 @@ namespace Duty
 		public static int ObtenerTotalRecursos()
 		{
 			//Objeto de comandos
-			clsAccesoDatos objCmn;
+			clsAccesoDatos objAccesoDatos;
 			string vstrConsulta;
 			// 0 is returned for an empty table as well as on error.
 			int intTotal = 0;
-			objCmn = null;
+			objAccesoDatos = null;
 			
 			try
 			{
 				//Instanciar objeto
-                objCmn = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
+                objAccesoDatos = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
 				//Obtener recursos
             	vstrConsulta = "SELECT IdInformacion ";
             	// There is no user or date filter, so every row in Recursos is counted.
             	vstrConsulta = vstrConsulta + "FROM Recursos";
-				objCmn.EjecutarSQL(vstrConsulta);
-				if(objCmn.DatosRetorno.HasRows == true)
+				objAccesoDatos.EjecutarSQL(vstrConsulta);
+				if(objAccesoDatos.DatosRetorno.HasRows == true)
 				{
 					// Each row read adds one to the total.
-					while(objCmn.DatosRetorno.Read() == true)
+					while(objAccesoDatos.DatosRetorno.Read() == true)
 					{
                         intTotal = intTotal + 1;
 					}
                     //Cerrar objetos
-					objCmn.DatosRetorno.Close();
-                    objCmn.Conexion.Close();
+					objAccesoDatos.DatosRetorno.Close();
+                    objAccesoDatos.Conexion.Close();
 					return intTotal;
 				}
 				else
 				{
 					//Cerrar objetos
-					objCmn.DatosRetorno.Close();
-                    objCmn.Conexion.Close();
+					objAccesoDatos.DatosRetorno.Close();
+                    objAccesoDatos.Conexion.Close();
 					return intTotal;
 				}
 			}
@@ -678,7 +678,7 @@ namespace Duty
 			{
 				MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
 				//Cerrar objetos
-                if (objCmn != null) objCmn.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 return 0;
 			}
 		}
@@ -688,39 +688,39 @@ namespace Duty
 		public static int ObtenerDiasImputados(int pintUsuario)
 		{
 			//Objeto de comandos
-			clsAccesoDatos objCmn;
+			clsAccesoDatos objAccesoDatos;
 			string vstrConsulta;
 			// 0 means either no rows for the user or a failed query.
 			int intTotal = 0;
-			objCmn = null;
+			objAccesoDatos = null;
 			
 			try
 			{
 				//Instanciar objeto
-                objCmn = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
+                objAccesoDatos = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
 				//Obtener dias imputados
                 vstrConsulta = "SELECT IdUsuario ";
                 // Each Diario row for the user counts as one day. If the same day appears twice,
                 // it is counted twice.
                 vstrConsulta = vstrConsulta + "FROM Diario WHERE IdUsuario = " + pintUsuario.ToString();
-				objCmn.EjecutarSQL(vstrConsulta);
-				if(objCmn.DatosRetorno.HasRows == true)
+				objAccesoDatos.EjecutarSQL(vstrConsulta);
+				if(objAccesoDatos.DatosRetorno.HasRows == true)
 				{
                     // The total is the number of rows read.
-                    while (objCmn.DatosRetorno.Read() == true)
+                    while (objAccesoDatos.DatosRetorno.Read() == true)
 					{
                         intTotal = intTotal + 1;
 					}
                     //Cerrar objetos
-					objCmn.DatosRetorno.Close();
-                    objCmn.Conexion.Close();
+					objAccesoDatos.DatosRetorno.Close();
+                    objAccesoDatos.Conexion.Close();
 					return intTotal;
 				}
 				else
 				{
 					//Cerrar objetos
-					objCmn.DatosRetorno.Close();
-                    objCmn.Conexion.Close();
+					objAccesoDatos.DatosRetorno.Close();
+                    objAccesoDatos.Conexion.Close();
 					return intTotal;
 				}
 			}
@@ -728,7 +728,7 @@ namespace Duty
 			{
 				MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
 				//Cerrar objetos
-                if (objCmn != null) objCmn.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 return 0;
 			}
 		}
@@ -738,39 +738,39 @@ namespace Duty
         public static int ObtenerImputacionesTareas(int pintUsuario)
         {
             //Objeto de comandos
-            clsAccesoDatos objCmn;
+            clsAccesoDatos objAccesoDatos;
             string vstrConsulta;
             // 0 means either no rows for the user or a failed query.
             int intTotal = 0;
-            objCmn = null;
+            objAccesoDatos = null;
 
             try
             {
                 //Instanciar objeto
-                objCmn = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
+                objAccesoDatos = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
                 //Obtener tareas
                 vstrConsulta = "SELECT IdUsuario ";
                 // Counts every Detail row of the user, so a task recorded on several days adds one
                 // for each row.
                 vstrConsulta = vstrConsulta + "FROM Detalle WHERE IdUsuario = " + pintUsuario.ToString();
-                objCmn.EjecutarSQL(vstrConsulta);
-                if (objCmn.DatosRetorno.HasRows == true)
+                objAccesoDatos.EjecutarSQL(vstrConsulta);
+                if (objAccesoDatos.DatosRetorno.HasRows == true)
                 {
                     // Each row read adds one.
-                    while (objCmn.DatosRetorno.Read() == true)
+                    while (objAccesoDatos.DatosRetorno.Read() == true)
                     {
                         intTotal = intTotal + 1;
                     }
                     //Cerrar objetos
-                    objCmn.DatosRetorno.Close();
-                    objCmn.Conexion.Close();
+                    objAccesoDatos.DatosRetorno.Close();
+                    objAccesoDatos.Conexion.Close();
                     return intTotal;
                 }
                 else
                 {
                     //Cerrar objetos
-                    objCmn.DatosRetorno.Close();
-                    objCmn.Conexion.Close();
+                    objAccesoDatos.DatosRetorno.Close();
+                    objAccesoDatos.Conexion.Close();
                     return intTotal;
                 }
             }
@@ -778,7 +778,7 @@ namespace Duty
             {
                 MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
                 //Cerrar objetos
-                if (objCmn != null) objCmn.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 return 0;
             }
         }
@@ -789,39 +789,39 @@ namespace Duty
         public static int ObtenerImprodGenerales(int pintUsuario)
         {
             //Objeto de comandos
-            clsAccesoDatos objCmn;
+            clsAccesoDatos objAccesoDatos;
             string vstrConsulta;
             // 0 means either no rows for the user or a failed query.
             int intTotal = 0;
-            objCmn = null;
+            objAccesoDatos = null;
 
             try
             {
                 //Instanciar objeto
-                objCmn = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
+                objAccesoDatos = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
                 //Obtener improductividades
                 vstrConsulta = "SELECT IdUsuario ";
                 // Counts the user's rows in Improductivas, the general unproductive time not tied
                 // to a task.
                 vstrConsulta = vstrConsulta + "FROM Improductivas WHERE IdUsuario = " + pintUsuario.ToString();
-                objCmn.EjecutarSQL(vstrConsulta);
-                if (objCmn.DatosRetorno.HasRows == true)
+                objAccesoDatos.EjecutarSQL(vstrConsulta);
+                if (objAccesoDatos.DatosRetorno.HasRows == true)
                 {
                     // Each row read adds one.
-                    while (objCmn.DatosRetorno.Read() == true)
+                    while (objAccesoDatos.DatosRetorno.Read() == true)
                     {
                         intTotal = intTotal + 1;
                     }
                     //Cerrar objetos
-                    objCmn.DatosRetorno.Close();
-                    objCmn.Conexion.Close();
+                    objAccesoDatos.DatosRetorno.Close();
+                    objAccesoDatos.Conexion.Close();
                     return intTotal;
                 }
                 else
                 {
                     //Cerrar objetos
-                    objCmn.DatosRetorno.Close();
-                    objCmn.Conexion.Close();
+                    objAccesoDatos.DatosRetorno.Close();
+                    objAccesoDatos.Conexion.Close();
                     return intTotal;
                 }
             }
@@ -829,7 +829,7 @@ namespace Duty
             {
                 MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
                 //Cerrar objetos
-                if (objCmn != null) objCmn.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 return 0;
             }
         }
@@ -839,38 +839,38 @@ namespace Duty
         public static int ObtenerImprodTareas(int pintUsuario)
         {
             //Objeto de comandos
-            clsAccesoDatos objCmn;
+            clsAccesoDatos objAccesoDatos;
             string vstrConsulta;
             // 0 means either no rows for the user or a failed query.
             int intTotal = 0;
-            objCmn = null;
+            objAccesoDatos = null;
 
             try
             {
                 //Instanciar objeto
-                objCmn = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
+                objAccesoDatos = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
                 //Obtener improductividades
                 vstrConsulta = "SELECT IdUsuario ";
                 // Counts the user's rows in ImprodTarea, the unproductive time linked to a task.
                 vstrConsulta = vstrConsulta + "FROM ImprodTarea WHERE IdUsuario = " + pintUsuario.ToString();
-                objCmn.EjecutarSQL(vstrConsulta);
-                if (objCmn.DatosRetorno.HasRows == true)
+                objAccesoDatos.EjecutarSQL(vstrConsulta);
+                if (objAccesoDatos.DatosRetorno.HasRows == true)
                 {
                     // Each row read adds one.
-                    while (objCmn.DatosRetorno.Read() == true)
+                    while (objAccesoDatos.DatosRetorno.Read() == true)
                     {
                         intTotal = intTotal + 1;
                     }
                     //Cerrar objetos
-                    objCmn.DatosRetorno.Close();
-                    objCmn.Conexion.Close();
+                    objAccesoDatos.DatosRetorno.Close();
+                    objAccesoDatos.Conexion.Close();
                     return intTotal;
                 }
                 else
                 {
                     //Cerrar objetos
-                    objCmn.DatosRetorno.Close();
-                    objCmn.Conexion.Close();
+                    objAccesoDatos.DatosRetorno.Close();
+                    objAccesoDatos.Conexion.Close();
                     return intTotal;
                 }
             }
@@ -878,7 +878,7 @@ namespace Duty
             {
                 MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
                 //Cerrar objetos
-                if (objCmn != null) objCmn.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 return 0;
             }
         }
@@ -888,38 +888,38 @@ namespace Duty
         public static int ObtenerTotalAplicaciones()
         {
             //Objeto de comandos
-            clsAccesoDatos objCmn;
+            clsAccesoDatos objAccesoDatos;
             string vstrConsulta;
             // 0 means either an empty table or a failed query.
             int intTotal = 0;
-            objCmn = null;
+            objAccesoDatos = null;
 
             try
             {
                 //Instanciar objeto
-                objCmn = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
+                objAccesoDatos = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
                 //Obtener aplicaciones
                 vstrConsulta = "SELECT IdAplicacion ";
                 // There is no user filter, so every stored application is counted.
                 vstrConsulta = vstrConsulta + "FROM Aplicacion";
-                objCmn.EjecutarSQL(vstrConsulta);
-                if (objCmn.DatosRetorno.HasRows == true)
+                objAccesoDatos.EjecutarSQL(vstrConsulta);
+                if (objAccesoDatos.DatosRetorno.HasRows == true)
                 {
                     // Each row read adds one.
-                    while (objCmn.DatosRetorno.Read() == true)
+                    while (objAccesoDatos.DatosRetorno.Read() == true)
                     {
                         intTotal = intTotal + 1;
                     }
                     //Cerrar objetos
-                    objCmn.DatosRetorno.Close();
-                    objCmn.Conexion.Close();
+                    objAccesoDatos.DatosRetorno.Close();
+                    objAccesoDatos.Conexion.Close();
                     return intTotal;
                 }
                 else
                 {
                     //Cerrar objetos
-                    objCmn.DatosRetorno.Close();
-                    objCmn.Conexion.Close();
+                    objAccesoDatos.DatosRetorno.Close();
+                    objAccesoDatos.Conexion.Close();
                     return intTotal;
                 }
             }
@@ -927,7 +927,7 @@ namespace Duty
             {
                 MessageBox.Show(ex.Message.ToString(), Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0);
                 //Cerrar objetos
-                if (objCmn != null) objCmn.Conexion.Close();
+                if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
                 return 0;
             }
         }
