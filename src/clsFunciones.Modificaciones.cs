@@ -18,7 +18,7 @@ namespace Duty
 		public static void ModificarAplicacion(string strIdAplicacion, string strDescAplicacion, int intIdUsuario)
 		{
 			DataTable dtbConsulta=new DataTable();
-			string strConsutaSQL;
+			string strConsultaSQL;
 			clsAccesoDatos objAccesoDatos=null;
 			
 			try
@@ -29,8 +29,8 @@ namespace Duty
 				objAccesoDatos=new clsAccesoDatos(gtypAccesoDatos.gstrProveedor, gtypAccesoDatos.gstrBaseDatos,
 					                              System.Windows.Forms.Application.StartupPath + "\\" + "BD\\", gtypAccesoDatos.gstrSistemaBD,
 												  gtypAccesoDatos.gstrUsuario, gtypAccesoDatos.gstrContrasena);
-				strConsutaSQL="UPDATE Aplicacion SET DescAplicacion='" + strDescAplicacion + "' WHERE IdAplicacion='" + TextoSQL(strIdAplicacion) + "' AND IdUsuario=" + intIdUsuario.ToString().Trim();
-				objAccesoDatos.EjecutarSQL(strConsutaSQL);
+				strConsultaSQL="UPDATE Aplicacion SET DescAplicacion='" + strDescAplicacion + "' WHERE IdAplicacion='" + TextoSQL(strIdAplicacion) + "' AND IdUsuario=" + intIdUsuario.ToString().Trim();
+				objAccesoDatos.EjecutarSQL(strConsultaSQL);
 				objAccesoDatos.Conexion.Close();
 				
 			}
@@ -50,7 +50,7 @@ namespace Duty
         public static void ModificarAviso(string pstrId, string pstrFechaLimite, string pstrDescAviso)
         {
             DataTable dtbConsulta = new DataTable();
-            string strConsutaSQL;
+            string strConsultaSQL;
             clsAccesoDatos objAccesoDatos = null;
 
             try
@@ -64,8 +64,8 @@ namespace Duty
                 // The date string is passed through Format with the pattern dd/MM/yyyy, so the
                 // stored value follows that day-month-year layout. For example, 5 March 2024
                 // becomes 05/03/2024.
-                strConsutaSQL = "UPDATE Avisos SET FechaLimite = Format('" + TextoSQL(pstrFechaLimite) + "','dd/MM/yyyy'), TextoAviso= '" + pstrDescAviso + "' WHERE Id = " + Convert.ToInt32(pstrId).ToString();
-                objAccesoDatos.EjecutarSQL(strConsutaSQL);
+                strConsultaSQL = "UPDATE Avisos SET FechaLimite = Format('" + TextoSQL(pstrFechaLimite) + "','dd/MM/yyyy'), TextoAviso= '" + pstrDescAviso + "' WHERE Id = " + Convert.ToInt32(pstrId).ToString();
+                objAccesoDatos.EjecutarSQL(strConsultaSQL);
                 if (objAccesoDatos != null) objAccesoDatos.Conexion.Close();
 
             }
@@ -92,8 +92,8 @@ namespace Duty
 				objAccesoDatos=new clsAccesoDatos(gtypAccesoDatos.gstrProveedor, gtypAccesoDatos.gstrBaseDatos,
 					                              Application.StartupPath + "\\" + "BD\\", gtypAccesoDatos.gstrSistemaBD,
 												  gtypAccesoDatos.gstrUsuario, gtypAccesoDatos.gstrContrasena);
-				string strConsutaSQL = "UPDATE Configuracion SET Idioma='" + TextoSQL(pstrIdioma) + "' WHERE Id=1 AND IdUsuario = " + gtypUsuarioActivo.gintIdUsuario.ToString();
-				objAccesoDatos.EjecutarSQL(strConsutaSQL);
+				string strConsultaSQL = "UPDATE Configuracion SET Idioma='" + TextoSQL(pstrIdioma) + "' WHERE Id=1 AND IdUsuario = " + gtypUsuarioActivo.gintIdUsuario.ToString();
+				objAccesoDatos.EjecutarSQL(strConsultaSQL);
 				objAccesoDatos.Conexion.Close();
 				
 			}
@@ -119,8 +119,8 @@ namespace Duty
 				objAccesoDatos=new clsAccesoDatos(gtypAccesoDatos.gstrProveedor, gtypAccesoDatos.gstrBaseDatos,
 					                              Application.StartupPath + "\\" + "BD\\", gtypAccesoDatos.gstrSistemaBD,
 												  gtypAccesoDatos.gstrUsuario, gtypAccesoDatos.gstrContrasena);
-				string strConsutaSQL = "UPDATE Configuracion SET LogoPrincipal='" + TextoSQL(pstrLogo) + "' WHERE Id = 1 AND IdUsuario = " + gtypUsuarioActivo.gintIdUsuario.ToString();
-				objAccesoDatos.EjecutarSQL(strConsutaSQL);
+				string strConsultaSQL = "UPDATE Configuracion SET LogoPrincipal='" + TextoSQL(pstrLogo) + "' WHERE Id = 1 AND IdUsuario = " + gtypUsuarioActivo.gintIdUsuario.ToString();
+				objAccesoDatos.EjecutarSQL(strConsultaSQL);
 				objAccesoDatos.Conexion.Close();
 				
 			}
@@ -145,8 +145,8 @@ namespace Duty
 				objAccesoDatos=new clsAccesoDatos(gtypAccesoDatos.gstrProveedor, gtypAccesoDatos.gstrBaseDatos,
 					                              Application.StartupPath + "\\" + "BD\\", gtypAccesoDatos.gstrSistemaBD,
 												  gtypAccesoDatos.gstrUsuario, gtypAccesoDatos.gstrContrasena);
-				string strConsutaSQL = "UPDATE Configuracion SET LogoCentral='" + TextoSQL(pstrLogo) + "' WHERE Id = 1 AND IdUsuario = " + gtypUsuarioActivo.gintIdUsuario.ToString();
-				objAccesoDatos.EjecutarSQL(strConsutaSQL);
+				string strConsultaSQL = "UPDATE Configuracion SET LogoCentral='" + TextoSQL(pstrLogo) + "' WHERE Id = 1 AND IdUsuario = " + gtypUsuarioActivo.gintIdUsuario.ToString();
+				objAccesoDatos.EjecutarSQL(strConsultaSQL);
 				objAccesoDatos.Conexion.Close();
 			}
 			catch(Exception excError)
@@ -171,21 +171,21 @@ namespace Duty
 				objAccesoDatos=new clsAccesoDatos(gtypAccesoDatos.gstrProveedor, gtypAccesoDatos.gstrBaseDatos,
 					                              Application.StartupPath + "\\" + "BD\\", gtypAccesoDatos.gstrSistemaBD,
 												  gtypAccesoDatos.gstrUsuario, gtypAccesoDatos.gstrContrasena);
-				string strConsutaSQL="";
+				string strConsultaSQL="";
 				
 				if (pblnActAutomaticas)
 				{
 					// -1 is written for true, not 1, so code that reads this column should test
 					// for nonzero rather than for 1.
-					strConsutaSQL = "UPDATE Configuracion SET ActAutomaticas = -1 WHERE Id = 1 AND IdUsuario = " + gtypUsuarioActivo.gintIdUsuario.ToString();
+					strConsultaSQL = "UPDATE Configuracion SET ActAutomaticas = -1 WHERE Id = 1 AND IdUsuario = " + gtypUsuarioActivo.gintIdUsuario.ToString();
 				}
 				else
 				{
-					strConsutaSQL = "UPDATE Configuracion SET ActAutomaticas = 0 WHERE Id = 1 AND IdUsuario = " + gtypUsuarioActivo.gintIdUsuario.ToString();
+					strConsultaSQL = "UPDATE Configuracion SET ActAutomaticas = 0 WHERE Id = 1 AND IdUsuario = " + gtypUsuarioActivo.gintIdUsuario.ToString();
 				}
 				
 				
-				objAccesoDatos.EjecutarSQL(strConsutaSQL);
+				objAccesoDatos.EjecutarSQL(strConsultaSQL);
 				objAccesoDatos.Conexion.Close();
 			}
 			catch(Exception excError)
@@ -203,7 +203,7 @@ namespace Duty
         public static void ModificarEntrada(string strIdEntrada, string strDescEntrada, int intIdUsuario)
 		{
 			DataTable dtbConsulta=new DataTable();
-			string strConsutaSQL;
+			string strConsultaSQL;
 			clsAccesoDatos objAccesoDatos=null;
 			
 			try
@@ -212,8 +212,8 @@ namespace Duty
 				objAccesoDatos=new clsAccesoDatos(gtypAccesoDatos.gstrProveedor, gtypAccesoDatos.gstrBaseDatos,
 					                              System.Windows.Forms.Application.StartupPath + "\\" + "BD\\", gtypAccesoDatos.gstrSistemaBD,
 												  gtypAccesoDatos.gstrUsuario, gtypAccesoDatos.gstrContrasena);
-				strConsutaSQL="UPDATE EntradasFijas SET DescEntrada='" + strDescEntrada + "' WHERE IdEntrada='" + TextoSQL(strIdEntrada) + "' AND IdUsuario=" + intIdUsuario.ToString().Trim();
-				objAccesoDatos.EjecutarSQL(strConsutaSQL);
+				strConsultaSQL="UPDATE EntradasFijas SET DescEntrada='" + strDescEntrada + "' WHERE IdEntrada='" + TextoSQL(strIdEntrada) + "' AND IdUsuario=" + intIdUsuario.ToString().Trim();
+				objAccesoDatos.EjecutarSQL(strConsultaSQL);
 				objAccesoDatos.Conexion.Close();
 				
 			}
@@ -235,7 +235,7 @@ namespace Duty
 		                                  string strHorasAnalisis, string strHorasProgramacion, string strTitulo)
 		{
 			DataTable dtbConsulta=new DataTable();
-			string strConsutaSQL;
+			string strConsultaSQL;
 			clsAccesoDatos objAccesoDatos=null;
 			
 			try
@@ -247,11 +247,11 @@ namespace Duty
 				// The hours are written as quoted text after trimming, for example " 3.5 " is
 				// stored as '3.5'. strHorasAnalisis, strHorasProgramacion and strTitulo must not
 				// be null, because Trim would throw and the catch would report it.
-				strConsutaSQL="UPDATE Tareas SET DescTarea='" + strDescTarea + "', IdAplicacion='" + TextoSQL(strIdAplicacion)
-				              + "',HorasAnalisis='" + TextoSQL(strHorasAnalisis.ToString().Trim()) + "',HorasProgramacion='" + TextoSQL(strHorasProgramacion.ToString().Trim()) + 
+				strConsultaSQL="UPDATE Tareas SET DescTarea='" + strDescTarea + "', IdAplicacion='" + TextoSQL(strIdAplicacion)
+				              + "',HorasAnalisis='" + TextoSQL(strHorasAnalisis.Trim()) + "',HorasProgramacion='" + TextoSQL(strHorasProgramacion.Trim()) + 
 					          "',Titulo='" + TextoSQL(strTitulo.Trim()) + "' WHERE IdTarea='" + TextoSQL(strIdTarea) + "'" ;
 				
-				objAccesoDatos.EjecutarSQL(strConsutaSQL);
+				objAccesoDatos.EjecutarSQL(strConsultaSQL);
 				
 				objAccesoDatos.Conexion.Close();
 				
@@ -273,7 +273,7 @@ namespace Duty
 			ref string strServidorBD, ref string strBDDatos, ref string strBDSistema, ref string strServidorProyecto, ref string strDescAplicacion)
 		{
 			DataTable dtbConsulta=new DataTable();
-			string strConsutaSQL;
+			string strConsultaSQL;
 			clsAccesoDatos objAccesoDatos=null;
 			
 			try
@@ -281,8 +281,8 @@ namespace Duty
 				objAccesoDatos=new clsAccesoDatos(gtypAccesoDatos.gstrProveedor, gtypAccesoDatos.gstrBaseDatos,
 					Application.StartupPath + "\\" + "BD\\", gtypAccesoDatos.gstrSistemaBD,
 					gtypAccesoDatos.gstrUsuario, gtypAccesoDatos.gstrContrasena);
-				strConsutaSQL="SELECT DescAplicacion, DescVersion, DescBBDD, DescLenguaje, ServidorBD, BDDatos, BDSistema, ServidorProyecto FROM Aplicacion WHERE IdAplicacion='" + TextoSQL(strIdAplicacion) + "'";
-				objAccesoDatos.EjecutarSQL(strConsutaSQL);
+				strConsultaSQL="SELECT DescAplicacion, DescVersion, DescBBDD, DescLenguaje, ServidorBD, BDDatos, BDSistema, ServidorProyecto FROM Aplicacion WHERE IdAplicacion='" + TextoSQL(strIdAplicacion) + "'";
+				objAccesoDatos.EjecutarSQL(strConsultaSQL);
 				// The reader is advanced once before HasRows is checked. When there are no rows,
 				// Read returns false and the fields below are not touched.
 				objAccesoDatos.DatosRetorno.Read();
@@ -318,7 +318,7 @@ namespace Duty
 		public static void RecuperarDatosAuxPersona(int intIdPersona, int intIdUsuario, ref string strEmail)
 		{
 			DataTable dtbConsulta=new DataTable();
-			string strConsutaSQL;
+			string strConsultaSQL;
 			clsAccesoDatos objAccesoDatos=null;
 			
 			try
@@ -326,8 +326,8 @@ namespace Duty
 				objAccesoDatos=new clsAccesoDatos(gtypAccesoDatos.gstrProveedor, gtypAccesoDatos.gstrBaseDatos,
 					Application.StartupPath + "\\" + "BD\\", gtypAccesoDatos.gstrSistemaBD,
 					gtypAccesoDatos.gstrUsuario, gtypAccesoDatos.gstrContrasena);
-				strConsutaSQL="SELECT Email FROM Personal WHERE IdPersona=" + intIdPersona.ToString().Trim() + " AND IdUsuario=" + intIdUsuario.ToString();
-				objAccesoDatos.EjecutarSQL(strConsutaSQL);
+				strConsultaSQL="SELECT Email FROM Personal WHERE IdPersona=" + intIdPersona.ToString().Trim() + " AND IdUsuario=" + intIdUsuario.ToString();
+				objAccesoDatos.EjecutarSQL(strConsultaSQL);
 				// One Read is enough because only the first matching person row is used.
 				objAccesoDatos.DatosRetorno.Read();
 				
@@ -360,7 +360,7 @@ namespace Duty
 		                                            string strServidorProyecto, string strDescAplicacion)
 		{
 			DataTable dtbConsulta=new DataTable();
-			string strConsutaSQL;
+			string strConsultaSQL;
 			clsAccesoDatos objAccesoDatos=null;
 			
 			try
@@ -368,13 +368,13 @@ namespace Duty
 				objAccesoDatos=new clsAccesoDatos(gtypAccesoDatos.gstrProveedor, gtypAccesoDatos.gstrBaseDatos,
 					Application.StartupPath + "\\" + "BD\\", gtypAccesoDatos.gstrSistemaBD,
 					gtypAccesoDatos.gstrUsuario, gtypAccesoDatos.gstrContrasena);
-				strConsutaSQL="UPDATE Aplicacion SET DescVersion='" + TextoSQL(strVersion) + "', DescBBDD='" + TextoSQL(strBBDD) + "'," ;
-				strConsutaSQL=strConsutaSQL + " DescLenguaje='" + TextoSQL(strLenguaje) + "',ServidorBD='" + TextoSQL(strServidorBD) + "'," ;
-				strConsutaSQL=strConsutaSQL + " BDDatos='" + TextoSQL(strBDDatos) + "', BDSistema='" + TextoSQL(strBDSistema) + "'," ;
-				strConsutaSQL=strConsutaSQL + " DescAplicacion='" + TextoSQL(strDescAplicacion) + "'," ;
-				strConsutaSQL=strConsutaSQL + " ServidorProyecto='" + TextoSQL(strServidorProyecto) + "' WHERE IdAplicacion='" + TextoSQL(strIdAplicacion) + "'";
+				strConsultaSQL="UPDATE Aplicacion SET DescVersion='" + TextoSQL(strVersion) + "', DescBBDD='" + TextoSQL(strBBDD) + "'," ;
+				strConsultaSQL=strConsultaSQL + " DescLenguaje='" + TextoSQL(strLenguaje) + "',ServidorBD='" + TextoSQL(strServidorBD) + "'," ;
+				strConsultaSQL=strConsultaSQL + " BDDatos='" + TextoSQL(strBDDatos) + "', BDSistema='" + TextoSQL(strBDSistema) + "'," ;
+				strConsultaSQL=strConsultaSQL + " DescAplicacion='" + TextoSQL(strDescAplicacion) + "'," ;
+				strConsultaSQL=strConsultaSQL + " ServidorProyecto='" + TextoSQL(strServidorProyecto) + "' WHERE IdAplicacion='" + TextoSQL(strIdAplicacion) + "'";
 				
-				objAccesoDatos.EjecutarSQL(strConsutaSQL);
+				objAccesoDatos.EjecutarSQL(strConsultaSQL);
 				objAccesoDatos.Conexion.Close();
 				
 			}
@@ -393,7 +393,7 @@ namespace Duty
 		public static void GrabarCambioAplicacion(string strIdTarea, string strIdAplicacion, int intIdUsuario)
 		{
 			DataTable dtbConsulta=new DataTable();
-			string strConsutaSQL;
+			string strConsultaSQL;
 			clsAccesoDatos objAccesoDatos=null;
 			
 			try
@@ -401,9 +401,9 @@ namespace Duty
 				objAccesoDatos=new clsAccesoDatos(gtypAccesoDatos.gstrProveedor, gtypAccesoDatos.gstrBaseDatos,
 					Application.StartupPath + "\\" + "BD\\", gtypAccesoDatos.gstrSistemaBD,
 					gtypAccesoDatos.gstrUsuario, gtypAccesoDatos.gstrContrasena);
-				strConsutaSQL="UPDATE Tareas SET IdAplicacion='" + TextoSQL(strIdAplicacion) + "'" ;
-				strConsutaSQL=strConsutaSQL + " WHERE IdTarea='" + TextoSQL(strIdTarea) + "' AND IdUsuario=" + intIdUsuario.ToString();
-				objAccesoDatos.EjecutarSQL(strConsutaSQL);
+				strConsultaSQL="UPDATE Tareas SET IdAplicacion='" + TextoSQL(strIdAplicacion) + "'" ;
+				strConsultaSQL=strConsultaSQL + " WHERE IdTarea='" + TextoSQL(strIdTarea) + "' AND IdUsuario=" + intIdUsuario.ToString();
+				objAccesoDatos.EjecutarSQL(strConsultaSQL);
 				objAccesoDatos.Conexion.Close();
 				
 			}
@@ -422,7 +422,7 @@ namespace Duty
 		public static void GrabarTeclaRapida(string strIdEntrada, string strIdTecla, int intIdUsuario)
 		{
 			DataTable dtbConsulta=new DataTable();
-			string strConsutaSQL;
+			string strConsultaSQL;
 			clsAccesoDatos objAccesoDatos=null;
 			
 			try
@@ -430,9 +430,9 @@ namespace Duty
 				objAccesoDatos=new clsAccesoDatos(gtypAccesoDatos.gstrProveedor, gtypAccesoDatos.gstrBaseDatos,
 					Application.StartupPath + "\\" + "BD\\", gtypAccesoDatos.gstrSistemaBD,
 					gtypAccesoDatos.gstrUsuario, gtypAccesoDatos.gstrContrasena);
-				strConsutaSQL="UPDATE EntradasFijas SET IdTecla='" + TextoSQL(strIdTecla) + "'" ;
-				strConsutaSQL=strConsutaSQL + " WHERE IdEntrada='" + TextoSQL(strIdEntrada) + "' AND IdUsuario=" + intIdUsuario.ToString();
-				objAccesoDatos.EjecutarSQL(strConsutaSQL);
+				strConsultaSQL="UPDATE EntradasFijas SET IdTecla='" + TextoSQL(strIdTecla) + "'" ;
+				strConsultaSQL=strConsultaSQL + " WHERE IdEntrada='" + TextoSQL(strIdEntrada) + "' AND IdUsuario=" + intIdUsuario.ToString();
+				objAccesoDatos.EjecutarSQL(strConsultaSQL);
 				objAccesoDatos.Conexion.Close();
 				
 			}
@@ -455,7 +455,7 @@ namespace Duty
 		public static string ObtenerEstadoActual(string strIdTarea, int intIdUsuario)
 		{
 			DataTable dtbConsulta=new DataTable();
-			string strConsutaSQL;
+			string strConsultaSQL;
 			string strDescEstadoActual="";
 			clsAccesoDatos objAccesoDatos=null;
 			
@@ -466,9 +466,9 @@ namespace Duty
 					gtypAccesoDatos.gstrUsuario, gtypAccesoDatos.gstrContrasena);
 				// The IdUsuario column is left unqualified, so it has to exist in only one of the
 				// two joined tables for the query to be accepted.
-				strConsutaSQL="SELECT HistTareas.IdEstado, DescEstado FROM HistTareas, Estados WHERE HistTareas.IdEstado=Estados.IdEstado AND Estados.Idioma = '" + TextoSQL(gstrIdiomaActivo) + 
+				strConsultaSQL="SELECT HistTareas.IdEstado, DescEstado FROM HistTareas, Estados WHERE HistTareas.IdEstado=Estados.IdEstado AND Estados.Idioma = '" + TextoSQL(gstrIdiomaActivo) + 
 							   "' AND HistTareas.IdTarea='" + TextoSQL(strIdTarea) + "' AND IdUsuario=" + intIdUsuario.ToString() + " ORDER BY Fecha DESC";
-				objAccesoDatos.EjecutarSQL(strConsutaSQL);
+				objAccesoDatos.EjecutarSQL(strConsultaSQL);
 				// Moves to the first row, which is the newest because of the ORDER BY. HasRows is
 				// then checked to distinguish an empty result.
 				objAccesoDatos.DatosRetorno.Read();
@@ -501,7 +501,7 @@ namespace Duty
 		public static string ObtenerEstadoActual(string strIdTarea)
 		{
 			DataTable dtbConsulta=new DataTable();
-			string strConsutaSQL;
+			string strConsultaSQL;
 			string strDescEstadoActual="";
 			clsAccesoDatos objAccesoDatos=null;
 			
@@ -510,9 +510,9 @@ namespace Duty
 				objAccesoDatos=new clsAccesoDatos(gtypAccesoDatos.gstrProveedor, gtypAccesoDatos.gstrBaseDatos,
 					Application.StartupPath + "\\" + "BD\\", gtypAccesoDatos.gstrSistemaBD,
 					gtypAccesoDatos.gstrUsuario, gtypAccesoDatos.gstrContrasena);
-				strConsutaSQL="SELECT HistTareas.IdEstado, DescEstado FROM HistTareas, Estados WHERE HistTareas.IdEstado=Estados.IdEstado AND Estados.Idioma = '" + TextoSQL(gstrIdiomaActivo) + 
+				strConsultaSQL="SELECT HistTareas.IdEstado, DescEstado FROM HistTareas, Estados WHERE HistTareas.IdEstado=Estados.IdEstado AND Estados.Idioma = '" + TextoSQL(gstrIdiomaActivo) + 
 				"' AND HistTareas.IdTarea='" + TextoSQL(strIdTarea) + "' ORDER BY Fecha DESC";
-				objAccesoDatos.EjecutarSQL(strConsutaSQL);
+				objAccesoDatos.EjecutarSQL(strConsultaSQL);
 				objAccesoDatos.DatosRetorno.Read();
 				
 				if(objAccesoDatos.DatosRetorno.HasRows)
@@ -545,8 +545,8 @@ namespace Duty
 		public static string ObtenerIdEstadoActual(string strIdTarea, int intIdUsuario)
 		{
 			DataTable dtbConsulta=new DataTable();
-			string strConsutaSQL;
-			string strDescEstadoActual="";
+			string strConsultaSQL;
+			string strIdEstadoActual="";
 			clsAccesoDatos objAccesoDatos=null;
 			
 			try
@@ -554,16 +554,16 @@ namespace Duty
 				objAccesoDatos=new clsAccesoDatos(gtypAccesoDatos.gstrProveedor, gtypAccesoDatos.gstrBaseDatos,
 					Application.StartupPath + "\\" + "BD\\", gtypAccesoDatos.gstrSistemaBD,
 					gtypAccesoDatos.gstrUsuario, gtypAccesoDatos.gstrContrasena);
-				strConsutaSQL="SELECT HistTareas.IdEstado, DescEstado FROM HistTareas, Estados WHERE HistTareas.IdEstado=Estados.IdEstado AND Estados.Idioma = '" + TextoSQL(gstrIdiomaActivo) + 
+				strConsultaSQL="SELECT HistTareas.IdEstado, DescEstado FROM HistTareas, Estados WHERE HistTareas.IdEstado=Estados.IdEstado AND Estados.Idioma = '" + TextoSQL(gstrIdiomaActivo) + 
 							   "' AND HistTareas.IdTarea='" + TextoSQL(strIdTarea) + "' AND IdUsuario=" + intIdUsuario.ToString() + " ORDER BY Fecha DESC";
-				objAccesoDatos.EjecutarSQL(strConsutaSQL);
+				objAccesoDatos.EjecutarSQL(strConsultaSQL);
 				objAccesoDatos.DatosRetorno.Read();
 				
 				if(objAccesoDatos.DatosRetorno.HasRows)
 				{
-					strDescEstadoActual=objAccesoDatos.DatosRetorno["IdEstado"].ToString();
+					strIdEstadoActual=objAccesoDatos.DatosRetorno["IdEstado"].ToString();
 					objAccesoDatos.Conexion.Close();
-					return(strDescEstadoActual);
+					return(strIdEstadoActual);
 				}
 				else
 				{
@@ -586,8 +586,8 @@ namespace Duty
 		public static string ObtenerIdEstadoActual(string strIdTarea)
 		{
 			DataTable dtbConsulta=new DataTable();
-			string strConsutaSQL;
-			string strDescEstadoActual="";
+			string strConsultaSQL;
+			string strIdEstadoActual="";
 			clsAccesoDatos objAccesoDatos=null;
 			
 			try
@@ -595,16 +595,16 @@ namespace Duty
 				objAccesoDatos=new clsAccesoDatos(gtypAccesoDatos.gstrProveedor, gtypAccesoDatos.gstrBaseDatos,
 					Application.StartupPath + "\\" + "BD\\", gtypAccesoDatos.gstrSistemaBD,
 					gtypAccesoDatos.gstrUsuario, gtypAccesoDatos.gstrContrasena);
-				strConsutaSQL="SELECT HistTareas.IdEstado, DescEstado FROM HistTareas, Estados WHERE HistTareas.IdEstado=Estados.IdEstado AND Estados.Idioma = '" + TextoSQL(gstrIdiomaActivo) + 
+				strConsultaSQL="SELECT HistTareas.IdEstado, DescEstado FROM HistTareas, Estados WHERE HistTareas.IdEstado=Estados.IdEstado AND Estados.Idioma = '" + TextoSQL(gstrIdiomaActivo) + 
 				"' AND HistTareas.IdTarea='" + TextoSQL(strIdTarea) + "' ORDER BY Fecha DESC";
-				objAccesoDatos.EjecutarSQL(strConsutaSQL);
+				objAccesoDatos.EjecutarSQL(strConsultaSQL);
 				objAccesoDatos.DatosRetorno.Read();
 				
 				if(objAccesoDatos.DatosRetorno.HasRows)
 				{
-					strDescEstadoActual=objAccesoDatos.DatosRetorno["IdEstado"].ToString();
+					strIdEstadoActual=objAccesoDatos.DatosRetorno["IdEstado"].ToString();
 					objAccesoDatos.Conexion.Close();
-					return(strDescEstadoActual);
+					return(strIdEstadoActual);
 				}
 				else
 				{
@@ -631,7 +631,7 @@ namespace Duty
 		public static DateTime ObtenerFechaEstadoActual(string strIdTarea, int intIdUsuario)
 		{
 			DataTable dtbConsulta=new DataTable();
-			string strConsutaSQL;
+			string strConsultaSQL;
 			DateTime dtmFechaEstado=new DateTime(1, 1, 1);
 			clsAccesoDatos objAccesoDatos=null;
 			
@@ -643,9 +643,9 @@ namespace Duty
 				// The join with Estados in the active language is kept so that only history rows
 				// whose state has a description in that language count. This matches the rows seen
 				// by ObtenerEstadoActual.
-				strConsutaSQL="SELECT Fecha FROM HistTareas, Estados WHERE HistTareas.IdEstado=Estados.IdEstado AND Estados.Idioma = '" + TextoSQL(gstrIdiomaActivo) + 
+				strConsultaSQL="SELECT Fecha FROM HistTareas, Estados WHERE HistTareas.IdEstado=Estados.IdEstado AND Estados.Idioma = '" + TextoSQL(gstrIdiomaActivo) + 
 							   "' AND HistTareas.IdTarea='" + TextoSQL(strIdTarea) + "' AND IdUsuario=" + intIdUsuario.ToString() + " ORDER BY Fecha DESC";
-				objAccesoDatos.EjecutarSQL(strConsutaSQL);
+				objAccesoDatos.EjecutarSQL(strConsultaSQL);
 				objAccesoDatos.DatosRetorno.Read();
 				
 				if(objAccesoDatos.DatosRetorno.HasRows)
@@ -678,7 +678,7 @@ namespace Duty
         public static DateTime ObtenerFechaEstadoActual(string strIdTarea)
         {
             DataTable dtbConsulta = new DataTable();
-            string strConsutaSQL;
+            string strConsultaSQL;
             DateTime dtmFechaEstado = new DateTime(1, 1, 1);
             clsAccesoDatos objAccesoDatos = null;
 
@@ -687,9 +687,9 @@ namespace Duty
                 objAccesoDatos = new clsAccesoDatos(gtypAccesoDatos.gstrProveedor, gtypAccesoDatos.gstrBaseDatos,
                     Application.StartupPath + "\\" + "BD\\", gtypAccesoDatos.gstrSistemaBD,
                     gtypAccesoDatos.gstrUsuario, gtypAccesoDatos.gstrContrasena);
-                strConsutaSQL = "SELECT Fecha FROM HistTareas, Estados WHERE HistTareas.IdEstado=Estados.IdEstado AND Estados.Idioma = '" + TextoSQL(gstrIdiomaActivo) +
+                strConsultaSQL = "SELECT Fecha FROM HistTareas, Estados WHERE HistTareas.IdEstado=Estados.IdEstado AND Estados.Idioma = '" + TextoSQL(gstrIdiomaActivo) +
                                "' AND HistTareas.IdTarea='" + TextoSQL(strIdTarea) + "' ORDER BY Fecha DESC";
-                objAccesoDatos.EjecutarSQL(strConsutaSQL);
+                objAccesoDatos.EjecutarSQL(strConsultaSQL);
                 objAccesoDatos.DatosRetorno.Read();
 
                 if (objAccesoDatos.DatosRetorno.HasRows)
