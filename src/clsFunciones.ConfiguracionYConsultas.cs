@@ -851,7 +851,7 @@ namespace Duty
         {
             clsAccesoDatos objAccesoDatos;
             string strSQL = "";
-            string strTiempoImprod = "";
+            string strTiempoGeneral = "";
             objAccesoDatos = null;
 
             try
@@ -874,17 +874,17 @@ namespace Duty
 
                 if (objAccesoDatos.DatosRetorno.HasRows)
                 {
-                    strTiempoImprod = objAccesoDatos.DatosRetorno["Tiempo"].ToString().Trim();
+                    strTiempoGeneral = objAccesoDatos.DatosRetorno["Tiempo"].ToString().Trim();
 
-                    if (strTiempoImprod.Trim() == "" || strTiempoImprod.Trim() == ":")
+                    if (strTiempoGeneral.Trim() == "" || strTiempoGeneral.Trim() == ":")
                     {
-                        strTiempoImprod = "00:00";
+                        strTiempoGeneral = "00:00";
                     }
 
                     objAccesoDatos.DatosRetorno.Close();
 
                     objAccesoDatos.Conexion.Close();
-                    return strTiempoImprod;
+                    return strTiempoGeneral;
                 }
                 else
                 {
@@ -1077,7 +1077,7 @@ namespace Duty
 
                 // The active language is part of the key, so a screen with no text in that
                 // language returns "" even if another language has one.
-                strSQL = "SELECT DescAyuda FROM Ayuda WHERE Idioma = '" + gstrIdiomaActivo + "' and IdPantalla='" + strIdPantalla.ToString().Trim().Replace("'", "''") + "'";
+                strSQL = "SELECT DescAyuda FROM Ayuda WHERE Idioma = '" + gstrIdiomaActivo + "' and IdPantalla='" + strIdPantalla.Trim().Replace("'", "''") + "'";
 
                 objAccesoDatos.EjecutarSQL(strSQL);
 
@@ -1119,7 +1119,7 @@ namespace Duty
                                             "Duty.bld",
                                             Application.StartupPath + "\\BD\\", "Access", "admin", "DB_PASSWORD_PLACEHOLDER");
 
-                strSQL = "SELECT DescAyuda FROM Ayuda WHERE Idioma = '" + gstrIdiomaActivo + "' and IdPantalla='" + strIdPantalla.ToString().Trim().Replace("'", "''") + "'";
+                strSQL = "SELECT DescAyuda FROM Ayuda WHERE Idioma = '" + gstrIdiomaActivo + "' and IdPantalla='" + strIdPantalla.Trim().Replace("'", "''") + "'";
 
                 objAccesoDatos.EjecutarSQL(strSQL);
 
@@ -1155,7 +1155,7 @@ namespace Duty
         {
             DataTable dtAyuda = new DataTable();
             clsAccesoDatos objAccesoDatos = null;
-            string strSQL, strDescAyuda;
+            string strSQL, strTitulo;
 
 
 
@@ -1171,7 +1171,7 @@ namespace Duty
 
                 // The screen's title comes from the same Ayuda row as its help text, with the same
                 // language rule.
-                strSQL = "SELECT Titulo FROM Ayuda WHERE Idioma = '" + gstrIdiomaActivo + "' and IdPantalla='" + strIdPantalla.ToString().Trim().Replace("'", "''") + "'";
+                strSQL = "SELECT Titulo FROM Ayuda WHERE Idioma = '" + gstrIdiomaActivo + "' and IdPantalla='" + strIdPantalla.Trim().Replace("'", "''") + "'";
 
                 objAccesoDatos.EjecutarSQL(strSQL);
 
@@ -1179,9 +1179,9 @@ namespace Duty
 
                 if (objAccesoDatos.DatosRetorno.HasRows)
                 {
-                    strDescAyuda = objAccesoDatos.DatosRetorno["Titulo"].ToString().Trim();
+                    strTitulo = objAccesoDatos.DatosRetorno["Titulo"].ToString().Trim();
                     objAccesoDatos.Conexion.Close();
-                    return strDescAyuda;
+                    return strTitulo;
                 }
                 else
                 {
