@@ -728,9 +728,8 @@ namespace Duty
             DataTable dtbTabla = new DataTable();
             clsAccesoDatos AccesoDatos;
             string strSQL;
-            DateTime v_dtbFechaActual;
-            v_dtbFechaActual = new DateTime();
-            v_dtbFechaActual = System.DateTime.Now;
+            DateTime datFechaActual;
+            datFechaActual = System.DateTime.Now;
             AccesoDatos = null;
 
             try
@@ -738,11 +737,11 @@ namespace Duty
                 strDescTarea = strDescTarea.Replace("'", "''");
                 AccesoDatos = new clsAccesoDatos(gtypAccesoDatos.gstrProveedor, gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", gtypAccesoDatos.gstrSistemaBD, gtypAccesoDatos.gstrUsuario, gtypAccesoDatos.gstrContrasena);
 
-                strSQL = "INSERT INTO Tareas (IdTarea,DescTarea,IdUsuario,IdAplicacion,HorasAnalisis,HorasProgramacion,Titulo) VALUES ('" + strIdTarea.Replace("'", "''") + "','" + strDescTarea + "'," + intIdUsuario.ToString().Trim() + ",'" + strIdAplicacion.Replace("'", "''") + "','" + strHorasAnalisis.ToString().Trim().Replace("'", "''") + "','" + strHorasProgramacion.ToString().Trim().Replace("'", "''") + "','" + strTitulo.Trim().Replace("'", "''") + "')";
+                strSQL = "INSERT INTO Tareas (IdTarea,DescTarea,IdUsuario,IdAplicacion,HorasAnalisis,HorasProgramacion,Titulo) VALUES ('" + strIdTarea.Replace("'", "''") + "','" + strDescTarea + "'," + intIdUsuario.ToString().Trim() + ",'" + strIdAplicacion.Replace("'", "''") + "','" + strHorasAnalisis.Trim().Replace("'", "''") + "','" + strHorasProgramacion.Trim().Replace("'", "''") + "','" + strTitulo.Trim().Replace("'", "''") + "')";
 
                 AccesoDatos.EjecutarSQL(strSQL);
                 if (strFecha == "/  /")
-                    strSQL = "INSERT INTO HistTareas (IdTarea, IdEstado, DescApunte, IdUsuario, Fecha) VALUES ('" + strIdTarea.Replace("'", "''") + "',1,'Creación de Tarea'," + intIdUsuario.ToString().Trim() + ",Format('" + v_dtbFechaActual.ToString("dd/MM/yyyy") + "','dd/MM/yyyy'))";
+                    strSQL = "INSERT INTO HistTareas (IdTarea, IdEstado, DescApunte, IdUsuario, Fecha) VALUES ('" + strIdTarea.Replace("'", "''") + "',1,'Creación de Tarea'," + intIdUsuario.ToString().Trim() + ",Format('" + datFechaActual.ToString("dd/MM/yyyy") + "','dd/MM/yyyy'))";
                 else
                     strSQL = "INSERT INTO HistTareas (IdTarea, IdEstado, DescApunte, IdUsuario, Fecha) VALUES ('" + strIdTarea.Replace("'", "''") + "',1,'Creación de Tarea'," + intIdUsuario.ToString().Trim() + ",Format('" + strFecha.Replace("'", "''") + "','dd/MM/yyyy'))";
 
