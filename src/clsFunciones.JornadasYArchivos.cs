@@ -268,16 +268,16 @@ namespace Duty
             FileStream objFileStream = new FileStream(pstrPathFileName + pstrFileName, FileMode.Open, FileAccess.Read);
             // The buffer length comes from the stream length; files over int.MaxValue bytes would
             // overflow Convert.ToInt32 in the read below.
-            byte[] parrBytes = new byte[objFileStream.Length];
+            byte[] arrBytes = new byte[objFileStream.Length];
 
             // Leer el archivo
-            objFileStream.Read(parrBytes, 0, Convert.ToInt32(objFileStream.Length));
+            objFileStream.Read(arrBytes, 0, Convert.ToInt32(objFileStream.Length));
             // The read result is not checked, so a short read leaves trailing zero bytes in the
             // buffer.
             objFileStream.Close();
 
             // Devolver el código en Base64 formateado para usar en una página HTML
-            return ("data:image/png;base64," + Convert.ToBase64String(parrBytes, Base64FormattingOptions.None));
+            return ("data:image/png;base64," + Convert.ToBase64String(arrBytes, Base64FormattingOptions.None));
         }
 
         /// <summary>
@@ -299,7 +299,7 @@ namespace Duty
         /// Same rule as CheckPathEndsBackslash but for URL-style paths: "dir" becomes "dir/" and ""
         /// stays "".
         /// </summary>
-        public static string CheckPathEndsSash(string pstrPath)
+        public static string CheckPathEndsSlash(string pstrPath)
         {
             // Comprobar que el path finaliza con '/'
             if (pstrPath != string.Empty && !pstrPath.EndsWith("/"))
@@ -316,8 +316,7 @@ namespace Duty
         {
             // Determina si el sistema tiene una intrfaz de red activa.
             // NO indica si esta dispone de conexin a Internet ni la validez de cualquier otro proxy configurado en la mquina
-            bool blnNetworkAvaiable = NetworkInterface.GetIsNetworkAvailable();
-            return(blnNetworkAvaiable);
+            return NetworkInterface.GetIsNetworkAvailable();
         }
 
         public static void GetFileFromHttp(string pstrHttpDir, string pstrFilename, string pstrPathFilename)
@@ -344,11 +343,11 @@ namespace Duty
                     objWebClient.Proxy = objWebProxyActive;
                 }
                 // The whole response is held in memory before it is written to disk.
-                byte[] parrBytes = objWebClient.DownloadData(pstrHttpDir);
+                byte[] arrBytes = objWebClient.DownloadData(pstrHttpDir);
                 objWebClient.Dispose();
 
                 // Guardar el array completo en disco
-                if (!SaveArrayBytesToFile(parrBytes, parrBytes.Length, pstrPathFilename, pstrFilename))
+                if (!SaveArrayBytesToFile(arrBytes, arrBytes.Length, pstrPathFilename, pstrFilename))
                 {
                     throw new ApplicationException("Failed to save file");
                 }
