@@ -385,19 +385,19 @@ namespace Duty
         /// Updates the unproductive text and time of an existing ImprodTarea row for the task and
         /// day.
         /// </summary>
-        public static void GrabarTextoImprodDiarioTarea (string strIdTarea, string strFecha, string strDescDetalle,string strTiempo)
+        public static void GrabarTextoImprodDiarioTarea (string strIdTarea, string strFecha, string strDescImprod,string strTiempo)
         {          
             DataTable tbl=new DataTable();
             clsAccesoDatos objAccesoDatos=null;
                     
             try
             {
-                strDescDetalle=strDescDetalle.Replace("'","''");
+                strDescImprod=strDescImprod.Replace("'","''");
                 strIdTarea=EscaparSQL(strIdTarea);
                 strFecha=EscaparSQL(strFecha);
                 strTiempo=EscaparSQL(strTiempo);
                 objAccesoDatos=new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor,clsFunciones.gtypAccesoDatos.gstrBaseDatos,Application.StartupPath + @"\BD\",clsFunciones.gtypAccesoDatos.gstrSistemaBD,clsFunciones.gtypAccesoDatos.gstrUsuario,clsFunciones.gtypAccesoDatos.gstrContrasena);                              
-                string strSQL="UPDATE ImprodTarea SET DescImprod='" + strDescDetalle + "', Tiempo='" + strTiempo + "' WHERE IdTarea='" + strIdTarea + "' AND Format(Fecha,'dd/MM/yyyy')=Format('" + strFecha + "','dd/MM/yyyy') AND IdUsuario=" + gtypUsuarioActivo.gintIdUsuario.ToString();
+                string strSQL="UPDATE ImprodTarea SET DescImprod='" + strDescImprod + "', Tiempo='" + strTiempo + "' WHERE IdTarea='" + strIdTarea + "' AND Format(Fecha,'dd/MM/yyyy')=Format('" + strFecha + "','dd/MM/yyyy') AND IdUsuario=" + gtypUsuarioActivo.gintIdUsuario.ToString();
 
                 objAccesoDatos.EjecutarSQL(strSQL);                        
                 objAccesoDatos.Conexion.Close();
@@ -652,7 +652,7 @@ namespace Duty
         /// </summary>
         public static string CargarAvisosCaducados(int pintIdUsuario)
         {
-            string strIzquierda = "";
+            string strAvisos = "";
             DataTable tblAvisosCaducados;
             try
             {
@@ -663,12 +663,12 @@ namespace Duty
                     {
                         // This fails if FechaLimite is null, and the whole list then falls back to
                         // an empty string.
-                        strIzquierda += Convert.ToDateTime(drwAvisos["FechaLimite"]).ToString("dd/MM/yyyy");
-                        strIzquierda += " -- ";
-                        strIzquierda += drwAvisos["TextoAviso"].ToString().Trim() + "\r\n";
+                        strAvisos += Convert.ToDateTime(drwAvisos["FechaLimite"]).ToString("dd/MM/yyyy");
+                        strAvisos += " -- ";
+                        strAvisos += drwAvisos["TextoAviso"].ToString().Trim() + "\r\n";
                     }
                 }
-                return strIzquierda;
+                return strAvisos;
             }
             catch (Exception ex)
             {
@@ -681,7 +681,7 @@ namespace Duty
         /// </summary>
         public static string CargarAvisosSinCaducar(int pintIdUsuario)
         {
-            string strIzquierda = "";
+            string strAvisos = "";
             DataTable tblAvisosSinCaducar;
             try
             {
@@ -690,12 +690,12 @@ namespace Duty
                 {
                     foreach (DataRow drwAvisos in tblAvisosSinCaducar.Rows)
                     {
-                        strIzquierda += Convert.ToDateTime(drwAvisos["FechaLimite"]).ToString("dd/MM/yyyy");
-                        strIzquierda += " -- ";
-                        strIzquierda += drwAvisos["TextoAviso"].ToString().Trim() + "\r\n";
+                        strAvisos += Convert.ToDateTime(drwAvisos["FechaLimite"]).ToString("dd/MM/yyyy");
+                        strAvisos += " -- ";
+                        strAvisos += drwAvisos["TextoAviso"].ToString().Trim() + "\r\n";
                     }
                 }
-                return strIzquierda;
+                return strAvisos;
             }
             catch (Exception ex)
             {

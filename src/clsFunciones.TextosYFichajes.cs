@@ -38,11 +38,11 @@ namespace Duty
             }
         }
 
-        public static void CargarTextoTareaImprodDiario(string strIdTarea, string strFecha, ref string strDescDetalle, ref string strTiempo)
+        public static void CargarTextoTareaImprodDiario(string strIdTarea, string strFecha, ref string strDescImprod, ref string strTiempo)
         {
             // Both outputs are cleared first, so a missing row or an error leaves them empty
             // rather than stale.
-            strDescDetalle = "";
+            strDescImprod = "";
             strTiempo = "";
             clsAccesoDatos objDatos = null;
             try
@@ -54,7 +54,7 @@ namespace Duty
                 objDatos.DatosRetorno.Read();
                 if (objDatos.DatosRetorno.HasRows)
                 {
-                    strDescDetalle = objDatos.DatosRetorno["DescImprod"].ToString().Trim();
+                    strDescImprod = objDatos.DatosRetorno["DescImprod"].ToString().Trim();
                     strTiempo = objDatos.DatosRetorno["Tiempo"].ToString().Trim();
                 }
                 objDatos.Conexion.Close();
@@ -102,7 +102,7 @@ namespace Duty
                 objDatos = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
                 // strIdTarea is trimmed before it is escaped, so surrounding spaces do not stop a
                 // match. A null strIdTarea throws here, inside the try.
-                string strSQL = "SELECT DescTarea FROM Tareas WHERE IdTarea='" + EscaparComillas(strIdTarea.ToString().Trim()) + "'";
+                string strSQL = "SELECT DescTarea FROM Tareas WHERE IdTarea='" + EscaparComillas(strIdTarea.Trim()) + "'";
                 objDatos.EjecutarSQL(strSQL);
                 objDatos.DatosRetorno.Read();
                 if (objDatos.DatosRetorno.HasRows)
@@ -134,7 +134,7 @@ namespace Duty
             try
             {
                 objDatos = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
-                string strSQL = "SELECT HorasAnalisis FROM Tareas WHERE IdTarea='" + EscaparComillas(strIdTarea.ToString().Trim()) + "'";
+                string strSQL = "SELECT HorasAnalisis FROM Tareas WHERE IdTarea='" + EscaparComillas(strIdTarea.Trim()) + "'";
                 objDatos.EjecutarSQL(strSQL);
                 objDatos.DatosRetorno.Read();
                 if (objDatos.DatosRetorno.HasRows)
@@ -175,7 +175,7 @@ namespace Duty
             try
             {
                 objDatos = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
-                string strSQL = "SELECT HorasProgramacion FROM Tareas WHERE IdTarea='" + EscaparComillas(strIdTarea.ToString().Trim()) + "'";
+                string strSQL = "SELECT HorasProgramacion FROM Tareas WHERE IdTarea='" + EscaparComillas(strIdTarea.Trim()) + "'";
                 objDatos.EjecutarSQL(strSQL);
                 objDatos.DatosRetorno.Read();
                 if (objDatos.DatosRetorno.HasRows)
