@@ -148,58 +148,58 @@ namespace Duty
 
 		private DataTable BuscarTareas()
 		{
-			clsAccesoDatos clsAccesoDatos = null;
-			DataTable dataTable = new DataTable();
+			clsAccesoDatos objAccesoDatos = null;
+			DataTable dtbTareas = new DataTable();
 			try
 			{
-				clsAccesoDatos = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
-				string text = "";
+				objAccesoDatos = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
+				string strCondicion = "";
 				if (txtTexto.Text.Trim().Length > 0)
 				{
 					// Each space-separated word becomes its own LIKE clause joined with AND, so a
 					// task matches only if its description contains every word, in any order.
 					// Doubled single quotes keep a quote inside a word from ending the SQL string
 					// literal.
-					string[] array = txtTexto.Text.Trim().Split(Convert.ToChar(" "));
-					for (int i = 0; i < array.Length; i++)
+					string[] matTextos = txtTexto.Text.Trim().Split(Convert.ToChar(" "));
+					for (int i = 0; i < matTextos.Length; i++)
 					{
-						text = text + "AND DescTarea LIKE '%" + array[i].Trim().Replace("'", "''") + "%' ";
+						strCondicion = strCondicion + "AND DescTarea LIKE '%" + matTextos[i].Trim().Replace("'", "''") + "%' ";
 					}
 				}
 				if (txtIdTarea.Text.Trim().Length > 0)
 				{
-					text = text + "AND IdTarea LIKE '%" + txtIdTarea.Text.Trim().Replace("'", "''") + "%' ";
+					strCondicion = strCondicion + "AND IdTarea LIKE '%" + txtIdTarea.Text.Trim().Replace("'", "''") + "%' ";
 				}
 				// This test reads the combo's text rather than its index. The blank first entry
 				// added by CargarComboAplicaciones shows empty text, so choosing it adds no
 				// application filter.
 				if (cmbAplicaciones.Text.Trim().Length > 0)
 				{
-					text = text + "AND IdAplicacion = '" + ((clsCodigoItem)cmbAplicaciones.SelectedItem).Codigo.Trim().Replace("'", "''") + "' ";
+					strCondicion = strCondicion + "AND IdAplicacion = '" + ((clsCodigoItem)cmbAplicaciones.SelectedItem).Codigo.Trim().Replace("'", "''") + "' ";
 				}
 				// Every filter fragment begins with "AND", so the fragments can be appended after
 				// the fixed join condition in any combination, including none.
-				string sSQL = "SELECT IdTarea, DescTarea, Usuarios.NomUsuario as NomUsuario FROM Tareas, Usuarios WHERE Tareas.IdUsuario = Usuarios.IdUsuario " + text + " ORDER BY IdTarea ASC";
-				clsAccesoDatos.EjecutarSQL(sSQL);
+				string sSQL = "SELECT IdTarea, DescTarea, Usuarios.NomUsuario as NomUsuario FROM Tareas, Usuarios WHERE Tareas.IdUsuario = Usuarios.IdUsuario " + strCondicion + " ORDER BY IdTarea ASC";
+				objAccesoDatos.EjecutarSQL(sSQL);
 				// When the query returns no rows this method returns null rather than an empty
 				// table, and the caller treats null as an empty grid.
-				if (clsAccesoDatos.DatosRetorno.HasRows)
+				if (objAccesoDatos.DatosRetorno.HasRows)
 				{
-					dataTable.Load(clsAccesoDatos.DatosRetorno);
-					clsAccesoDatos.Conexion.Close();
-					return dataTable;
+					dtbTareas.Load(objAccesoDatos.DatosRetorno);
+					objAccesoDatos.Conexion.Close();
+					return dtbTareas;
 				}
-				clsAccesoDatos.Conexion.Close();
+				objAccesoDatos.Conexion.Close();
 				return null;
 			}
 			catch (Exception ex)
 			{
 				MessageBox.Show(ex.Message, Application.ProductName + " " + clsFunciones.gtypDatosAplicacion.gstrVersion, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-				// If the data-access constructor itself threw, clsAccesoDatos is still null at
+				// If the data-access constructor itself threw, objAccesoDatos is still null at
 				// this point.
-				if (clsAccesoDatos != null)
+				if (objAccesoDatos != null)
 				{
-					clsAccesoDatos.Conexion.Close();
+					objAccesoDatos.Conexion.Close();
 				}
 				return null;
 			}
@@ -220,31 +220,31 @@ namespace Duty
 		{
 			try
 			{
-				clsAccesoDatos clsAccesoDatos = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
+				clsAccesoDatos objAccesoDatos = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
 				string sSQL = "SELECT IdAplicacion, DescAplicacion FROM Aplicacion ORDER BY DescAplicacion ASC";
-				clsAccesoDatos.EjecutarSQL(sSQL);
+				objAccesoDatos.EjecutarSQL(sSQL);
 				pobjCombo.Items.Clear();
-				if (clsAccesoDatos.DatosRetorno.HasRows)
+				if (objAccesoDatos.DatosRetorno.HasRows)
 				{
 					// The blank entry comes before the database rows so that index 0 always means
 					// "no application". It is added only when the table returns rows.
 					if (pbolLineaVacia)
 					{
-						clsCodigoItem value = new clsCodigoItem
+						clsCodigoItem objItem = new clsCodigoItem
 						{
 							Codigo = "0",
 							Descripcion = ""
 						};
-						pobjCombo.Items.Add(value);
+						pobjCombo.Items.Add(objItem);
 					}
-					while (clsAccesoDatos.DatosRetorno.Read())
+					while (objAccesoDatos.DatosRetorno.Read())
 					{
-						clsCodigoItem value = new clsCodigoItem
+						clsCodigoItem objItem = new clsCodigoItem
 						{
-							Codigo = clsAccesoDatos.DatosRetorno["IdAplicacion"].ToString(),
-							Descripcion = clsAccesoDatos.DatosRetorno["DescAplicacion"].ToString()
+							Codigo = objAccesoDatos.DatosRetorno["IdAplicacion"].ToString(),
+							Descripcion = objAccesoDatos.DatosRetorno["DescAplicacion"].ToString()
 						};
-						pobjCombo.Items.Add(value);
+						pobjCombo.Items.Add(objItem);
 					}
 				}
 			}
@@ -306,14 +306,14 @@ namespace Duty
 				}
 				// The file name holds year, month and day with no zero padding, so every report
 				// made on the same day uses the same file and replaces the previous one.
-				string text = "InfTar" + DateTime.Now.Year.ToString().Trim() + DateTime.Now.Month.ToString().Trim() + DateTime.Now.Day.ToString().Trim() + ".htm";
+				string strNombreDoc = "InfTar" + DateTime.Now.Year.ToString().Trim() + DateTime.Now.Month.ToString().Trim() + DateTime.Now.Day.ToString().Trim() + ".htm";
 				// The old file is deleted first because AppendText would otherwise add this report
 				// after the previous one's closing tags.
-				if (File.Exists(Application.StartupPath + "\\Informes\\" + text))
+				if (File.Exists(Application.StartupPath + "\\Informes\\" + strNombreDoc))
 				{
-					File.Delete(Application.StartupPath + "\\Informes\\" + text);
+					File.Delete(Application.StartupPath + "\\Informes\\" + strNombreDoc);
 				}
-				StreamWriter streamWriter = File.AppendText(Application.StartupPath + "\\Informes\\" + text);
+				StreamWriter streamWriter = File.AppendText(Application.StartupPath + "\\Informes\\" + strNombreDoc);
 				streamWriter.WriteLine("<html><head>");
 				streamWriter.WriteLine("<meta http-equiv='Content-Type' content='text/html; charset=utf-8' />");
 				streamWriter.WriteLine("<title>" + clsFunciones.ObtenerTraduccion(247) + "</title></head>");
@@ -325,28 +325,28 @@ namespace Duty
 				streamWriter.WriteLine("<p align='left'>");
 				// Optional logos are embedded only if their file exists. The Duty logo below is
 				// embedded without that check.
-				string text2 = Application.StartupPath + "\\" + clsFunciones.ObtenerLogoPrincipal();
-				if (File.Exists(text2))
+				string strFicheroLogo = Application.StartupPath + "\\" + clsFunciones.ObtenerLogoPrincipal();
+				if (File.Exists(strFicheroLogo))
 				{
 					// Images are written inline as base64 so the single .htm file shows them
 					// without the image files alongside it.
-					string text3 = clsFunciones.ConvertImageFileToBase64HTML(Path.GetFileName(text2), Path.GetDirectoryName(text2));
-					streamWriter.WriteLine("<img alt='Embedded Image' src='" + text3 + "' />");
+					string strImagenLogo = clsFunciones.ConvertImageFileToBase64HTML(Path.GetFileName(strFicheroLogo), Path.GetDirectoryName(strFicheroLogo));
+					streamWriter.WriteLine("<img alt='Embedded Image' src='" + strImagenLogo + "' />");
 				}
 				streamWriter.WriteLine("</td>");
 				streamWriter.WriteLine("<td width='33%' valign='top' colspan='3' style='font-size: 12 pt'>");
 				streamWriter.WriteLine("<p align='center'>");
-				string text4 = Application.StartupPath + "\\" + clsFunciones.ObtenerLogoCentral();
-				if (File.Exists(text4))
+				string strFicheroEmpresa = Application.StartupPath + "\\" + clsFunciones.ObtenerLogoCentral();
+				if (File.Exists(strFicheroEmpresa))
 				{
-					string text5 = clsFunciones.ConvertImageFileToBase64HTML(Path.GetFileName(text4), Path.GetDirectoryName(text4));
-					streamWriter.WriteLine("<img alt='Embedded Image' src='" + text5 + "' />");
+					string strImagenEmpresa = clsFunciones.ConvertImageFileToBase64HTML(Path.GetFileName(strFicheroEmpresa), Path.GetDirectoryName(strFicheroEmpresa));
+					streamWriter.WriteLine("<img alt='Embedded Image' src='" + strImagenEmpresa + "' />");
 				}
 				streamWriter.WriteLine("</td>");
 				streamWriter.WriteLine("<td width='33%' valign='top' colspan='3' style='font-size: 12 pt'>");
 				streamWriter.WriteLine("<p align='right'>");
-				string text6 = clsFunciones.ConvertImageFileToBase64HTML("LogoDuty.png", Application.StartupPath + "\\Iconos\\");
-				streamWriter.WriteLine("<img alt='Embedded Image' src='" + text6 + "' />");
+				string strImagenDuty = clsFunciones.ConvertImageFileToBase64HTML("LogoDuty.png", Application.StartupPath + "\\Iconos\\");
+				streamWriter.WriteLine("<img alt='Embedded Image' src='" + strImagenDuty + "' />");
 				streamWriter.WriteLine("</td>");
 				streamWriter.WriteLine("</tr>");
 				streamWriter.WriteLine("</table>");
@@ -377,30 +377,29 @@ namespace Duty
 					streamWriter.WriteLine("<tr>");
 					streamWriter.WriteLine("<td width='100%' valign='top' colspan='3' bordercolor='#000000'>");
 					streamWriter.WriteLine("<b><u>" + clsFunciones.ObtenerTraduccion(262) + "</b></u><br><br>");
-					DataTable dataTable = default(DataTable);
-					dataTable = clsFunciones.ObtenerHistoricoTarea(grdResultado.SelectedRows[0].Cells[0].Value.ToString().Trim());
+					DataTable dtbHistorico = clsFunciones.ObtenerHistoricoTarea(grdResultado.SelectedRows[0].Cells[0].Value.ToString().Trim());
 					// This loop has no null check, so it relies on ObtenerHistoricoTarea returning
 					// a table even when the task has no history.
-					foreach (DataRow dataRow in dataTable.Rows)
+					foreach (DataRow dtbFilaHistorico in dtbHistorico.Rows)
 					{
-						streamWriter.WriteLine("<b>" + WebUtility.HtmlEncode(dataRow["FechaEstado"].ToString().Trim()) + "</b> (<b>" + WebUtility.HtmlEncode(dataRow["DescEstado"].ToString().Trim()) + "</b>) " + WebUtility.HtmlEncode(dataRow["DescApunte"].ToString().Trim()) + "<br><br>");
+						streamWriter.WriteLine("<b>" + WebUtility.HtmlEncode(dtbFilaHistorico["FechaEstado"].ToString().Trim()) + "</b> (<b>" + WebUtility.HtmlEncode(dtbFilaHistorico["DescEstado"].ToString().Trim()) + "</b>) " + WebUtility.HtmlEncode(dtbFilaHistorico["DescApunte"].ToString().Trim()) + "<br><br>");
 					}
 					streamWriter.WriteLine("</td></tr>");
 				}
-				DataTable dataTable2 = clsFunciones.ObtenerDetallesTarea(grdResultado.SelectedRows[0].Cells[0].Value.ToString().Trim());
+				DataTable dtbDetalles = clsFunciones.ObtenerDetallesTarea(grdResultado.SelectedRows[0].Cells[0].Value.ToString().Trim());
 				// One pair of table rows is written per detail record: a date and user row, then a
 				// description and unproductive-time row. The section tickboxes only hide parts
 				// inside that pair.
-				foreach (DataRow dataRow2 in dataTable2.Rows)
+				foreach (DataRow dtbFilaDetalle in dtbDetalles.Rows)
 				{
 					streamWriter.WriteLine("<tr>");
-					streamWriter.WriteLine("<td width='1%' valign='top' bordercolor='#C0C0C0'><p align='center'><b>" + WebUtility.HtmlEncode(dataRow2["FechaDetalle"].ToString().Trim()) + "</b></p></td>");
+					streamWriter.WriteLine("<td width='1%' valign='top' bordercolor='#C0C0C0'><p align='center'><b>" + WebUtility.HtmlEncode(dtbFilaDetalle["FechaDetalle"].ToString().Trim()) + "</b></p></td>");
 					streamWriter.WriteLine("<td width='99%' valign='top' bordercolor='#000000'>");
 					if (chkTiempoImputado.Checked)
 					{
-						streamWriter.WriteLine(clsFunciones.ObtenerTraduccion(188) + ": <b>" + WebUtility.HtmlEncode(dataRow2["Tiempo"].ToString().Trim()) + "</b> -- ");
+						streamWriter.WriteLine(clsFunciones.ObtenerTraduccion(188) + ": <b>" + WebUtility.HtmlEncode(dtbFilaDetalle["Tiempo"].ToString().Trim()) + "</b> -- ");
 					}
-					streamWriter.WriteLine(clsFunciones.ObtenerTraduccion(4) + ": <b>" + WebUtility.HtmlEncode(clsFunciones.ObtenerNombreUsuario(dataRow2["IdUsuario"].ToString().Trim())) + "</b>");
+					streamWriter.WriteLine(clsFunciones.ObtenerTraduccion(4) + ": <b>" + WebUtility.HtmlEncode(clsFunciones.ObtenerNombreUsuario(dtbFilaDetalle["IdUsuario"].ToString().Trim())) + "</b>");
 					streamWriter.WriteLine("</td>");
 					streamWriter.WriteLine("</tr>");
 					streamWriter.WriteLine("<tr>");
@@ -410,26 +409,26 @@ namespace Duty
 						streamWriter.WriteLine("<p align='left'><b><u>" + clsFunciones.ObtenerTraduccion(116) + "</b></u><br><br>");
 						// Line breaks are turned into <br> after encoding. Done before encoding,
 						// the tags would be escaped and shown as text.
-						streamWriter.WriteLine(WebUtility.HtmlEncode(dataRow2["DescDetalle"].ToString().Trim()).Replace("\n", "<br>") + "</p><br>");
+						streamWriter.WriteLine(WebUtility.HtmlEncode(dtbFilaDetalle["DescDetalle"].ToString().Trim()).Replace("\n", "<br>") + "</p><br>");
 					}
 					if (chkImprod.Checked)
 					{
-						DataTable dataTable3 = default(DataTable);
+						DataTable dtbImproductividad = default(DataTable);
 						// Unproductive time is looked up per detail record using that record's
 						// date, task and user, and IdUsuario must parse as an int.
-						dataTable3 = clsFunciones.ObtenerImproductividadporTareayDia(dataRow2["FechaDetalle"].ToString().Trim(), grdResultado.SelectedRows[0].Cells[0].Value.ToString().Trim(), Convert.ToInt32(dataRow2["IdUsuario"].ToString().Trim()));
-						if (dataTable3.Rows.Count > 0)
+						dtbImproductividad = clsFunciones.ObtenerImproductividadporTareayDia(dtbFilaDetalle["FechaDetalle"].ToString().Trim(), grdResultado.SelectedRows[0].Cells[0].Value.ToString().Trim(), Convert.ToInt32(dtbFilaDetalle["IdUsuario"].ToString().Trim()));
+						if (dtbImproductividad.Rows.Count > 0)
 						{
 							streamWriter.WriteLine("<p align='left'><b><u>" + clsFunciones.ObtenerTraduccion(245) + "</b></u><br><br>");
-							foreach (DataRow dataRow3 in dataTable3.Rows)
+							foreach (DataRow dtbFilaImproductividad in dtbImproductividad.Rows)
 							{
 								// The time-booked tickbox also controls the time shown for each
 								// unproductive entry, not just for each detail record.
 								if (chkTiempoImputado.Checked)
 								{
-									streamWriter.WriteLine(clsFunciones.ObtenerTraduccion(256) + ": <b>" + WebUtility.HtmlEncode(dataRow3["Tiempo"].ToString().Trim()) + "</b><br><br>");
+									streamWriter.WriteLine(clsFunciones.ObtenerTraduccion(256) + ": <b>" + WebUtility.HtmlEncode(dtbFilaImproductividad["Tiempo"].ToString().Trim()) + "</b><br><br>");
 								}
-								streamWriter.WriteLine(WebUtility.HtmlEncode(dataRow3["DescImprod"].ToString().Trim()).Replace("\n", "<br>") + "<br>");
+								streamWriter.WriteLine(WebUtility.HtmlEncode(dtbFilaImproductividad["DescImprod"].ToString().Trim()).Replace("\n", "<br>") + "<br>");
 							}
 						}
 					}
@@ -445,13 +444,11 @@ namespace Duty
 				// The writer must be closed before the file is opened so the viewer reads the
 				// full, flushed content.
 				streamWriter.Close();
-				Process process = new Process();
 				ProcessStartInfo processStartInfo = new ProcessStartInfo();
-				processStartInfo.FileName = Application.StartupPath + "\\Informes\\" + text;
+				processStartInfo.FileName = Application.StartupPath + "\\Informes\\" + strNombreDoc;
 				// The "Open" verb hands the .htm file to the shell's default handler, which is
 				// normally the browser.
 				processStartInfo.Verb = "Open";
-				process.StartInfo = processStartInfo;
 				clsFunciones.AbrirEnEscritorio(processStartInfo);
 			}
 			catch (Exception ex)
