@@ -283,12 +283,12 @@ namespace Duty
         {
             string strNombreArchivo;
             StreamWriter objInfTar;
-            string strImagenLogoPrincipal;
-            string strRutaImagenCabecera;
-            string strImagenLogoCentral;
-            string strRutaImagenMedio;
+            string strRutaLogoPrincipal;
+            string strHtmlLogoPrincipal;
+            string strRutaLogoCentral;
+            string strHtmlLogoCentral;
             string strImagenLogoDuty;
-            string strRutaLogoDuty;
+            string strHtmlLogoDuty;
             System.Diagnostics.Process objProcessMain;
 
             try
@@ -324,14 +324,14 @@ namespace Duty
                 objInfTar.WriteLine("<p align='left'>");
 
                 // ---- Carga la imagen en el Header
-                strImagenLogoPrincipal = Application.StartupPath + "\\" + clsFunciones.ObtenerLogoPrincipal();
+                strRutaLogoPrincipal = Application.StartupPath + "\\" + clsFunciones.ObtenerLogoPrincipal();
                 // A configured logo is embedded only if its file exists. Otherwise its table cell
                 // is left empty.
-                if (File.Exists(strImagenLogoPrincipal))
+                if (File.Exists(strRutaLogoPrincipal))
                 {
-                    strRutaImagenCabecera = clsFunciones.ConvertImageFileToBase64HTML(Path.GetFileName(strImagenLogoPrincipal), Path.GetDirectoryName(strImagenLogoPrincipal));
-                    objInfTar.WriteLine("<img alt='Embedded Image' src='" + strRutaImagenCabecera + "' />");
-                    strRutaImagenCabecera = null;
+                    strHtmlLogoPrincipal = clsFunciones.ConvertImageFileToBase64HTML(Path.GetFileName(strRutaLogoPrincipal), Path.GetDirectoryName(strRutaLogoPrincipal));
+                    objInfTar.WriteLine("<img alt='Embedded Image' src='" + strHtmlLogoPrincipal + "' />");
+                    strHtmlLogoPrincipal = null;
                 }
 
                 objInfTar.WriteLine("</td>");
@@ -339,12 +339,12 @@ namespace Duty
                 objInfTar.WriteLine("<p align='center'>");
 
                 // ---- Carga la imagen en el Header
-                strImagenLogoCentral = Application.StartupPath + "\\" + clsFunciones.ObtenerLogoCentral();
-                if (File.Exists(strImagenLogoCentral))
+                strRutaLogoCentral = Application.StartupPath + "\\" + clsFunciones.ObtenerLogoCentral();
+                if (File.Exists(strRutaLogoCentral))
                 {
-                    strRutaImagenMedio = clsFunciones.ConvertImageFileToBase64HTML(Path.GetFileName(strImagenLogoCentral), Path.GetDirectoryName(strImagenLogoCentral));
-                    objInfTar.WriteLine("<img alt='Embedded Image' src='" + strRutaImagenMedio + "' />");
-                    strRutaImagenMedio = null;
+                    strHtmlLogoCentral = clsFunciones.ConvertImageFileToBase64HTML(Path.GetFileName(strRutaLogoCentral), Path.GetDirectoryName(strRutaLogoCentral));
+                    objInfTar.WriteLine("<img alt='Embedded Image' src='" + strHtmlLogoCentral + "' />");
+                    strHtmlLogoCentral = null;
                 }
 
                 objInfTar.WriteLine("</td>");
@@ -353,8 +353,8 @@ namespace Duty
 
                 // ---- Carga la imagen en el Header
                 strImagenLogoDuty = "LogoDuty.png";
-                strRutaLogoDuty = clsFunciones.ConvertImageFileToBase64HTML(strImagenLogoDuty, Application.StartupPath + "\\Iconos\\");
-                objInfTar.WriteLine("<img alt='Embedded Image' src='" + strRutaLogoDuty + "' /></p>");
+                strHtmlLogoDuty = clsFunciones.ConvertImageFileToBase64HTML(strImagenLogoDuty, Application.StartupPath + "\\Iconos\\");
+                objInfTar.WriteLine("<img alt='Embedded Image' src='" + strHtmlLogoDuty + "' /></p>");
 
                 objInfTar.WriteLine("</td>");
                 objInfTar.WriteLine("</tr>");
@@ -499,8 +499,7 @@ namespace Duty
             string strInformacion;
             bool bolPrimeraVez;
             bool bolEsJornadaLaboral;
-            short intDuracionJornada;
-            string strDuracionJornada;
+            short intIdTipoJornada;
             string strTiempoDiaImputado;
             string strTiempoImproductivo;
             string strTiempoImproductivoTareas;
@@ -528,8 +527,7 @@ namespace Duty
             bolPrimeraVez = false;
 
             // ---- Inicializacón de valores
-            intDuracionJornada = 0;
-            strDuracionJornada = "00:00";
+            intIdTipoJornada = 0;
             strTiempoDiaImputado = "00:00";
             strTiempoImproductivo = "00:00";
             strTiempoImproductivoTareas = "00:00";
@@ -579,8 +577,8 @@ namespace Duty
                     this.mobjAnalisis.DiasLaborables += 1;
                     // For a working day the returned id is used as the workday type. It selects
                     // the expected hours here, in the short-hours check and in the scoring.
-                    intDuracionJornada = Convert.ToInt16(strIdTipoJornada);
-                    this.mobjAnalisis.HorasLaborables = clsFunciones.SumarTiempo(this.mobjAnalisis.HorasLaborables, clsFunciones.ObtenerHorasTipoJornada(intDuracionJornada, intIdUsuario));
+                    intIdTipoJornada = Convert.ToInt16(strIdTipoJornada);
+                    this.mobjAnalisis.HorasLaborables = clsFunciones.SumarTiempo(this.mobjAnalisis.HorasLaborables, clsFunciones.ObtenerHorasTipoJornada(intIdTipoJornada, intIdUsuario));
                
                     bolEsJornadaLaboral = true;
                 }
@@ -610,8 +608,8 @@ namespace Duty
                             if (clsFunciones.ObtenerDiaSemanaLaborable((short)datFecha.DayOfWeek, intIdUsuario) == true)
                             {
                                 this.mobjAnalisis.DiasLaborables += 1;
-                                intDuracionJornada = 1;
-                                this.mobjAnalisis.HorasLaborables = clsFunciones.SumarTiempo(this.mobjAnalisis.HorasLaborables, clsFunciones.ObtenerHorasTipoJornada(intDuracionJornada, intIdUsuario));
+                                intIdTipoJornada = 1;
+                                this.mobjAnalisis.HorasLaborables = clsFunciones.SumarTiempo(this.mobjAnalisis.HorasLaborables, clsFunciones.ObtenerHorasTipoJornada(intIdTipoJornada, intIdUsuario));
                     
                                 bolEsJornadaLaboral = true;
                             }
@@ -635,29 +633,29 @@ namespace Duty
                     {
                         objFichajesDia = clsFunciones.ObtenerPresenciaDeUnDia(datFecha.ToString("dd/MM/yyyy"), intIdUsuario);
 
-                        int valRet = objFichajesDia.Rows.Count;
+                        int intFichajes = objFichajesDia.Rows.Count;
 
-                        if (valRet == 0)
+                        if (intFichajes == 0)
                             this.mobjAnalisis.ListaErrores += datFecha.ToString("dd/MM/yyyy") + " --- " + clsFunciones.ObtenerTraduccion(301) + "\n\n";
                         else
                         {
                             // An odd number of clock records means at least one in or out mark is
                             // unpaired.
-                            if (valRet % 2 != 0)
+                            if (intFichajes % 2 != 0)
                                 this.mobjAnalisis.ListaErrores += datFecha.ToString("dd/MM/yyyy") + " --- " + clsFunciones.ObtenerTraduccion(302) + "\n\n";
                         }
                         
                         objTareasDia = clsFunciones.ObtenerTareasDeUnDia(datFecha.ToString("dd/MM/yyyy"), intIdUsuario);
                         if (objTareasDia != null)
                         {
-                            foreach (DataRow Row in objTareasDia.Rows)
+                            foreach (DataRow dtbFilaTarea in objTareasDia.Rows)
                             {
-                                strIdEstadoActualTarea = clsFunciones.ObtenerIdEstadoActual(Row["IdTarea"].ToString());
+                                strIdEstadoActualTarea = clsFunciones.ObtenerIdEstadoActual(dtbFilaTarea["IdTarea"].ToString());
                                 // Only tasks in these states are compared against their estimate.
                                 if (strIdEstadoActualTarea == "3" || strIdEstadoActualTarea == "5" || strIdEstadoActualTarea == "6")   // ---- En Cancelación, En Fabricación Y Finalizadas
                                 {
-                                    strHorasAnalisis = Row["HorasAnalisis"].ToString();
-                                    strHorasProgramacion = Row["HorasProgramacion"].ToString();
+                                    strHorasAnalisis = dtbFilaTarea["HorasAnalisis"].ToString();
+                                    strHorasProgramacion = dtbFilaTarea["HorasProgramacion"].ToString();
 
                                     // Hour values stored without minutes are made into time
                                     // strings, for example "8" becomes "0008:00", so SumarTiempo
@@ -669,8 +667,8 @@ namespace Duty
                                         strHorasProgramacion = strHorasProgramacion.PadLeft(4, '0') + ":00";
 
                                     strHorasEstimadas = clsFunciones.SumarTiempo(strHorasAnalisis, strHorasProgramacion);
-                                    strTiempoImputadoTarea = clsFunciones.CalcularTiempoImputadoTarea(Row["IdTarea"].ToString());
-                                    strFechaEstimadaTarea = clsFunciones.ObtenerFechaEstadoActual(Row["IdTarea"].ToString(), intIdUsuario).ToString("dd/MM/yyyy");
+                                    strTiempoImputadoTarea = clsFunciones.CalcularTiempoImputadoTarea(dtbFilaTarea["IdTarea"].ToString());
+                                    strFechaEstimadaTarea = clsFunciones.ObtenerFechaEstadoActual(dtbFilaTarea["IdTarea"].ToString(), intIdUsuario).ToString("dd/MM/yyyy");
                                     intMinutosRealTarea = clsFunciones.ConvertirAMinutos(strTiempoImputadoTarea);
                                     intMinutosEstimadosTarea = clsFunciones.ConvertirAMinutos(strHorasEstimadas);
 
@@ -679,7 +677,7 @@ namespace Duty
                                     // of the range. For example, 600 minutes logged against a
                                     // 480-minute estimate reports an excess of 120 minutes.
                                     if (intMinutosRealTarea > intMinutosEstimadosTarea && strFechaEstimadaTarea == datFecha.ToString("dd/MM/yyyy"))
-                                        this.mobjAnalisis.ListaErrores += clsFunciones.ObtenerTraduccion(187) + ": " + Row["IdTarea"].ToString().Trim() + " --- " + clsFunciones.ObtenerTraduccion(307) + ". " + clsFunciones.ObtenerTraduccion(308) + ": " + clsFunciones.ConvertirAHora(intMinutosRealTarea - intMinutosEstimadosTarea, true) + "\n\n";
+                                        this.mobjAnalisis.ListaErrores += clsFunciones.ObtenerTraduccion(187) + ": " + dtbFilaTarea["IdTarea"].ToString().Trim() + " --- " + clsFunciones.ObtenerTraduccion(307) + ". " + clsFunciones.ObtenerTraduccion(308) + ": " + clsFunciones.ConvertirAHora(intMinutosRealTarea - intMinutosEstimadosTarea, true) + "\n\n";
                                 }
                             }
                         }
@@ -691,7 +689,7 @@ namespace Duty
 
                 // A working day whose clocked time is below the expected hours for its workday
                 // type is flagged as short.
-                if(bolEsJornadaLaboral && clsFunciones.ConvertirAMinutos(clsFunciones.CalcularTiempoTotalFichajes(datFecha.ToString("dd/MM/yyyy"), intIdUsuario)) < clsFunciones.ConvertirAMinutos(clsFunciones.ObtenerHorasTipoJornada(intDuracionJornada, intIdUsuario)))
+                if(bolEsJornadaLaboral && clsFunciones.ConvertirAMinutos(clsFunciones.CalcularTiempoTotalFichajes(datFecha.ToString("dd/MM/yyyy"), intIdUsuario)) < clsFunciones.ConvertirAMinutos(clsFunciones.ObtenerHorasTipoJornada(intIdTipoJornada, intIdUsuario)))
                     this.mobjAnalisis.ListaErrores += datFecha.ToString("dd/MM/yyyy") + " --- " + clsFunciones.ObtenerTraduccion(311) + "\n\n";
 
                 // A day's logged time is task time plus general unproductive time plus
@@ -711,7 +709,7 @@ namespace Duty
                     objDatosAnalisis.PresenciaReal = clsFunciones.CalcularTiempoTotalFichajes(datFecha.ToString("dd/MM/yyyy"), intIdUsuario);
                     // Expected hours are padded to two characters and given ":00" as minutes, so a
                     // value of 8 becomes "08:00".
-                    objDatosAnalisis.DuracionJornada = clsFunciones.ObtenerHorasTipoJornada(intDuracionJornada, intIdUsuario).ToString().PadLeft(2, '0') + ":00";
+                    objDatosAnalisis.DuracionJornada = clsFunciones.ObtenerHorasTipoJornada(intIdTipoJornada, intIdUsuario).PadLeft(2, '0') + ":00";
                     objDatosAnalisis.TiempoImputado = strTiempoDiaImputado;
                     objDatosAnalisis.Tareas = clsFunciones.ObtenerTareasDeUnDia(datFecha.ToString("dd/MM/yyyy"), intIdUsuario);
                     objDatosAnalisis.TiempoImproductivo = clsFunciones.SumarTiempo(strTiempoImproductivo, strTiempoImproductivoTareas);
