@@ -637,8 +637,9 @@ namespace Duty
 					w.WriteLine(" -- " + clsFunciones.ObtenerTraduccion(190) + ": <b>" + strTipoJornada + "</b> (" + strTipoDia + ")");
 					w.WriteLine("</td></tr>");
 
-					// This row opens only when at least one time item can be written, and line 665
-					// closes it under the same condition. The two conditions must stay identical.
+					// This row opens only when at least one time item can be written, and the matching
+					// block after the rest-time item writes its closing </td></tr> under the same
+					// condition. The two conditions must stay identical.
 					if (chkControlPresencia.Checked == true || chkTiempoImputado.Checked == true || chkImprod.Checked == true)
 					{
 						// Columna tiempos -------------------
@@ -657,15 +658,15 @@ namespace Duty
 					string strTiempoImproductivoTareas = clsFunciones.ObtenerTiempoImproductividadTareas(fecha, clsFunciones.gtypUsuarioActivo.gintIdUsuario);
 					// The "normal" time is imputed plus all unproductive time plus task
 					// unproductive time. For example 06:00 + 00:30 + 00:15 = 06:45.
-					string strTiempoImproductivo = clsFunciones.SumarTiempo(strTiempoImputado, strTiempoImproductivoTodo);
-					strTiempoImproductivo = clsFunciones.SumarTiempo(strTiempoImproductivo, strTiempoImproductivoTareas);
+					string strTiempoJustificado = clsFunciones.SumarTiempo(strTiempoImputado, strTiempoImproductivoTodo);
+					strTiempoJustificado = clsFunciones.SumarTiempo(strTiempoJustificado, strTiempoImproductivoTareas);
 					// strTiempoImproductivoTodo becomes general plus task unproductive time. It is
 					// the value printed and summed into the unproductive total.
 					strTiempoImproductivoTodo = clsFunciones.SumarTiempo(strTiempoImproductivoTodo, strTiempoImproductivoTareas);
 
 					// The totals are accumulated for every day whether or not the matching check
 					// boxes are ticked. Only their printing in the footer depends on the boxes.
-					strSumarTiempoNormal = clsFunciones.SumarTiempo(strSumarTiempoNormal, strTiempoImproductivo);
+					strSumarTiempoNormal = clsFunciones.SumarTiempo(strSumarTiempoNormal, strTiempoJustificado);
 					strSumarTiempoImproductivo = clsFunciones.SumarTiempo(strSumarTiempoImproductivo, strTiempoImproductivoTodo);
 
 					// Tiempo Imputado
@@ -673,13 +674,13 @@ namespace Duty
 					{
 						if (i > 0)
 						{
-							w.WriteLine(" -- " + clsFunciones.ObtenerTraduccion(193) + ": <b>" + strTiempoImproductivo + "</b>");
+							w.WriteLine(" -- " + clsFunciones.ObtenerTraduccion(193) + ": <b>" + strTiempoJustificado + "</b>");
 							w.WriteLine(" -- " + clsFunciones.ObtenerTraduccion(252) + ": <b>" + strTiempoImputado + "</b>");
 							i += 1;
 						}
 						else
 						{
-							w.WriteLine(clsFunciones.ObtenerTraduccion(193) + ": <b>" + strTiempoImproductivo + "</b>");
+							w.WriteLine(clsFunciones.ObtenerTraduccion(193) + ": <b>" + strTiempoJustificado + "</b>");
 							w.WriteLine(" -- " + clsFunciones.ObtenerTraduccion(252) + ": <b>" + strTiempoImputado + "</b>");
 							i += 1;
 						}
@@ -798,17 +799,17 @@ namespace Duty
 				
 				// Pie
 				w.WriteLine("<tr><td width='100%' valign='top' colspan='3'><p align='center'>");
-				w.WriteLine(clsFunciones.ObtenerTraduccion(193) + ": " + strSumarTiempoNormal.ToString());
+				w.WriteLine(clsFunciones.ObtenerTraduccion(193) + ": " + strSumarTiempoNormal);
 				if (chkImprod.Checked == true)
 				{
-					w.WriteLine(" -- " + clsFunciones.ObtenerTraduccion(270) + ": " + strSumarTiempoImproductivo.ToString()); 
+					w.WriteLine(" -- " + clsFunciones.ObtenerTraduccion(270) + ": " + strSumarTiempoImproductivo); 
 				}
 				if (chkControlPresencia.Checked == true)
 				{
 					// The clocked total and the balance appear only with presence control,
 					// although they are accumulated regardless.
-					w.WriteLine(" -- " + clsFunciones.ObtenerTraduccion(192) + ": " + strSumarTiempoImputado.ToString()); 
-					w.WriteLine(" -- " + clsFunciones.ObtenerTraduccion(269) + ": " + strSumarTiempoTotal.ToString());
+					w.WriteLine(" -- " + clsFunciones.ObtenerTraduccion(192) + ": " + strSumarTiempoImputado); 
+					w.WriteLine(" -- " + clsFunciones.ObtenerTraduccion(269) + ": " + strSumarTiempoTotal);
 				}
 				w.WriteLine("</p></td></tr>");
 				
