@@ -232,22 +232,22 @@ namespace Duty
     #region "Métodos Privados"
     void CargarComboTareas(ref ComboBox pobjCombo, bool pbolLineaVacia)
     {
-        clsAccesoDatos gobjSQLQuery;
+        clsAccesoDatos objAccesoDatos;
         clsCodigoItem typItem;
         string strCodigoAnt = "";
         try
         {
-            gobjSQLQuery = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
+            objAccesoDatos = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
             // Each task and state pair is grouped with its latest date. Rows are ordered by task,
             // newest first, so the first row of a task is its most recent state.
             string strSQL = "SELECT HistTareas.IdTarea, HistTareas.IdEstado, Max(HistTareas.Fecha) AS MaxDeFecha FROM HistTareas ";
             strSQL += "GROUP BY HistTareas.IdTarea, HistTareas.IdEstado ";
             strSQL += "ORDER BY HistTareas.IdTarea, Max(HistTareas.Fecha) DESC";
-            gobjSQLQuery.EjecutarSQL(strSQL);
+            objAccesoDatos.EjecutarSQL(strSQL);
             // Clearing first keeps a reload from duplicating items. An empty result leaves the
             // combo with no blank line either.
             pobjCombo.Items.Clear();
-            if (gobjSQLQuery.DatosRetorno.HasRows)
+            if (objAccesoDatos.DatosRetorno.HasRows)
             {
                 // The blank item (code "0", empty text) comes first, so nothing is selected by
                 // default. cmdCerrar rejects that empty text.
@@ -259,24 +259,24 @@ namespace Duty
                     pobjCombo.Items.Add(typItem);
                     typItem = null;
                 }
-                while (gobjSQLQuery.DatosRetorno.Read() == true)
+                while (objAccesoDatos.DatosRetorno.Read() == true)
                 {
-                    if (Convert.ToInt32(gobjSQLQuery.DatosRetorno["IdEstado"]) == (int)frmPrincipal.gestEstadosTarea.Desarrollada || Convert.ToInt32(gobjSQLQuery.DatosRetorno["IdEstado"]) == (int)frmPrincipal.gestEstadosTarea.Implantada)
+                    if (Convert.ToInt32(objAccesoDatos.DatosRetorno["IdEstado"]) == (int)frmPrincipal.gestEstadosTarea.Desarrollada || Convert.ToInt32(objAccesoDatos.DatosRetorno["IdEstado"]) == (int)frmPrincipal.gestEstadosTarea.Implantada)
                     {
                         // strCodigoAnt holds the last task that was taken, or rejected by state,
                         // and later rows of that task are skipped. A row that passes the state
                         // test but fails the date test does not set it, so an older Developed or
                         // Deployed row of the same task is still checked.
-                        if (gobjSQLQuery.DatosRetorno["IdTarea"].ToString().Trim() != strCodigoAnt)
+                        if (objAccesoDatos.DatosRetorno["IdTarea"].ToString().Trim() != strCodigoAnt)
                         {
                             // Only the date part is compared. A task that reached its current
                             // state after the chosen date is left out.
-                            if (clsFunciones.ObtenerFechaEstadoActual(gobjSQLQuery.DatosRetorno["IdTarea"].ToString().Trim()).Date <= Convert.ToDateTime(_strFecha))
+                            if (clsFunciones.ObtenerFechaEstadoActual(objAccesoDatos.DatosRetorno["IdTarea"].ToString().Trim()).Date <= Convert.ToDateTime(_strFecha))
                             {
-                                strCodigoAnt = gobjSQLQuery.DatosRetorno["IdTarea"].ToString().Trim();
+                                strCodigoAnt = objAccesoDatos.DatosRetorno["IdTarea"].ToString().Trim();
                                 typItem = new clsCodigoItem();
-                                typItem.Codigo = gobjSQLQuery.DatosRetorno["IdTarea"].ToString();
-                                typItem.Descripcion = gobjSQLQuery.DatosRetorno["IdTarea"].ToString();
+                                typItem.Codigo = objAccesoDatos.DatosRetorno["IdTarea"].ToString();
+                                typItem.Descripcion = objAccesoDatos.DatosRetorno["IdTarea"].ToString();
                                 pobjCombo.Items.Add(typItem);
                                 typItem = null;
                             }
@@ -284,7 +284,7 @@ namespace Duty
                     }
                     else
                     {
-                        strCodigoAnt = gobjSQLQuery.DatosRetorno["IdTarea"].ToString().Trim();
+                        strCodigoAnt = objAccesoDatos.DatosRetorno["IdTarea"].ToString().Trim();
                     }
                 }
             }

@@ -45,7 +45,7 @@ namespace Duty
         {
             try
             {
-                var Map = new JetEngine();
+                var objJetEngine = new JetEngine();
                 // Both strings carry the same password, so the compacted copy is protected by it
                 // as well.
                 string Origen = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath + "\\BD\\" + clsFunciones.gtypAccesoDatos.gstrBaseDatos +
@@ -54,7 +54,7 @@ namespace Duty
                 // tareas.mdb2.
                 string Destino = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath + "\\BD\\" + clsFunciones.gtypAccesoDatos.gstrBaseDatos + "2" +
                                  ";Jet OLEDB:Database Password=" + clsFunciones.gtypAccesoDatos.gstrContrasena;
-                Map.CompactDatabase(Origen, Destino);
+                objJetEngine.CompactDatabase(Origen, Destino);
                 MessageBox.Show(clsFunciones.ObtenerTraduccion(100), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                 // The original is deleted only after compaction succeeded; the copy then takes
                 // over its name.

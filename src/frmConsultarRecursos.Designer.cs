@@ -280,23 +280,23 @@ namespace Duty
 				ficheroInforme.WriteLine("<p align='left'>");
 				var mstrImagen = Application.StartupPath + @"\" + clsFunciones.ObtenerLogoPrincipal();
 				if (File.Exists(mstrImagen)) {
-					string MIValue = clsFunciones.ConvertImageFileToBase64HTML(System.IO.Path.GetFileName(mstrImagen), System.IO.Path.GetDirectoryName(mstrImagen));
-					ficheroInforme.WriteLine("<img alt='Embedded Image' src='" + MIValue + "' />");
+					string strImagenLogo = clsFunciones.ConvertImageFileToBase64HTML(System.IO.Path.GetFileName(mstrImagen), System.IO.Path.GetDirectoryName(mstrImagen));
+					ficheroInforme.WriteLine("<img alt='Embedded Image' src='" + strImagenLogo + "' />");
 				}
 				ficheroInforme.WriteLine("</td>");
 				ficheroInforme.WriteLine("<td width='33%' valign='top' colspan='3' style='font-size: 12 pt'>");
 				ficheroInforme.WriteLine("<p align='center'>");
 				mstrImagen = Application.StartupPath + @"\" + clsFunciones.ObtenerLogoCentral();
 				if (File.Exists(mstrImagen)) {
-					string MIValue = clsFunciones.ConvertImageFileToBase64HTML(System.IO.Path.GetFileName(mstrImagen), System.IO.Path.GetDirectoryName(mstrImagen));
-					ficheroInforme.WriteLine("<img alt='Embedded Image' src='" + MIValue + "' />");
+					string strImagenEmpresa = clsFunciones.ConvertImageFileToBase64HTML(System.IO.Path.GetFileName(mstrImagen), System.IO.Path.GetDirectoryName(mstrImagen));
+					ficheroInforme.WriteLine("<img alt='Embedded Image' src='" + strImagenEmpresa + "' />");
 				}
 				ficheroInforme.WriteLine("</td>");
 				ficheroInforme.WriteLine("<td width='33%' valign='top' colspan='3' style='font-size: 12 pt'>");
 				ficheroInforme.WriteLine("<p align='right'>");
 				mstrImagen = "LogoDuty.png";
-				string MIValueD = clsFunciones.ConvertImageFileToBase64HTML(mstrImagen, Application.StartupPath + @"\Iconos\");
-				ficheroInforme.WriteLine("<img alt='Embedded Image' src='" + MIValueD + "' />");
+				string strImagenDuty = clsFunciones.ConvertImageFileToBase64HTML(mstrImagen, Application.StartupPath + @"\Iconos\");
+				ficheroInforme.WriteLine("<img alt='Embedded Image' src='" + strImagenDuty + "' />");
 
 				ficheroInforme.WriteLine("</td>");
 				ficheroInforme.WriteLine("</tr>");

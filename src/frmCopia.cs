@@ -78,10 +78,10 @@ namespace Duty
 			{
 				if (System.IO.File.Exists(Application.StartupPath + "\\Copia\\Duty_Copia.bld") == true)
 				{
-					System.DateTime CodeCreationTime = System.IO.File.GetCreationTime(Application.StartupPath + "\\Copia\\Duty_Copia.bld");
+					System.DateTime datUltimaCopia = System.IO.File.GetCreationTime(Application.StartupPath + "\\Copia\\Duty_Copia.bld");
 					// A fixed dd/MM/yyyy HH:mm:ss format is used, independent of the current
 					// culture.
-					lblUltimaCopia.Text = CodeCreationTime.ToString("dd/MM/yyyy HH:mm:ss");
+					lblUltimaCopia.Text = datUltimaCopia.ToString("dd/MM/yyyy HH:mm:ss");
 				}
 				else
 				{

@@ -31,9 +31,7 @@ namespace Duty
         #region "Loads y otros"
         public System.Windows.Forms.DialogResult LoadForm()
         {
-            System.Windows.Forms.DialogResult functionReturnValue = default(System.Windows.Forms.DialogResult);
-            functionReturnValue = this.ShowDialog();
-            return functionReturnValue;
+            return this.ShowDialog();
         }
         #endregion        
 
@@ -130,16 +128,16 @@ namespace Duty
         {
             //Cargar el combo Teclas
             try {
-                clsAccesoDatos objCargarEntradasFijas = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos,
+                clsAccesoDatos objAccesoDatos = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos,
                                                                            Application.StartupPath + @"\BD\", clsFunciones.gtypAccesoDatos.gstrSistemaBD,
                                                                            clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
                 const string cstrSQL = "SELECT IdTecla FROM Teclas";
-                objCargarEntradasFijas.EjecutarSQL(cstrSQL);
+                objAccesoDatos.EjecutarSQL(cstrSQL);
 
                 pobjCombo.Items.Clear();
                 clsCodigoItem objItem = new clsCodigoItem();
 
-                if (objCargarEntradasFijas.DatosRetorno.HasRows) {
+                if (objAccesoDatos.DatosRetorno.HasRows) {
                     if (pbolLineaVacia == true) {
                         objItem.Codigo = "0";
                         objItem.Descripcion = "";
@@ -147,11 +145,11 @@ namespace Duty
                         objItem = null;
                     }
 
-                    while (objCargarEntradasFijas.DatosRetorno.Read())
+                    while (objAccesoDatos.DatosRetorno.Read())
                     {
                         objItem = new clsCodigoItem();
-                        objItem.Codigo = objCargarEntradasFijas.DatosRetorno["IdTecla"].ToString();
-                        objItem.Descripcion = objCargarEntradasFijas.DatosRetorno["IdTecla"].ToString();
+                        objItem.Codigo = objAccesoDatos.DatosRetorno["IdTecla"].ToString();
+                        objItem.Descripcion = objAccesoDatos.DatosRetorno["IdTecla"].ToString();
                         pobjCombo.Items.Add(objItem);
                         objItem = null;
                     }
@@ -203,8 +201,6 @@ namespace Duty
 
         private void cmdGrabar_Click(System.Object sender, System.EventArgs e)
         {
-            System.Data.DataTable objDatos = new System.Data.DataTable();
-            
             //Comprobaciones y grabaciones
 
             //Si hay que añadir un código nuevo                      
@@ -251,7 +247,7 @@ namespace Duty
                 clsFunciones.GrabarTeclaRapida(txtIdEntrada.Text.Trim(), ((clsCodigoItem)cmbTeclaRapida.SelectedItem).Codigo.Trim(), clsFunciones.gtypUsuarioActivo.gintIdUsuario);               
 
                 //Aceptar Orígen de Datos
-                objDatos = (System.Data.DataTable)grdEntradas.DataSource;
+                System.Data.DataTable objDatos = (System.Data.DataTable)grdEntradas.DataSource;
 
                 DataRow objFila = objDatos.NewRow();
                 objFila["IdEntrada"] = txtIdEntrada.Text.Trim();
