@@ -22,18 +22,18 @@ namespace Duty
             mbolCambios = true;
             // Activar boton Guardar datos
             this.cmdGrabar.Enabled = true;
-            MonthCalendar.SelectedItemsCollection nSelected;
+            MonthCalendar.SelectedItemsCollection colSelected;
             int nCount;
 
-            nSelected = this.calEnero.Selected;
+            colSelected = this.calEnero.Selected;
 
             // A view with nothing selected is skipped, leaving its Dates and Selected untouched.
-            if (nSelected.Count > 0) {
+            if (colSelected.Count > 0) {
                 // Counts only the days actually saved and painted in this view, so that the
                 // removal loop below clears no more entries than were handled.
                 nCount = 0;
 
-                foreach (DateTime Dato in nSelected) {
+                foreach (DateTime Dato in colSelected) {
                     // The selection can hold DateTime's default value (01/01/0001) as an empty
                     // slot, so those entries are skipped and are neither saved nor counted. The
                     // literal reads the same whether the culture puts day or month first.
@@ -87,12 +87,12 @@ namespace Duty
                 }
             }
 
-            nSelected = this.calFebrero.Selected;
+            colSelected = this.calFebrero.Selected;
 
-            if (nSelected.Count > 0) {
+            if (colSelected.Count > 0) {
                 nCount = 0;
 
-                foreach (DateTime Dato in nSelected) {
+                foreach (DateTime Dato in colSelected) {
                     if (Dato != Convert.ToDateTime("01/01/0001")) {
                         GrabarItem(Dato, "F", 0);
 
@@ -123,12 +123,12 @@ namespace Duty
                 }
             }
 
-            nSelected = this.calMarzo.Selected;
+            colSelected = this.calMarzo.Selected;
 
-            if (nSelected.Count > 0) {
+            if (colSelected.Count > 0) {
                 nCount = 0;
 
-                foreach (DateTime Dato in nSelected) {
+                foreach (DateTime Dato in colSelected) {
                     if (Dato != Convert.ToDateTime("01/01/0001")) {
                         GrabarItem(Dato, "F", 0);
 
@@ -159,12 +159,12 @@ namespace Duty
                 }
             }
 
-            nSelected = this.calAbril.Selected;
+            colSelected = this.calAbril.Selected;
 
-            if (nSelected.Count > 0) {
+            if (colSelected.Count > 0) {
                 nCount = 0;
 
-                foreach (DateTime Dato in nSelected) {
+                foreach (DateTime Dato in colSelected) {
                     if (Dato != Convert.ToDateTime("01/01/0001")) {
                         GrabarItem(Dato, "F", 0);
 
@@ -195,12 +195,12 @@ namespace Duty
                 }
             }
 
-            nSelected = this.calMayo.Selected;
+            colSelected = this.calMayo.Selected;
 
-            if (nSelected.Count > 0) {
+            if (colSelected.Count > 0) {
                 nCount = 0;
 
-                foreach (DateTime Dato in nSelected) {
+                foreach (DateTime Dato in colSelected) {
                     if (Dato != Convert.ToDateTime("01/01/0001")) {
                         GrabarItem(Dato, "F", 0);
 
@@ -231,12 +231,12 @@ namespace Duty
                 }
             }
 
-            nSelected = this.calJunio.Selected;
+            colSelected = this.calJunio.Selected;
 
-            if (nSelected.Count > 0) {
+            if (colSelected.Count > 0) {
                 nCount = 0;
 
-                foreach (DateTime Dato in nSelected) {
+                foreach (DateTime Dato in colSelected) {
                     if (Dato != Convert.ToDateTime("01/01/0001")) {
                         GrabarItem(Dato, "F", 0);
 
@@ -267,12 +267,12 @@ namespace Duty
                 }
             }
 
-            nSelected = this.calJulio.Selected;
+            colSelected = this.calJulio.Selected;
 
-            if (nSelected.Count > 0) {
+            if (colSelected.Count > 0) {
                 nCount = 0;
 
-                foreach (DateTime Dato in nSelected) {
+                foreach (DateTime Dato in colSelected) {
                     if (Dato != Convert.ToDateTime("01/01/0001")) {
                         GrabarItem(Dato, "F", 0);
 
@@ -303,12 +303,12 @@ namespace Duty
                 }
             }
 
-            nSelected = this.calAgosto.Selected;
+            colSelected = this.calAgosto.Selected;
 
-            if (nSelected.Count > 0) {
+            if (colSelected.Count > 0) {
                 nCount = 0;
 
-                foreach (DateTime Dato in nSelected) {
+                foreach (DateTime Dato in colSelected) {
                     if (Dato != Convert.ToDateTime("01/01/0001")) {
                         GrabarItem(Dato, "F", 0);
 
@@ -339,12 +339,12 @@ namespace Duty
                 }
             }
 
-            nSelected = this.calSeptiembre.Selected;
+            colSelected = this.calSeptiembre.Selected;
 
-            if (nSelected.Count > 0) {
+            if (colSelected.Count > 0) {
                 nCount = 0;
 
-                foreach (DateTime Dato in nSelected) {
+                foreach (DateTime Dato in colSelected) {
                     if (Dato != Convert.ToDateTime("01/01/0001")) {
                         GrabarItem(Dato, "F", 0);
 
@@ -375,12 +375,12 @@ namespace Duty
                 }
             }
 
-            nSelected = this.calOctubre.Selected;
+            colSelected = this.calOctubre.Selected;
 
-            if (nSelected.Count > 0) {
+            if (colSelected.Count > 0) {
                 nCount = 0;
 
-                foreach (DateTime Dato in nSelected) {
+                foreach (DateTime Dato in colSelected) {
                     if (Dato != Convert.ToDateTime("01/01/0001")) {
                         GrabarItem(Dato, "F", 0);
 
@@ -411,12 +411,12 @@ namespace Duty
                 }
             }
 
-            nSelected = this.calNoviembre.Selected;
+            colSelected = this.calNoviembre.Selected;
 
-            if (nSelected.Count > 0) {
+            if (colSelected.Count > 0) {
                 nCount = 0;
 
-                foreach (DateTime Dato in nSelected) {
+                foreach (DateTime Dato in colSelected) {
                     if (Dato != Convert.ToDateTime("01/01/0001")) {
                         GrabarItem(Dato, "F", 0);
 
@@ -446,12 +446,12 @@ namespace Duty
                     this.calNoviembre.Selected.RemoveAt(0);
                 }
             }
-            nSelected = this.calDiciembre.Selected;
+            colSelected = this.calDiciembre.Selected;
 
-            if (nSelected.Count > 0) {
+            if (colSelected.Count > 0) {
                 nCount = 0;
 
-                foreach (DateTime Dato in nSelected) {
+                foreach (DateTime Dato in colSelected) {
                     if (Dato != Convert.ToDateTime("01/01/0001")) {
                         GrabarItem(Dato, "F", 0);
 
@@ -491,13 +491,13 @@ namespace Duty
         /// </summary>
         private void CargarRestoDias()
         {
-            clsFunciones.typJornada[] mJornadas = clsFunciones.ObtenerJornadasUsuario();
+            clsFunciones.typJornada[] arrJornadas = clsFunciones.ObtenerJornadasUsuario();
 
             // A null result means there is nothing to show, and all views keep their current
             // items.
-            if ((mJornadas != null))
+            if ((arrJornadas != null))
             {
-                foreach (clsFunciones.typJornada Jornada in mJornadas)
+                foreach (clsFunciones.typJornada Jornada in arrJornadas)
                 {
                     // This is a return, not a continue: the first default date (01/01/0001) ends
                     // the whole load. The array is treated as filled with real days first and
@@ -545,11 +545,9 @@ namespace Duty
                     // Only the month picks the target calendar, so each of the twelve views
                     // receives the days whose Month is 1 to 12. For example, a date of 15 March
                     // goes to calMarzo. The year plays no part in the choice.
-                    int nMes = Jornada.datFecha.Month;
-
                     // No default case exists; a valid DateTime always has a Month from 1 to 12, so
                     // every entry that reaches this point lands in one of the views.
-                    switch (nMes) {
+                    switch (Jornada.datFecha.Month) {
                         case 1:
                             // The same replace-then-add rule as when marking holidays: an existing
                             // item for the date is removed, with break ending the enumeration

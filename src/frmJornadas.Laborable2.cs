@@ -20,13 +20,13 @@ namespace Duty
 			
 			// The month calendars are handled one after another. A day selected in a later month
 			// is recorded after all earlier months are done.
-			SelectedItemsCollection colSelected2 = calEnero.Selected;
-			if ((colSelected2.Count > 0)){
+			SelectedItemsCollection colSelected = calEnero.Selected;
+			if ((colSelected.Count > 0)){
 
 				// Counts only the dates that were recorded and painted. The clearing loop below
 				// uses this count to know how many selection entries to drop.
 				int i = 0;
-				foreach (DateTime dt in colSelected2)
+				foreach (DateTime dt in colSelected)
 				{
 					// Selection entries equal to DateTime's default value are skipped. They are
 					// neither recorded nor painted, and they are not counted in i.
@@ -49,17 +49,15 @@ namespace Duty
 						di.Background = bgSelected;
 						bgSelected.Style = EStyle.Solid;
 						{
-							DateItem di2;
 							// At most one existing item with the same date is removed before the
 							// new one is added. This keeps repeated clicks from stacking items for
 							// one day. The break also stops the loop before the collection is
 							// changed again during the same enumeration.
 							foreach (DateItem diL in calEnero.Dates)
 							{
-								di2 = diL;
-								if (di2.Date == dt)
+								if (diL.Date == dt)
 								{
-									calEnero.Dates.Remove(di2);
+									calEnero.Dates.Remove(diL);
 									break;
 									}
 							}
@@ -83,11 +81,11 @@ namespace Duty
 			}
 			
 			// The same steps as for January, applied to February's calendar.
-			colSelected2 = calFebrero.Selected;
-			if ((colSelected2.Count > 0)){
+			colSelected = calFebrero.Selected;
+			if ((colSelected.Count > 0)){
 
 				int i = 0;
-				foreach (DateTime dt in colSelected2)
+				foreach (DateTime dt in colSelected)
 				{
 					if (dt != Convert.ToDateTime("01/01/0001"))
 					{
@@ -121,11 +119,11 @@ namespace Duty
 			}
 			
 			// The same steps, applied to March's calendar.
-			colSelected2 = calMarzo.Selected;
-			if ((colSelected2.Count > 0)){
+			colSelected = calMarzo.Selected;
+			if ((colSelected.Count > 0)){
 
 				int i = 0;
-				foreach (DateTime dt in colSelected2)
+				foreach (DateTime dt in colSelected)
 				{
 					if (dt != Convert.ToDateTime("01/01/0001"))
 					{
@@ -159,11 +157,11 @@ namespace Duty
 			}
 			
 			// The same steps, applied to April's calendar.
-			colSelected2 = calAbril.Selected;
-			if ((colSelected2.Count > 0)){
+			colSelected = calAbril.Selected;
+			if ((colSelected.Count > 0)){
 
 				int i = 0;
-				foreach (DateTime dt in colSelected2)
+				foreach (DateTime dt in colSelected)
 				{
 					if (dt != Convert.ToDateTime("01/01/0001"))
 					{
@@ -197,11 +195,11 @@ namespace Duty
 			}
 			
 			// The same steps, applied to May's calendar.
-			colSelected2 = calMayo.Selected;
-			if ((colSelected2.Count > 0)){
+			colSelected = calMayo.Selected;
+			if ((colSelected.Count > 0)){
 
 				int i = 0;
-				foreach (DateTime dt in colSelected2)
+				foreach (DateTime dt in colSelected)
 				{
 					if (dt != Convert.ToDateTime("01/01/0001"))
 					{
@@ -235,11 +233,11 @@ namespace Duty
 			}
 			
 			// The same steps, applied to June's calendar.
-			colSelected2 = calJunio.Selected;
-			if ((colSelected2.Count > 0)){
+			colSelected = calJunio.Selected;
+			if ((colSelected.Count > 0)){
 
 				int i = 0;
-				foreach (DateTime dt in colSelected2)
+				foreach (DateTime dt in colSelected)
 				{
 					if (dt != Convert.ToDateTime("01/01/0001"))
 					{
@@ -273,11 +271,11 @@ namespace Duty
 			}
 			
 			// The same steps, applied to July's calendar.
-			colSelected2 = calJulio.Selected;
-			if ((colSelected2.Count > 0)){
+			colSelected = calJulio.Selected;
+			if ((colSelected.Count > 0)){
 
 				int i = 0;
-				foreach (DateTime dt in colSelected2)
+				foreach (DateTime dt in colSelected)
 				{
 					if (dt != Convert.ToDateTime("01/01/0001"))
 					{
@@ -311,11 +309,11 @@ namespace Duty
 			}
 			
 			// The same steps, applied to August's calendar.
-			colSelected2 = calAgosto.Selected;
-			if ((colSelected2.Count > 0)){
+			colSelected = calAgosto.Selected;
+			if ((colSelected.Count > 0)){
 
 				int i = 0;
-				foreach (DateTime dt in colSelected2)
+				foreach (DateTime dt in colSelected)
 				{
 					if (dt != Convert.ToDateTime("01/01/0001"))
 					{
@@ -349,11 +347,11 @@ namespace Duty
 			}
 			
 			// The same steps, applied to September's calendar.
-			colSelected2 = calSeptiembre.Selected;
-			if ((colSelected2.Count > 0)){
+			colSelected = calSeptiembre.Selected;
+			if ((colSelected.Count > 0)){
 
 				int i = 0;
-				foreach (DateTime dt in colSelected2)
+				foreach (DateTime dt in colSelected)
 				{
 					if (dt != Convert.ToDateTime("01/01/0001"))
 					{
@@ -387,11 +385,11 @@ namespace Duty
 			}
 			
 			// The same steps, applied to October's calendar.
-			colSelected2 = calOctubre.Selected;
-			if ((colSelected2.Count > 0)){
+			colSelected = calOctubre.Selected;
+			if ((colSelected.Count > 0)){
 
 				int i = 0;
-				foreach (DateTime dt in colSelected2)
+				foreach (DateTime dt in colSelected)
 				{
 					if (dt != Convert.ToDateTime("01/01/0001"))
 					{
@@ -425,11 +423,11 @@ namespace Duty
 			}
 			
 			// The same steps, applied to November's calendar.
-			colSelected2 = calNoviembre.Selected;
-			if ((colSelected2.Count > 0)){
+			colSelected = calNoviembre.Selected;
+			if ((colSelected.Count > 0)){
 
 				int i = 0;
-				foreach (DateTime dt in colSelected2)
+				foreach (DateTime dt in colSelected)
 				{
 					if (dt != Convert.ToDateTime("01/01/0001"))
 					{
@@ -464,11 +462,11 @@ namespace Duty
 			
 			// The same steps, applied to December's calendar. Once this month is done, every
 			// selection that held only real dates is empty.
-			colSelected2 = calDiciembre.Selected;
-			if ((colSelected2.Count > 0)){
+			colSelected = calDiciembre.Selected;
+			if ((colSelected.Count > 0)){
 
 				int i = 0;
-				foreach (DateTime dt in colSelected2)
+				foreach (DateTime dt in colSelected)
 				{
 					if (dt != Convert.ToDateTime("01/01/0001"))
 					{

@@ -46,16 +46,16 @@ namespace Duty
                         // data and the colour shown stay in step for each date even if a later
                         // step throws.
                         GrabarItem(dat, "N", 0);
-                        MonthCalendar.DateItem otroCalendario = new MonthCalendar.DateItem();
+                        MonthCalendar.DateItem elemento = new MonthCalendar.DateItem();
 
-                        otroCalendario.Date = dat;  //traemos el item
-                        otroCalendario.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+                        elemento.Date = dat;  //traemos el item
+                        elemento.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
                         // The background style is tied to this month's own calendar control, so
                         // each month builds a new style rather than sharing one across calendars.
                         MonthCalendar.BackgroundStyle estilo = new MonthCalendar.BackgroundStyle(calEnero);
-                        otroCalendario.ForeColor = Color.White;
+                        elemento.ForeColor = Color.White;
                         estilo.StartColor = Color.IndianRed;
-                        otroCalendario.Background = estilo;
+                        elemento.Background = estilo;
                         // The style is set after Background is assigned; this only works because
                         // the item holds the same style object that is changed here.
                         estilo.Style = MonthCalendar.EStyle.Solid; //estilo de la caja del calendario
@@ -72,7 +72,7 @@ namespace Duty
                                 break;
                             }
                         }
-                        calEnero.Dates.Add(otroCalendario);
+                        calEnero.Dates.Add(elemento);
                         i += 1;
                     } //fin if
                 } //fin foreach
@@ -98,14 +98,14 @@ namespace Duty
                     if (dat != Convert.ToDateTime("01/01/0001"))
                     {
                         GrabarItem(dat, "N", 0);
-                        MonthCalendar.DateItem otroCalendario = new MonthCalendar.DateItem();
+                        MonthCalendar.DateItem elemento = new MonthCalendar.DateItem();
 
-                        otroCalendario.Date = dat;  //traemos el item
-                        otroCalendario.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+                        elemento.Date = dat;  //traemos el item
+                        elemento.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
                         MonthCalendar.BackgroundStyle estilo = new MonthCalendar.BackgroundStyle(calFebrero);
-                        otroCalendario.ForeColor = Color.White;
+                        elemento.ForeColor = Color.White;
                         estilo.StartColor = Color.IndianRed;
-                        otroCalendario.Background = estilo;
+                        elemento.Background = estilo;
                         estilo.Style = MonthCalendar.EStyle.Solid; //estilo de la caja del calendario
                         foreach (MonthCalendar.DateItem di in calFebrero.Dates)
                         {
@@ -115,7 +115,7 @@ namespace Duty
                                 break;
                             }
                         }
-                        calFebrero.Dates.Add(otroCalendario);
+                        calFebrero.Dates.Add(elemento);
                         i += 1;
                     } //fin if
                 } //fin foreach
@@ -137,14 +137,14 @@ namespace Duty
                     if (dat != Convert.ToDateTime("01/01/0001"))
                     {
                         GrabarItem(dat, "N", 0);
-                        MonthCalendar.DateItem otroCalendario = new MonthCalendar.DateItem();
+                        MonthCalendar.DateItem elemento = new MonthCalendar.DateItem();
 
-                        otroCalendario.Date = dat;  //traemos el item
-                        otroCalendario.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+                        elemento.Date = dat;  //traemos el item
+                        elemento.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
                         MonthCalendar.BackgroundStyle estilo = new MonthCalendar.BackgroundStyle(calMarzo);
-                        otroCalendario.ForeColor = Color.White;
+                        elemento.ForeColor = Color.White;
                         estilo.StartColor = Color.IndianRed;
-                        otroCalendario.Background = estilo;
+                        elemento.Background = estilo;
                         estilo.Style = MonthCalendar.EStyle.Solid; //estilo de la caja del calendario
                         foreach (MonthCalendar.DateItem di in calMarzo.Dates)
                         {
@@ -154,7 +154,7 @@ namespace Duty
                                 break;
                             }
                         }
-                        calMarzo.Dates.Add(otroCalendario);
+                        calMarzo.Dates.Add(elemento);
                         i += 1;
                     } //fin if
                 } //fin foreach
@@ -176,14 +176,14 @@ namespace Duty
                     if (dat != Convert.ToDateTime("01/01/0001"))
                     {
                         GrabarItem(dat, "N", 0);
-                        MonthCalendar.DateItem otroCalendario = new MonthCalendar.DateItem();
+                        MonthCalendar.DateItem elemento = new MonthCalendar.DateItem();
 
-                        otroCalendario.Date = dat;  //traemos el item
-                        otroCalendario.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+                        elemento.Date = dat;  //traemos el item
+                        elemento.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
                         MonthCalendar.BackgroundStyle estilo = new MonthCalendar.BackgroundStyle(calAbril);
-                        otroCalendario.ForeColor = Color.White;
+                        elemento.ForeColor = Color.White;
                         estilo.StartColor = Color.IndianRed;
-                        otroCalendario.Background = estilo;
+                        elemento.Background = estilo;
                         estilo.Style = MonthCalendar.EStyle.Solid; //estilo de la caja del calendario
                         foreach (MonthCalendar.DateItem di in calAbril.Dates)
                         {
@@ -193,7 +193,7 @@ namespace Duty
                                 break;
                             }
                         }
-                        calAbril.Dates.Add(otroCalendario);
+                        calAbril.Dates.Add(elemento);
                         i += 1;
                     } //fin if
                 } //fin foreach
@@ -215,14 +215,14 @@ namespace Duty
                     if (dat != Convert.ToDateTime("01/01/0001"))
                     {
                         GrabarItem(dat, "N", 0);
-                        MonthCalendar.DateItem otroCalendario = new MonthCalendar.DateItem();
+                        MonthCalendar.DateItem elemento = new MonthCalendar.DateItem();
 
-                        otroCalendario.Date = dat;  //traemos el item
-                        otroCalendario.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+                        elemento.Date = dat;  //traemos el item
+                        elemento.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
                         MonthCalendar.BackgroundStyle estilo = new MonthCalendar.BackgroundStyle(calMayo);
-                        otroCalendario.ForeColor = Color.White;
+                        elemento.ForeColor = Color.White;
                         estilo.StartColor = Color.IndianRed;
-                        otroCalendario.Background = estilo;
+                        elemento.Background = estilo;
                         estilo.Style = MonthCalendar.EStyle.Solid; //estilo de la caja del calendario
                         foreach (MonthCalendar.DateItem di in calMayo.Dates)
                         {
@@ -232,7 +232,7 @@ namespace Duty
                                 break;
                             }
                         }
-                        calMayo.Dates.Add(otroCalendario);
+                        calMayo.Dates.Add(elemento);
                         i += 1;
                     } //fin if
                 } //fin foreach
@@ -254,14 +254,14 @@ namespace Duty
                     if (dat != Convert.ToDateTime("01/01/0001"))
                     {
                         GrabarItem(dat, "N", 0);
-                        MonthCalendar.DateItem otroCalendario = new MonthCalendar.DateItem();
+                        MonthCalendar.DateItem elemento = new MonthCalendar.DateItem();
 
-                        otroCalendario.Date = dat;  //traemos el item
-                        otroCalendario.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+                        elemento.Date = dat;  //traemos el item
+                        elemento.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
                         MonthCalendar.BackgroundStyle estilo = new MonthCalendar.BackgroundStyle(calJunio);
-                        otroCalendario.ForeColor = Color.White;
+                        elemento.ForeColor = Color.White;
                         estilo.StartColor = Color.IndianRed;
-                        otroCalendario.Background = estilo;
+                        elemento.Background = estilo;
                         estilo.Style = MonthCalendar.EStyle.Solid; //estilo de la caja del calendario
                         foreach (MonthCalendar.DateItem di in calJunio.Dates)
                         {
@@ -271,7 +271,7 @@ namespace Duty
                                 break;
                             }
                         }
-                        calJunio.Dates.Add(otroCalendario);
+                        calJunio.Dates.Add(elemento);
                         i += 1;
                     } //fin if
                 } //fin foreach
@@ -293,14 +293,14 @@ namespace Duty
                     if (dat != Convert.ToDateTime("01/01/0001"))
                     {
                         GrabarItem(dat, "N", 0);
-                        MonthCalendar.DateItem otroCalendario = new MonthCalendar.DateItem();
+                        MonthCalendar.DateItem elemento = new MonthCalendar.DateItem();
 
-                        otroCalendario.Date = dat;  //traemos el item
-                        otroCalendario.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+                        elemento.Date = dat;  //traemos el item
+                        elemento.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
                         MonthCalendar.BackgroundStyle estilo = new MonthCalendar.BackgroundStyle(calJulio);
-                        otroCalendario.ForeColor = Color.White;
+                        elemento.ForeColor = Color.White;
                         estilo.StartColor = Color.IndianRed;
-                        otroCalendario.Background = estilo;
+                        elemento.Background = estilo;
                         estilo.Style = MonthCalendar.EStyle.Solid; //estilo de la caja del calendario
                         foreach (MonthCalendar.DateItem di in calJulio.Dates)
                         {
@@ -310,7 +310,7 @@ namespace Duty
                                 break;
                             }
                         }
-                        calJulio.Dates.Add(otroCalendario);
+                        calJulio.Dates.Add(elemento);
                         i += 1;
                     } //fin if
                 } //fin foreach
@@ -332,14 +332,14 @@ namespace Duty
                     if (dat != Convert.ToDateTime("01/01/0001"))
                     {
                         GrabarItem(dat, "N", 0);
-                        MonthCalendar.DateItem otroCalendario = new MonthCalendar.DateItem();
+                        MonthCalendar.DateItem elemento = new MonthCalendar.DateItem();
 
-                        otroCalendario.Date = dat;  //traemos el item
-                        otroCalendario.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+                        elemento.Date = dat;  //traemos el item
+                        elemento.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
                         MonthCalendar.BackgroundStyle estilo = new MonthCalendar.BackgroundStyle(calAgosto);
-                        otroCalendario.ForeColor = Color.White;
+                        elemento.ForeColor = Color.White;
                         estilo.StartColor = Color.IndianRed;
-                        otroCalendario.Background = estilo;
+                        elemento.Background = estilo;
                         estilo.Style = MonthCalendar.EStyle.Solid; //estilo de la caja del calendario
                         foreach (MonthCalendar.DateItem di in calAgosto.Dates)
                         {
@@ -349,7 +349,7 @@ namespace Duty
                                 break;
                             }
                         }
-                        calAgosto.Dates.Add(otroCalendario);
+                        calAgosto.Dates.Add(elemento);
                         i += 1;
                     } //fin if
                 } //fin foreach
@@ -371,13 +371,13 @@ namespace Duty
                     if (dat != Convert.ToDateTime("01/01/0001"))
                     {
                         GrabarItem(dat, "N", 0);
-                        MonthCalendar.DateItem otroCalendario = new MonthCalendar.DateItem();
-                        otroCalendario.Date = dat;  //traemos el item
-                        otroCalendario.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+                        MonthCalendar.DateItem elemento = new MonthCalendar.DateItem();
+                        elemento.Date = dat;  //traemos el item
+                        elemento.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
                         MonthCalendar.BackgroundStyle estilo = new MonthCalendar.BackgroundStyle(calSeptiembre);
-                        otroCalendario.ForeColor = Color.White;
+                        elemento.ForeColor = Color.White;
                         estilo.StartColor = Color.IndianRed;
-                        otroCalendario.Background = estilo;
+                        elemento.Background = estilo;
 
                         estilo.Style = MonthCalendar.EStyle.Solid; //estilo de la caja del calendario
                         foreach (MonthCalendar.DateItem di in calSeptiembre.Dates)
@@ -388,7 +388,7 @@ namespace Duty
                                 break;
                             }
                         }
-                        calSeptiembre.Dates.Add(otroCalendario);
+                        calSeptiembre.Dates.Add(elemento);
                         i += 1;
                     } //fin if
                 } //fin foreach
@@ -410,15 +410,15 @@ namespace Duty
                     if (dat != Convert.ToDateTime("01/01/0001"))
                     {
                         GrabarItem(dat, "N", 0);
-                        MonthCalendar.DateItem otroCalendario = new MonthCalendar.DateItem();
+                        MonthCalendar.DateItem elemento = new MonthCalendar.DateItem();
 
-                        otroCalendario.Date = dat;  //traemos el item
-                        otroCalendario.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+                        elemento.Date = dat;  //traemos el item
+                        elemento.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 
                         MonthCalendar.BackgroundStyle estilo = new MonthCalendar.BackgroundStyle(calOctubre);
-                        otroCalendario.ForeColor = Color.White;
+                        elemento.ForeColor = Color.White;
                         estilo.StartColor = Color.IndianRed;
-                        otroCalendario.Background = estilo;
+                        elemento.Background = estilo;
 
                         estilo.Style = MonthCalendar.EStyle.Solid; //estilo de la caja del calendario
                         foreach (MonthCalendar.DateItem di in calOctubre.Dates)
@@ -429,7 +429,7 @@ namespace Duty
                                 break;
                             }
                         }
-                        calOctubre.Dates.Add(otroCalendario);
+                        calOctubre.Dates.Add(elemento);
                         i += 1;
                     } //fin if
                 } //fin foreach
@@ -451,15 +451,15 @@ namespace Duty
                     if (dat != Convert.ToDateTime("01/01/0001"))
                     {
                         GrabarItem(dat, "N", 0);
-                        MonthCalendar.DateItem otroCalendario = new MonthCalendar.DateItem();
+                        MonthCalendar.DateItem elemento = new MonthCalendar.DateItem();
 
-                        otroCalendario.Date = dat;  //traemos el item
-                        otroCalendario.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+                        elemento.Date = dat;  //traemos el item
+                        elemento.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 
                         MonthCalendar.BackgroundStyle estilo = new MonthCalendar.BackgroundStyle(calNoviembre);
-                        otroCalendario.ForeColor = Color.White;
+                        elemento.ForeColor = Color.White;
                         estilo.StartColor = Color.IndianRed;
-                        otroCalendario.Background = estilo;
+                        elemento.Background = estilo;
 
                         estilo.Style = MonthCalendar.EStyle.Solid; //estilo de la caja del calendario
                         foreach (MonthCalendar.DateItem di in calNoviembre.Dates)
@@ -470,7 +470,7 @@ namespace Duty
                                 break;
                             }
                         }
-                        calNoviembre.Dates.Add(otroCalendario);
+                        calNoviembre.Dates.Add(elemento);
                         i += 1;
                     } //fin if
                 } //fin foreach
@@ -492,15 +492,15 @@ namespace Duty
                     if (dat != Convert.ToDateTime("01/01/0001"))
                     {
                         GrabarItem(dat, "N", 0);
-                        MonthCalendar.DateItem otroCalendario = new MonthCalendar.DateItem();
+                        MonthCalendar.DateItem elemento = new MonthCalendar.DateItem();
 
-                        otroCalendario.Date = dat;  //traemos el item
-                        otroCalendario.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+                        elemento.Date = dat;  //traemos el item
+                        elemento.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 
                         MonthCalendar.BackgroundStyle estilo = new MonthCalendar.BackgroundStyle(calDiciembre);
-                        otroCalendario.ForeColor = Color.White;
+                        elemento.ForeColor = Color.White;
                         estilo.StartColor = Color.IndianRed;
-                        otroCalendario.Background = estilo;
+                        elemento.Background = estilo;
                         estilo.Style = MonthCalendar.EStyle.Solid; //estilo de la caja del calendario
 
                         foreach (MonthCalendar.DateItem di in calDiciembre.Dates)
@@ -511,7 +511,7 @@ namespace Duty
                                 break;
                             }
                         }
-                        calDiciembre.Dates.Add(otroCalendario);
+                        calDiciembre.Dates.Add(elemento);
                         i += 1;
                     } //fin if
                 } //fin foreach

@@ -234,11 +234,10 @@ namespace Duty
 			// Writes each picked day. This relies on GrabarItem filling slots contiguously. The
 			// first slot with the default date ends the used part, so the loop stops there rather
 			// than saving empty entries.
-			foreach (clsFunciones.typJornada mtypJornada_loopVariable in mtypJornada) {
-				var mtypJornada_item = mtypJornada_loopVariable;
-				if (mtypJornada_item.datFecha == Convert.ToDateTime("01/01/0001"))
+			foreach (clsFunciones.typJornada typJornadaDia in mtypJornada) {
+				if (typJornadaDia.datFecha == Convert.ToDateTime("01/01/0001"))
 					break;
-				clsFunciones.AltaModificacionJornada(mtypJornada_item);
+				clsFunciones.AltaModificacionJornada(typJornadaDia);
 			}
 			
 			// Cleared only after every write has been issued, so leaving the form afterwards
@@ -388,7 +387,7 @@ namespace Duty
 				//comprobamos si el dia es no laborable en cuyo caso grancamos en rojo de lo contrario en verde :)
 				
 				int intDiaSemana = fRecorre.DayOfWeek == DayOfWeek.Sunday ? 7 : (int)fRecorre.DayOfWeek;
-				if (clsFunciones.ObtenerDiaSemanaLaborable(Convert.ToInt16(intDiaSemana), clsFunciones.gtypUsuarioActivo.gintIdUsuario)) {
+				if (clsFunciones.ObtenerDiaSemanaLaborable(intDiaSemana, clsFunciones.gtypUsuarioActivo.gintIdUsuario)) {
 					//marcamos en verde
 					back = new MonthCalendar.BackgroundStyle(calEnero);
 					
@@ -490,7 +489,7 @@ namespace Duty
 						GrabarItem(calendarioDateTime, "L", 1);
 						
 						MonthCalendar.DateItem elemento = new MonthCalendar.DateItem();
-						elemento.Date = (DateTime) calendarioDateTime;
+						elemento.Date = calendarioDateTime;
 						elemento.TextAlign = ContentAlignment.MiddleCenter;
 						//marcamos en verde
 						MonthCalendar.BackgroundStyle back = new MonthCalendar.BackgroundStyle(calEnero);
@@ -501,10 +500,9 @@ namespace Duty
 						back.Style = EStyle.TopToBottom;
 						
 						//eliminamos el ultimo valor
-						foreach (MonthCalendar.DateItem Item in calEnero.Dates) {
-							MonthCalendar.DateItem cuadro = Item;
+						foreach (MonthCalendar.DateItem cuadro in calEnero.Dates) {
 							if (cuadro.Date == calendarioDateTime) {
-								calEnero.Dates.Remove(Item);
+								calEnero.Dates.Remove(cuadro);
 								break;
 							}
 						}
@@ -537,7 +535,7 @@ namespace Duty
 						GrabarItem(calendarioDateTime, "L", 1);
 						
 						MonthCalendar.DateItem elemento = new MonthCalendar.DateItem();
-						elemento.Date = (DateTime) calendarioDateTime;
+						elemento.Date = calendarioDateTime;
 						elemento.TextAlign = ContentAlignment.MiddleCenter;
 						//marcamos en verde
 						MonthCalendar.BackgroundStyle back = new MonthCalendar.BackgroundStyle(calFebrero);
@@ -548,10 +546,9 @@ namespace Duty
 						back.Style = EStyle.TopToBottom;
 						
 						//eliminamos el ultimo valor
-						foreach (MonthCalendar.DateItem Item in calFebrero.Dates) {
-							MonthCalendar.DateItem cuadro = Item;
+						foreach (MonthCalendar.DateItem cuadro in calFebrero.Dates) {
 							if (cuadro.Date == calendarioDateTime) {
-								calFebrero.Dates.Remove(Item);
+								calFebrero.Dates.Remove(cuadro);
 								break;
 							}
 						}
@@ -580,7 +577,7 @@ namespace Duty
 						GrabarItem(calendarioDateTime, "L", 1);
 						
 						MonthCalendar.DateItem elemento = new MonthCalendar.DateItem();
-						elemento.Date = (DateTime) calendarioDateTime;
+						elemento.Date = calendarioDateTime;
 						elemento.TextAlign = ContentAlignment.MiddleCenter;
 						//marcamos en verde
 						MonthCalendar.BackgroundStyle back = new MonthCalendar.BackgroundStyle(calMarzo);
@@ -591,10 +588,9 @@ namespace Duty
 						back.Style = EStyle.TopToBottom;
 						
 						//eliminamos el ultimo valor
-						foreach (MonthCalendar.DateItem Item in calMarzo.Dates) {
-							MonthCalendar.DateItem cuadro = Item;
+						foreach (MonthCalendar.DateItem cuadro in calMarzo.Dates) {
 							if (cuadro.Date == calendarioDateTime) {
-								calMarzo.Dates.Remove(Item);
+								calMarzo.Dates.Remove(cuadro);
 								break;
 							}
 						}
@@ -623,7 +619,7 @@ namespace Duty
 						GrabarItem(calendarioDateTime, "L", 1);
 						
 						MonthCalendar.DateItem elemento = new MonthCalendar.DateItem();
-						elemento.Date = (DateTime) calendarioDateTime;
+						elemento.Date = calendarioDateTime;
 						elemento.TextAlign = ContentAlignment.MiddleCenter;
 						//marcamos en verde
 						MonthCalendar.BackgroundStyle back = new MonthCalendar.BackgroundStyle(calAbril);
@@ -634,10 +630,9 @@ namespace Duty
 						back.Style = EStyle.TopToBottom;
 						
 						//eliminamos el ultimo valor
-						foreach (MonthCalendar.DateItem Item in calAbril.Dates) {
-							MonthCalendar.DateItem cuadro = Item;
+						foreach (MonthCalendar.DateItem cuadro in calAbril.Dates) {
 							if (cuadro.Date == calendarioDateTime) {
-								calAbril.Dates.Remove(Item);
+								calAbril.Dates.Remove(cuadro);
 								break;
 							}
 						}
@@ -666,7 +661,7 @@ namespace Duty
 						GrabarItem(calendarioDateTime, "L", 1);
 						
 						MonthCalendar.DateItem elemento = new MonthCalendar.DateItem();
-						elemento.Date = (DateTime) calendarioDateTime;
+						elemento.Date = calendarioDateTime;
 						elemento.TextAlign = ContentAlignment.MiddleCenter;
 						//marcamos en verde
 						MonthCalendar.BackgroundStyle back = new MonthCalendar.BackgroundStyle(calMayo);
@@ -677,10 +672,9 @@ namespace Duty
 						back.Style = EStyle.TopToBottom;
 						
 						//eliminamos el ultimo valor
-						foreach (MonthCalendar.DateItem Item in calMayo.Dates) {
-							MonthCalendar.DateItem cuadro = Item;
+						foreach (MonthCalendar.DateItem cuadro in calMayo.Dates) {
 							if (cuadro.Date == calendarioDateTime) {
-								calMayo.Dates.Remove(Item);
+								calMayo.Dates.Remove(cuadro);
 								break;
 							}
 						}
@@ -709,7 +703,7 @@ namespace Duty
 						GrabarItem(calendarioDateTime, "L", 1);
 						
 						MonthCalendar.DateItem elemento = new MonthCalendar.DateItem();
-						elemento.Date = (DateTime) calendarioDateTime;
+						elemento.Date = calendarioDateTime;
 						elemento.TextAlign = ContentAlignment.MiddleCenter;
 						//marcamos en verde
 						MonthCalendar.BackgroundStyle back = new MonthCalendar.BackgroundStyle(calJunio);
@@ -720,10 +714,9 @@ namespace Duty
 						back.Style = EStyle.TopToBottom;
 						
 						//eliminamos el ultimo valor
-						foreach (MonthCalendar.DateItem Item in calJunio.Dates) {
-							MonthCalendar.DateItem cuadro = Item;
+						foreach (MonthCalendar.DateItem cuadro in calJunio.Dates) {
 							if (cuadro.Date == calendarioDateTime) {
-								calJunio.Dates.Remove(Item);
+								calJunio.Dates.Remove(cuadro);
 								break;
 							}
 						}
@@ -752,7 +745,7 @@ namespace Duty
 						GrabarItem(calendarioDateTime, "L", 1);
 						
 						MonthCalendar.DateItem elemento = new MonthCalendar.DateItem();
-						elemento.Date = (DateTime) calendarioDateTime;
+						elemento.Date = calendarioDateTime;
 						elemento.TextAlign = ContentAlignment.MiddleCenter;
 						//marcamos en verde
 						MonthCalendar.BackgroundStyle back = new MonthCalendar.BackgroundStyle(calJulio);
@@ -763,10 +756,9 @@ namespace Duty
 						back.Style = EStyle.TopToBottom;
 						
 						//eliminamos el ultimo valor
-						foreach (MonthCalendar.DateItem Item in calJulio.Dates) {
-							MonthCalendar.DateItem cuadro = Item;
+						foreach (MonthCalendar.DateItem cuadro in calJulio.Dates) {
 							if (cuadro.Date == calendarioDateTime) {
-								calJulio.Dates.Remove(Item);
+								calJulio.Dates.Remove(cuadro);
 								break;
 							}
 						}
@@ -795,7 +787,7 @@ namespace Duty
 						GrabarItem(calendarioDateTime, "L", 1);
 						
 						MonthCalendar.DateItem elemento = new MonthCalendar.DateItem();
-						elemento.Date = (DateTime) calendarioDateTime;
+						elemento.Date = calendarioDateTime;
 						elemento.TextAlign = ContentAlignment.MiddleCenter;
 						//marcamos en verde
 						MonthCalendar.BackgroundStyle back = new MonthCalendar.BackgroundStyle(calAgosto);
@@ -806,10 +798,9 @@ namespace Duty
 						back.Style = EStyle.TopToBottom;
 						
 						//eliminamos el ultimo valor
-						foreach (MonthCalendar.DateItem Item in calAgosto.Dates) {
-							MonthCalendar.DateItem cuadro = Item;
+						foreach (MonthCalendar.DateItem cuadro in calAgosto.Dates) {
 							if (cuadro.Date == calendarioDateTime) {
-								calAgosto.Dates.Remove(Item);
+								calAgosto.Dates.Remove(cuadro);
 								break;
 							}
 						}
@@ -838,7 +829,7 @@ namespace Duty
 						GrabarItem(calendarioDateTime, "L", 1);
 						
 						MonthCalendar.DateItem elemento = new MonthCalendar.DateItem();
-						elemento.Date = (DateTime) calendarioDateTime;
+						elemento.Date = calendarioDateTime;
 						elemento.TextAlign = ContentAlignment.MiddleCenter;
 						//marcamos en verde
 						MonthCalendar.BackgroundStyle back = new MonthCalendar.BackgroundStyle(calSeptiembre);
@@ -849,10 +840,9 @@ namespace Duty
 						back.Style = EStyle.TopToBottom;
 						
 						//eliminamos el ultimo valor
-						foreach (MonthCalendar.DateItem Item in calSeptiembre.Dates) {
-							MonthCalendar.DateItem cuadro = Item;
+						foreach (MonthCalendar.DateItem cuadro in calSeptiembre.Dates) {
 							if (cuadro.Date == calendarioDateTime) {
-								calSeptiembre.Dates.Remove(Item);
+								calSeptiembre.Dates.Remove(cuadro);
 								break;
 							}
 						}
@@ -881,7 +871,7 @@ namespace Duty
 						GrabarItem(calendarioDateTime, "L", 1);
 						
 						MonthCalendar.DateItem elemento = new MonthCalendar.DateItem();
-						elemento.Date = (DateTime) calendarioDateTime;
+						elemento.Date = calendarioDateTime;
 						elemento.TextAlign = ContentAlignment.MiddleCenter;
 						//marcamos en verde
 						MonthCalendar.BackgroundStyle back = new MonthCalendar.BackgroundStyle(calOctubre);
@@ -892,10 +882,9 @@ namespace Duty
 						back.Style = EStyle.TopToBottom;
 						
 						//eliminamos el ultimo valor
-						foreach (MonthCalendar.DateItem Item in calOctubre.Dates) {
-							MonthCalendar.DateItem cuadro = Item;
+						foreach (MonthCalendar.DateItem cuadro in calOctubre.Dates) {
 							if (cuadro.Date == calendarioDateTime) {
-								calOctubre.Dates.Remove(Item);
+								calOctubre.Dates.Remove(cuadro);
 								break;
 							}
 						}
@@ -924,7 +913,7 @@ namespace Duty
 						GrabarItem(calendarioDateTime, "L", 1);
 						
 						MonthCalendar.DateItem elemento = new MonthCalendar.DateItem();
-						elemento.Date = (DateTime) calendarioDateTime;
+						elemento.Date = calendarioDateTime;
 						elemento.TextAlign = ContentAlignment.MiddleCenter;
 						//marcamos en verde
 						MonthCalendar.BackgroundStyle back = new MonthCalendar.BackgroundStyle(calNoviembre);
@@ -935,10 +924,9 @@ namespace Duty
 						back.Style = EStyle.TopToBottom;
 						
 						//eliminamos el ultimo valor
-						foreach (MonthCalendar.DateItem Item in calNoviembre.Dates) {
-							MonthCalendar.DateItem cuadro = Item;
+						foreach (MonthCalendar.DateItem cuadro in calNoviembre.Dates) {
 							if (cuadro.Date == calendarioDateTime) {
-								calNoviembre.Dates.Remove(Item);
+								calNoviembre.Dates.Remove(cuadro);
 								break;
 							}
 						}
@@ -967,7 +955,7 @@ namespace Duty
 						GrabarItem(calendarioDateTime, "L", 1);
 						
 						MonthCalendar.DateItem elemento = new MonthCalendar.DateItem();
-						elemento.Date = (DateTime) calendarioDateTime;
+						elemento.Date = calendarioDateTime;
 						elemento.TextAlign = ContentAlignment.MiddleCenter;
 						//marcamos en verde
 						MonthCalendar.BackgroundStyle back = new MonthCalendar.BackgroundStyle(calDiciembre);
@@ -978,10 +966,9 @@ namespace Duty
 						back.Style = EStyle.TopToBottom;
 						
 						//eliminamos el ultimo valor
-						foreach (MonthCalendar.DateItem Item in calDiciembre.Dates) {
-							MonthCalendar.DateItem cuadro = Item;
+						foreach (MonthCalendar.DateItem cuadro in calDiciembre.Dates) {
 							if (cuadro.Date == calendarioDateTime) {
-								calDiciembre.Dates.Remove(Item);
+								calDiciembre.Dates.Remove(cuadro);
 								break;
 							}
 						}
