@@ -245,7 +245,7 @@ namespace Duty
             this.grdFichajes.DataSource = null;
 
             //cargar control
-            this.grdFichajes.DataSource = (System.Data.DataTable)clsFunciones.ObtenerFichajesDiario(_strFecha);
+            this.grdFichajes.DataSource = clsFunciones.ObtenerFichajesDiario(_strFecha);
             // These grid settings are applied again after each reload, because resetting
             // DataSource rebuilds the columns. Column 0 holds the time and column 1 the
             // description.
@@ -268,24 +268,24 @@ namespace Duty
         }
         private void CargarComboTareas(ref System.Windows.Forms.ComboBox pobjCombo, bool pbolLineaVacia)
         {
-            clsAccesoDatos objDatosArbol;
+            clsAccesoDatos objAccesoDatos;
             clsCodigoItem item;
             string strTareaAnterior = "";
             try
             {
 
-                objDatosArbol = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
+                objAccesoDatos = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
                 string strSQL;
                 //cargar todas las tareas
                 strSQL = "SELECT HistTareas.IdTarea, HistTareas.IdEstado, Max(HistTareas.Fecha) AS MaxDeFecha FROM HistTareas ";
                 strSQL = strSQL + "GROUP BY HistTareas.IdTarea, HistTareas.IdEstado ";
                 strSQL = strSQL + "ORDER BY HistTareas.IdTarea, Max(HistTareas.Fecha) DESC";
-                objDatosArbol.EjecutarSQL(strSQL);
+                objAccesoDatos.EjecutarSQL(strSQL);
 
                 pobjCombo.Items.Clear();
                 // With no rows the combo stays empty, and the blank first line is not added
                 // either.
-                if (objDatosArbol.DatosRetorno.HasRows == true)
+                if (objAccesoDatos.DatosRetorno.HasRows == true)
                 {
                     if (pbolLineaVacia == true)
                     {
@@ -297,30 +297,30 @@ namespace Duty
                     }
 
 
-                    while (objDatosArbol.DatosRetorno.Read())
+                    while (objAccesoDatos.DatosRetorno.Read())
                     {
                         // Only a task whose latest row has state 2 or 4 is listed. Any other
                         // latest state still records the task in strTareaAnterior, so its older
                         // rows, which may hold a listed state, are skipped.
-                        if (Convert.ToInt32(objDatosArbol.DatosRetorno["IdEstado"]) == 2 || Convert.ToInt32(objDatosArbol.DatosRetorno["IdEstado"]) == 4)
+                        if (Convert.ToInt32(objAccesoDatos.DatosRetorno["IdEstado"]) == (int)frmPrincipal.gestEstadosTarea.Desarrollada || Convert.ToInt32(objAccesoDatos.DatosRetorno["IdEstado"]) == (int)frmPrincipal.gestEstadosTarea.Implantada)
                         {
                             // strTareaAnterior holds the last task already decided on. Later rows
                             // of the same task are older states and are ignored, so each task is
                             // listed once at most.
-                            if (objDatosArbol.DatosRetorno["IdTarea"].ToString().Trim() != strTareaAnterior)
+                            if (objAccesoDatos.DatosRetorno["IdTarea"].ToString().Trim() != strTareaAnterior)
                             {
                                 DateTime dtCreacion;
-                                dtCreacion = clsFunciones.ObtenerFechaCreacionTarea(objDatosArbol.DatosRetorno["IdTarea"].ToString().Trim());
+                                dtCreacion = clsFunciones.ObtenerFechaCreacionTarea(objAccesoDatos.DatosRetorno["IdTarea"].ToString().Trim());
                                 // A task created after the open day is left out, so notes cannot
                                 // be written against it before it existed. Both dates come from
                                 // Convert.ToDateTime, so _strFecha must parse in the current
                                 // culture.
                                 if (dtCreacion <= Convert.ToDateTime(_strFecha))
                                 {
-                                    strTareaAnterior = objDatosArbol.DatosRetorno["IdTarea"].ToString().Trim();
+                                    strTareaAnterior = objAccesoDatos.DatosRetorno["IdTarea"].ToString().Trim();
                                     item = new clsCodigoItem();
-                                    item.Codigo = objDatosArbol.DatosRetorno["IdTarea"].ToString();
-                                    item.Descripcion = objDatosArbol.DatosRetorno["IdTarea"].ToString();
+                                    item.Codigo = objAccesoDatos.DatosRetorno["IdTarea"].ToString();
+                                    item.Descripcion = objAccesoDatos.DatosRetorno["IdTarea"].ToString();
                                     pobjCombo.Items.Add(item);
                                     item = null;
                                 }
@@ -331,7 +331,7 @@ namespace Duty
                         }
                         else
                         {
-                            strTareaAnterior = objDatosArbol.DatosRetorno["IdTarea"].ToString().Trim();
+                            strTareaAnterior = objAccesoDatos.DatosRetorno["IdTarea"].ToString().Trim();
                         }
 
 
@@ -413,8 +413,7 @@ namespace Duty
                 // entry ("E"); an odd count means it is an exit ("S"). Only that one option is
                 // offered, so the user cannot record two entries in a row. Example: 3 records so
                 // far gives an exit.
-                int intUltimoFichaje = clsFunciones.ObtenerTotalFichajesDia(_strFecha);
-                if (intUltimoFichaje % 2 == 0)
+                if (clsFunciones.ObtenerTotalFichajesDia(_strFecha) % 2 == 0)
                 {
                     item = new clsCodigoItem();
                     item.Codigo = "E";
@@ -1017,8 +1016,7 @@ namespace Duty
             // "#####" is the marker the time helpers give when a value cannot be worked out. A
             // label holding it, or an empty label, is left out of the sum, so accounted time is
             // task time plus general unproductive time plus task unproductive time, counting only
-            // the parts that are valid. Example: 05:30 + 00:45 + 00:15 gives 08:... no, gives
-            // 06:30.
+            // the parts that are valid. Example: 05:30 + 00:45 + 00:15 gives 06:30.
             if (lblTiempoConsum.Text.Length > 0 & lblTiempoConsum.Text != "#####" & lblTiempoImprod2.Text.Length > 0 & lblTiempoImprod2.Text != "#####")
             {
                 strTiempoDeterm = clsFunciones.SumarTiempo(lblTiempoConsum.Text, lblTiempoImprod2.Text);
