@@ -269,7 +269,6 @@ namespace Duty
 
         private void cmdGrabar_Click(object sender, EventArgs e)
         {
-            DataTable objDataTable = new DataTable();
             string strDescTarea;
             string strFechaDeTarea;
             string strAplicacion;

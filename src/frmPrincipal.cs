@@ -157,22 +157,22 @@ namespace Duty
                                             {
                                                 for (int i = 2; i < arrDatos.Length; i++)
                                                 {
-                                                    string[] arrDato2;
-                                                    arrDato2 = arrDatos[i].Split('@');
+                                                    string[] arrArchivo;
+                                                    arrArchivo = arrDatos[i].Split('@');
 
-                                                    if (!RutaDentroDePrograma(clsFunciones.GetExecutionPath() + arrDato2[2] + @"\") || !RutaDentroDePrograma(clsFunciones.GetExecutionPath() + arrDato2[2] + @"\" + arrDato2[1]))
+                                                    if (!RutaDentroDePrograma(clsFunciones.GetExecutionPath() + arrArchivo[2] + @"\") || !RutaDentroDePrograma(clsFunciones.GetExecutionPath() + arrArchivo[2] + @"\" + arrArchivo[1]))
                                                         continue;
 
-                                                    if (!System.IO.Directory.Exists(clsFunciones.GetExecutionPath() + arrDato2[2]))
+                                                    if (!System.IO.Directory.Exists(clsFunciones.GetExecutionPath() + arrArchivo[2]))
                                                     {
-                                                        System.IO.Directory.CreateDirectory(clsFunciones.GetExecutionPath() + arrDato2[2]);
+                                                        System.IO.Directory.CreateDirectory(clsFunciones.GetExecutionPath() + arrArchivo[2]);
                                                     }
 
-                                                    if (System.IO.File.Exists(clsFunciones.GetExecutionPath() + arrDato2[2] + @"\" + arrDato2[1]))
+                                                    if (System.IO.File.Exists(clsFunciones.GetExecutionPath() + arrArchivo[2] + @"\" + arrArchivo[1]))
                                                     {
-                                                        System.IO.File.Delete(clsFunciones.GetExecutionPath() + arrDato2[2] + @"\" + arrDato2[1]);
+                                                        System.IO.File.Delete(clsFunciones.GetExecutionPath() + arrArchivo[2] + @"\" + arrArchivo[1]);
                                                     }
-                                                    clsFunciones.GetFileFromHttp(arrDato2[0], arrDato2[1], clsFunciones.GetExecutionPath() + arrDato2[2]);
+                                                    clsFunciones.GetFileFromHttp(arrArchivo[0], arrArchivo[1], clsFunciones.GetExecutionPath() + arrArchivo[2]);
                                                 }
                                             }
 
@@ -664,22 +664,22 @@ namespace Duty
                                             {
                                                 for (int i = 2; i < arrDatos.Length; i++)
                                                 {
-                                                    string[] arrDato2;
-                                                    arrDato2 = arrDatos[i].Split('@');
+                                                    string[] arrArchivo;
+                                                    arrArchivo = arrDatos[i].Split('@');
 
-                                                    if (!RutaDentroDePrograma(clsFunciones.GetExecutionPath() + arrDato2[2] + @"\") || !RutaDentroDePrograma(clsFunciones.GetExecutionPath() + arrDato2[2] + @"\" + arrDato2[1]))
+                                                    if (!RutaDentroDePrograma(clsFunciones.GetExecutionPath() + arrArchivo[2] + @"\") || !RutaDentroDePrograma(clsFunciones.GetExecutionPath() + arrArchivo[2] + @"\" + arrArchivo[1]))
                                                         continue;
 
-                                                    if (!System.IO.Directory.Exists(clsFunciones.GetExecutionPath() + arrDato2[2]))
+                                                    if (!System.IO.Directory.Exists(clsFunciones.GetExecutionPath() + arrArchivo[2]))
                                                     {
-                                                        System.IO.Directory.CreateDirectory(clsFunciones.GetExecutionPath() + arrDato2[2]);
+                                                        System.IO.Directory.CreateDirectory(clsFunciones.GetExecutionPath() + arrArchivo[2]);
                                                     }
 
-                                                    if (System.IO.File.Exists(clsFunciones.GetExecutionPath() + arrDato2[2] + @"\" + arrDato2[1]))
+                                                    if (System.IO.File.Exists(clsFunciones.GetExecutionPath() + arrArchivo[2] + @"\" + arrArchivo[1]))
                                                     {
-                                                        System.IO.File.Delete(clsFunciones.GetExecutionPath() + arrDato2[2] + @"\" + arrDato2[1]);
+                                                        System.IO.File.Delete(clsFunciones.GetExecutionPath() + arrArchivo[2] + @"\" + arrArchivo[1]);
                                                     }
-                                                    clsFunciones.GetFileFromHttp(arrDato2[0], arrDato2[1], clsFunciones.GetExecutionPath() + arrDato2[2]);
+                                                    clsFunciones.GetFileFromHttp(arrArchivo[0], arrArchivo[1], clsFunciones.GetExecutionPath() + arrArchivo[2]);
                                                 }
                                             }
 

@@ -30,7 +30,7 @@ namespace Duty
 		public static int mintEstado;
 		#endregion
 
-		#region Codigo generado por el dise?ardor de Windows Forms
+		#region Codigo generado por el diseñador de Windows Forms
 		private System.ComponentModel.IContainer components;
 		public System.Windows.Forms.GroupBox fraBotones;
 		public System.Windows.Forms.Button cmdAyuda;
@@ -153,13 +153,13 @@ namespace Duty
 				{
 					//  carga el combo con los usuarios
 					clsCodigoItem objCodigoItem;
-					clsAccesoDatos objDatosRetorno = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
+					clsAccesoDatos objAccesoDatos = new clsAccesoDatos(clsFunciones.gtypAccesoDatos.gstrProveedor, clsFunciones.gtypAccesoDatos.gstrBaseDatos, Application.StartupPath + "\\BD\\", clsFunciones.gtypAccesoDatos.gstrSistemaBD, clsFunciones.gtypAccesoDatos.gstrUsuario, clsFunciones.gtypAccesoDatos.gstrContrasena);
 					string strConsulta = "SELECT IdUsuario, NomUsuario FROM Usuarios ORDER BY NomUsuario ASC";
-					objDatosRetorno.EjecutarSQL(strConsulta);
+					objAccesoDatos.EjecutarSQL(strConsulta);
 					pobjCombo.Items.Clear();
 					// When the query returns no rows, the combo is left empty, with neither the
 					// blank item nor the "A" item.
-					if (objDatosRetorno.DatosRetorno.HasRows)
+					if (objAccesoDatos.DatosRetorno.HasRows)
 						{
 							//  inserta la línea en blanco
 							if (pbolLineaVacia)
@@ -177,11 +177,11 @@ namespace Duty
 							objCodigoItem.Descripcion = clsFunciones.ObtenerTraduccion(266);
 							pobjCombo.Items.Add(objCodigoItem);
 						    objCodigoItem = null;
-							while (objDatosRetorno.DatosRetorno.Read())
+							while (objAccesoDatos.DatosRetorno.Read())
 								{
 									objCodigoItem = new clsCodigoItem();
-									objCodigoItem.Codigo = objDatosRetorno.DatosRetorno["IdUsuario"].ToString();
-									objCodigoItem.Descripcion = objDatosRetorno.DatosRetorno["NomUsuario"].ToString();
+									objCodigoItem.Codigo = objAccesoDatos.DatosRetorno["IdUsuario"].ToString();
+									objCodigoItem.Descripcion = objAccesoDatos.DatosRetorno["NomUsuario"].ToString();
 									pobjCombo.Items.Add(objCodigoItem);
                                     objCodigoItem = null;
                                 }
