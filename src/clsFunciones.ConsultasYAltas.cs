@@ -239,11 +239,11 @@ namespace Duty
                 {
                     if ((strFiltroFechaInicial.Trim().Length > 0) && (strFiltroFechaInicial.Trim() != "/  /"))
                     {
-                        strSQL += " AND Format(Fecha, 'dd/MM/yyyy') >= Format('" + strFiltroFechaInicial.Trim().Replace("'", "''") + "','dd/MM/yyyy')";
+                        strSQL += " AND Format(Fecha, 'yyyymmdd') >= Format('" + strFiltroFechaInicial.Trim().Replace("'", "''") + "','yyyymmdd')";
                     }
                     if ((strFiltroFechaFinal.Trim().Length > 0) && (strFiltroFechaFinal.Trim() != "/  /"))
                     {
-                        strSQL += " AND Format(Fecha, 'dd/MM/yyyy') <= Format('" + strFiltroFechaFinal.Replace("'", "''") + "','dd/MM/yyyy')";
+                        strSQL += " AND Format(Fecha, 'yyyymmdd') <= Format('" + strFiltroFechaFinal.Replace("'", "''") + "','yyyymmdd')";
                     }
                 }
 

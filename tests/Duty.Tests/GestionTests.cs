@@ -227,6 +227,11 @@ namespace Duty.Tests
             Assert.Contains(datDesde.ToString("dd/MM/yyyy"), strFiltro);
             Assert.Contains(datHasta.ToString("dd/MM/yyyy"), strFiltro);
             clsFunciones.AltaRecurso("I", "gr recurso otro", "Otra cosa");
+            // Same day and month a year ago: outside the range, though its dd/MM/yyyy text is inside.
+            clsFunciones.AltaRecurso("I", "gr recurso viejo", "De hace un año");
+            var objAcceso = new clsAccesoDatos("Microsoft.Jet.OLEDB.4.0", "Duty.bld", Application.StartupPath + "\\BD\\", "Access", "admin", "");
+            objAcceso.EjecutarSQL("UPDATE Recursos SET Fecha=? WHERE DescBreve=?", DateTime.Today.AddYears(-1), "gr recurso viejo");
+            objAcceso.Conexion.Close();
             Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuRecursos").PerformClick(), DialogResult.Yes,
                 Guion("frmRecursos", f =>
                 {
