@@ -1066,6 +1066,7 @@ namespace Duty
             }
             else
             {
+                cmdModificar.Enabled = false;
                 cmdEliminar.Enabled = false;
             }
 
@@ -1109,6 +1110,7 @@ namespace Duty
             }
             else
             {
+                cmdModificar.Enabled = false;
                 cmdEliminar.Enabled = false;
             }
 

@@ -273,6 +273,8 @@ namespace Duty.Tests
                     Filtrar(f, "", "Aplicación GA_2");
                     Assert.Equal(new[] { "GA_2 Aplicación GA_2" }, lstFilas);
                     Clic(f, "cmdEliminarFiltro");
+                    // No row is selected after the reload, so Modify is off and this click does nothing.
+                    Clic(f, "cmdModificar");
                     Filtrar(f, "GA_1", "");
                     Fila(C<DataGridView>(f, "grdAplicaciones"), r => true);
                     Clic(f, "cmdModificar");
