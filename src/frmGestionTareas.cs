@@ -723,9 +723,9 @@ namespace Duty
         {
             mstrFiltroId = txtFIdTarea.Text.Trim();
             mstrFiltroDesc = txtFDescTarea.Text.Trim();
-            // The blank entry in the filter combo has code "0", so the application filter is never
-            // empty here.
-            mstrFiltroIdAp = ((clsCodigoItem)this.cmbFAplicaciones.SelectedItem).Codigo.Trim();
+            // The blank entry in the filter combo has code "0". With no applications the combo has
+            // no entries at all, and the application filter stays empty.
+            mstrFiltroIdAp = ((clsCodigoItem)this.cmbFAplicaciones.SelectedItem)?.Codigo.Trim() ?? "";
 
             if (mstrFiltroId.Length > 0)            
                 lblFiltroAplicado.Text = lblFiltroAplicado.Text + " *** " + clsFunciones.ObtenerTraduccion(136) + " - " + mstrFiltroId;
@@ -744,8 +744,8 @@ namespace Duty
             txtFIdTarea.Text = "";
             txtFDescTarea.Text = "";
             // Index 0 is the blank entry that CargarComboAplicaciones adds when called with
-            // pbolLineaVacia true.
-            cmbFAplicaciones.SelectedIndex = 0;
+            // pbolLineaVacia true. With no applications the combo is empty and stays unselected.
+            cmbFAplicaciones.SelectedIndex = cmbFAplicaciones.Items.Count > 0 ? 0 : -1;
             cmdEliminarFiltro.Enabled = true;
             mbolCambios = false;
         }

@@ -119,6 +119,16 @@ namespace Duty.Tests
         public void Tareas_AltaEstadoFiltroModificarYBorrar()
         {
             frmPrincipal frmPrincipal = Pantallas.Arrancar();
+            // With no applications the filter's combo is empty, and a filter by id alone still runs.
+            var objAcceso = new clsAccesoDatos("Microsoft.Jet.OLEDB.4.0", "Duty.bld", Application.StartupPath + "\\BD\\", "Access", "admin", "");
+            objAcceso.EjecutarSQL("DELETE FROM Aplicacion");
+            objAcceso.Conexion.Close();
+            Pantallas.Ejecutar(() => Pantallas.Menu(frmPrincipal, "mnuTareasAux").PerformClick(), DialogResult.Yes,
+                Guion("frmGestionTareas", f =>
+                {
+                    C<TextBox>(f, "txtFIdTarea").Text = "0-GT";
+                    Clic(f, "cmdAplicarFiltro");
+                }));
             clsFunciones.AltaAplicacion("GT_APP", "Aplicación de tareas", 1);
             clsFunciones.AltaTarea("0-GT", "gt tarea anterior", "GT_APP", 1, DateTime.Today.ToString("dd/MM/yyyy"), "", "", "Anterior");
             Pantallas.Mensajes.Clear();
