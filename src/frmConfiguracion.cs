@@ -123,11 +123,14 @@ namespace Duty
             }
         }
         /// <summary>
-        /// The chosen paths stay in the text boxes; only the pending flag and the buttons are
-        /// reset, so Salir can close.
+        /// The stored values go back into the fields, as on load; then the pending flag and the
+        /// buttons are reset, so Salir can close.
         /// </summary>
         private void cmdCancelar_Click(object sender, System.EventArgs e)
         {
+            txtRutaLogotipo.Text = clsFunciones.ObtenerLogoPrincipal();
+            txtRutaLogotipo2.Text = clsFunciones.ObtenerLogoCentral();
+            chkActAutomaticas.Checked = clsFunciones.ObtenerEstadoActAutomaticas();
             cmdGrabar.Enabled = false;
             cmdCancelar.Enabled = false;
             mbolCambios = false;

@@ -243,9 +243,13 @@ namespace Duty.Tests
                 strPrincipal = Texto(f, "txtRutaLogotipo");
                 strCentral = Texto(f, "txtRutaLogotipo2");
                 bolAct = Pantallas.Control<CheckBox>(f, "chkActAutomaticas").Checked;
+                // A logo picked and then cancelled is not saved with a later change.
+                Pantallas.Control<TextBox>(f, "txtRutaLogotipo").Text = strLogo;
+                Pantallas.Control<Button>(f, "cmdCancelar").PerformClick();
                 Pantallas.Control<CheckBox>(f, "chkActAutomaticas").Checked = true;
                 Pantallas.Control<Button>(f, "cmdGrabar").PerformClick();
             }));
+            Assert.Equal(strPrincipal, clsFunciones.ObtenerLogoPrincipal());
             Assert.StartsWith("Iconos\\tmp", strPrincipal);
             Assert.StartsWith("Iconos\\tmp", strCentral);
             Assert.NotEqual(strPrincipal, strCentral);
