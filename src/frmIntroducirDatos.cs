@@ -1017,11 +1017,11 @@ namespace Duty
             // label holding it, or an empty label, is left out of the sum, so accounted time is
             // task time plus general unproductive time plus task unproductive time, counting only
             // the parts that are valid. Example: 05:30 + 00:45 + 00:15 gives 06:30.
-            if (lblTiempoConsum.Text.Length > 0 & lblTiempoConsum.Text != "#####" & lblTiempoImprod2.Text.Length > 0 & lblTiempoImprod2.Text != "#####")
+            if ((lblTiempoConsum.Text.Length > 0 & lblTiempoConsum.Text != "#####") | (lblTiempoImprod2.Text.Length > 0 & lblTiempoImprod2.Text != "#####"))
             {
                 strTiempoDeterm = clsFunciones.SumarTiempo(lblTiempoConsum.Text, lblTiempoImprod2.Text);
             }
-            if (strTiempoDeterm.Length > 0 & strTiempoDeterm != "#####" & lblTiempoImprodTar2.Text.Length > 0 & lblTiempoImprodTar2.Text != "#####")
+            if (lblTiempoImprodTar2.Text.Length > 0 & lblTiempoImprodTar2.Text != "#####")
             {
                 strTiempoDeterm = clsFunciones.SumarTiempo(strTiempoDeterm, lblTiempoImprodTar2.Text);
             }
